@@ -1,0 +1,752 @@
+namespace CUSTPOS
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.IO;
+    using System.Text;
+    using System.Windows.Forms;
+    public partial class FrmMain : Form
+    {
+        private void make_setupfile1()
+        {
+            FileStream fileStream = null;
+            StreamWriter streamWriter = null;
+            string str = AppDomain.CurrentDomain.BaseDirectory + "printset.ini";
+            File.Delete(str);
+            string str2 = "printset.ini";
+            try
+            {
+                fileStream = new FileStream(str2, FileMode.OpenOrCreate, FileAccess.Write);
+                streamWriter = new StreamWriter(fileStream, Encoding.Default);
+                streamWriter.WriteLine(this.p_port.Text);
+                streamWriter.WriteLine(this.p_rate.Text);
+                streamWriter.WriteLine(this.p_billength.Text);
+                streamWriter.WriteLine(this.p_parity.Text);
+                streamWriter.WriteLine(this.p_stopbit.Text);
+                streamWriter.WriteLine(this.p_handshake.Text);
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (streamWriter != null)
+                {
+                    streamWriter.Close();
+                }
+                if (fileStream != null)
+                {
+                    fileStream.Close();
+                }
+            }
+        }
+
+        private static string EscapeSqlLiteral(string value)
+        {
+            return value == null ? "" : value.Replace("'", "''");
+        }
+
+        private void dataGridView7_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.dataGridView7.Rows.Count == 0)
+            {
+                return;
+            }
+            this.button2_Click(null, null);
+            string text = this.dataGridView7.CurrentRow.Cells["subun"].Value.ToString();
+            string text2 = this.dataGridView7.CurrentRow.Cells["c_seq"].Value.ToString();
+            string text3 = this.dataGridView7.CurrentRow.Cells["F_gbn"].Value.ToString();
+            string text4 = this.dataGridView7.CurrentRow.Cells["f_dte"].Value.ToString();
+            string text5 = this.dataGridView7.CurrentRow.Cells["c_cust_addrdongnm"].Value.ToString();
+            string text6 = this.dataGridView7.CurrentRow.Cells["c_addr"].Value.ToString();
+            string text7 = this.dataGridView7.CurrentRow.Cells["C_HPNO"].Value.ToString();
+            string text8 = this.dataGridView7.CurrentRow.Cells["c_cust_compnm"].Value.ToString();
+            string text9 = this.dataGridView7.CurrentRow.Cells["c_cust_addrdong"].Value.ToString();
+            string text10 = this.dataGridView7.CurrentRow.Cells["C_CUST_BLD"].Value.ToString();
+            string text11 = this.dataGridView7.CurrentRow.Cells["C_BUNGI"].Value.ToString();
+            string text12 = this.dataGridView7.CurrentRow.Cells["C_CUST_DONGHO"].Value.ToString();
+            string text13 = this.dataGridView7.CurrentRow.Cells["F_SIGUN1"].Value.ToString();
+            string text14 = this.dataGridView7.CurrentRow.Cells["f_oldnewgbn"].Value.ToString();
+            if (text14 == "O")
+            {
+                this.radioButton3.Checked = true;
+                this.radioButton2.Checked = false;
+            }
+            else
+            {
+                this.radioButton3.Checked = false;
+                this.radioButton2.Checked = true;
+            }
+            this.dataview1();
+            this.T_CUST_HPNO.Text = text7;
+            this.T_CUST_COMPNM.Text = text8;
+            this.T_CUST_ADDRDONG.Text = text9;
+            this.T_CUST_ADDRDONGNM.Text = text5;
+            this.T_ADDR.Text = text13;
+            this.T_CUST_BLD.Text = text10;
+            this.T_BUNGI.Text = text11;
+            this.T_CUST_DONGHO.Text = text12;
+            this.t_lat.Text = "";
+            this.t_lng.Text = "";
+            this.T_CUSTOMER_SEQ.Text = text2;
+            if (text3 == "신규")
+            {
+                if (this.checkBox5.Checked)
+                {
+                    this.orderbell3();
+                }
+                this.radioButton3.Checked = true;
+                this.radioButton2.Checked = false;
+                this.radioButton3_Click(null, null);
+                LoadingForm loadingForm = new LoadingForm();
+                loadingForm.Show();
+                loadingForm.Refresh();
+                System.Threading.Thread.Sleep(800);
+                if (loadingForm != null)
+                {
+                    loadingForm.Close();
+                    loadingForm.Dispose();
+                    loadingForm = null;
+                }
+            }
+        }
+
+        private void dataGridView6_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        private void dataGridView6_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (this.dataGridView6.Rows.Count == 0)
+            {
+                return;
+            }
+            this.button2_Click(null, null);
+            string text = this.dataGridView6.CurrentRow.Cells["F_GBN1"].Value.ToString();
+            if (text == "O")
+            {
+                this.radioButton3.Checked = true;
+                this.radioButton2.Checked = false;
+            }
+            else
+            {
+                this.radioButton3.Checked = false;
+                this.radioButton2.Checked = true;
+            }
+            this.dataview1();
+            this.dataGridView2_CellClick(null, null);
+            this.T_SEQ.Text = "";
+            string text2 = this.dataGridView6.CurrentRow.Cells["F_SEQ1"].Value.ToString();
+            string text3 = this.dataGridView6.CurrentRow.Cells["f_hpno"].Value.ToString();
+            string text4 = this.dataGridView6.CurrentRow.Cells["f_custnm"].Value.ToString();
+            string text5 = this.dataGridView6.CurrentRow.Cells["f_addr1"].Value.ToString();
+            string text6 = this.dataGridView6.CurrentRow.Cells["F_CUST_BLD2"].Value.ToString();
+            string text7 = this.dataGridView6.CurrentRow.Cells["F_BUNGI2"].Value.ToString();
+            string text8 = this.dataGridView6.CurrentRow.Cells["F_CUST_DONGHO2"].Value.ToString();
+            string text9 = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONG3"].Value.ToString();
+            string text10 = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONGNM3"].Value.ToString();
+            string text11 = this.dataGridView6.CurrentRow.Cells["F_SIGUN"].Value.ToString();
+            if (text11 == "")
+            {
+                text11 = this.v_areanm;
+            }
+            string text12 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC1"].Value.ToString();
+            string text13 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC2"].Value.ToString();
+            string text14 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC3"].Value.ToString();
+            string text15 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC4"].Value.ToString();
+            string text16 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC5"].Value.ToString();
+            string text17 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC6"].Value.ToString();
+            string text18 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC7"].Value.ToString();
+            string text19 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC8"].Value.ToString();
+            string text20 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC9"].Value.ToString();
+            this.T_CUST_HPNO.Text = text3;
+            this.T_CUST_BLD.Text = text6;
+            this.T_BUNGI.Text = text7;
+            this.T_CUST_ADDRDONGNM.Text = text10;
+            this.T_CUST_ADDRDONG.Text = text9;
+            this.T_ADDR.Text = text11;
+            this.T_CUSTOMER_SEQ.Text = text2;
+            this.textBox12.Text = text3;
+            this.textBox2.Text = text5;
+            this.T_CUST_DONGHO.Text = text8;
+            this.T_GBN.Text = text;
+        }
+
+        private void cmdSave_Click(object sender, EventArgs e)
+        {
+            if (this.T_CUST_HPNO.Text != "")
+            {
+                this.tabControl2.SelectedIndex = 3;
+                this.textBox11.Text = this.T_CUST_HPNO.Text;
+            }
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.tabControl1.SelectedIndex.ToString() == "1" || this.tabControl1.SelectedIndex.ToString() == "3")
+            {
+                this.tabControl1.Dock = DockStyle.Fill;
+                this.tabControl1.BringToFront();
+                this.panel12.Visible = false;
+                this.panel17.Visible = false;
+                this.dataviewcmdInq();
+            }
+            else
+            {
+                this.panel12.Visible = true;
+                this.panel17.Visible = true;
+                this.tabControl1.Dock = DockStyle.Right;
+                this.tabControl1.BringToFront();
+                this.panel17.Dock = DockStyle.Fill;
+                this.panel17.BringToFront();
+            }
+            if (this.tabControl1.SelectedIndex.ToString() == "4")
+            {
+                FrmKongi frmKongi = new FrmKongi();
+                frmKongi.Show(this);
+            }
+            if (this.tabControl1.SelectedIndex.ToString() == "5")
+            {
+                string text = "http://portal.example";
+                try
+                {
+                    Process.Start(text);
+                    return;
+                }
+                catch (Win32Exception ex)
+                {
+                    if (ex.ErrorCode == -2147467259)
+                    {
+                        MessageBox.Show("웹브라우저가 없습니다");
+                        return;
+                    }
+                }
+                catch (Exception ex2)
+                {
+                    MessageBox.Show(ex2.Message);
+                    return;
+                }
+            }
+            if (this.tabControl1.SelectedIndex.ToString() == "6")
+            {
+                this.dataviewcust();
+            }
+        }
+
+        private void dataviewcust()
+        {
+            DBCONN dBCONN = new DBCONN();
+            dBCONN.Open();
+            string text = "Select top 10 a.f_seq as bunho11";
+            text += " ,a.f_regdte as a_DTE1";
+            text += " ,a.f_bigo as F_BIGO11 ";
+            text += " from dbo.N_CUSTKONGI a with(nolock) ";
+            string text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                " where a.f_custseq = '",
+                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                "' "
+            });
+            text += " order by a.f_seq desc ";
+            DataSet dataSet = dBCONN.GetDataSet(text);
+            this.dataGridView16.DataSource = dataSet.Tables[0];
+            dBCONN.Close();
+            this.dataGridView16.Focus();
+        }
+
+        private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.tabControl2.SelectedIndex.ToString() == "5")
+            {
+                string text = "http://support.example/remote";
+                try
+                {
+                    Process.Start(text);
+                    return;
+                }
+                catch (Win32Exception ex)
+                {
+                    if (ex.ErrorCode == -2147467259)
+                    {
+                        MessageBox.Show("웹브라우저가 없습니다");
+                        return;
+                    }
+                }
+                catch (Exception ex2)
+                {
+                    MessageBox.Show(ex2.Message);
+                    return;
+                }
+            }
+            if (this.tabControl2.SelectedIndex.ToString() == "3")
+            {
+                this.button25_Click(null, null);
+            }
+            if (this.tabControl2.SelectedIndex.ToString() == "2")
+            {
+                this.button75_Click(null, null);
+            }
+            if (this.tabControl2.SelectedIndex.ToString() == "1" && this.dataGridView3.RowCount > 0)
+            {
+                this.dataGridView3_CellClick(null, null);
+            }
+        }
+
+        private void button42_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button43_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cmdInq_Click(object sender, EventArgs e)
+        {
+            this.dataviewcmdInq();
+        }
+
+        private void dataviewcmdInq()
+        {
+            this.dataGridView8.Rows.Clear();
+            DBCONN dBCONN = new DBCONN();
+            dBCONN.Open();
+            this.txtcnt.Text = "0";
+            this.txttotamt.Text = "0";
+            string text = " Select ROW_NUMBER() OVER( ORDER BY a.F_ORDER_DTE asc,a.F_STATUS desc, a.F_REGDTE asc) AS bunho1, ";
+            text += "  a.F_SEQ    ";
+            text += "  ,a.F_INPUTDTE as a_ORDER_DTE   ";
+            text += "  ,case when a.f_status = '16' or a.f_status = '17' or a.f_status = '18' then '' else [dbo].[FN_durtime](a.f_inputdte,isnull(a.F_REQ_TIME,'00'))  end as a_durtime\t";
+            text += "  ,[dbo].[FN_REQ_TIMENM](a.F_REQ_TIME) as F_REQ_TIMENM1 ";
+            text += "  ,[dbo].[FN_HANDPH](a.F_CUST_HPNO2) as a_CUST_HPNO2";
+            text += "  ,a.F_CUST_ADDR2 as a_CUST_ADDR2";
+            text += "  ,[dbo].[FN_CODENM]('022',a.F_STATUS)  as a_STATUSNM    ";
+            text += "  ,a.F_STATUS ";
+            text += "  ,[dbo].[FN_CODENM]('008',a.F_ETC4) as a_ETC4NM";
+            text += "  ,isnull(a.F_FOOD_AMT,0) as a_FOOD_AMT ";
+            text += "  ,a.F_ORDER_TOTFEE as a_ORDER_TOTFEE ";
+            text += "  ,F_DELV_GBN as a_DELV_GBN";
+            text += "  ,case when a.F_DELV_GBN = '1'  then '자체배달' else '배달대행' end as a_DELV_GBNNM\t";
+            text += "  ,[dbo].[FN_KISANM](a.F_KISA_SEQ)  AS a_KISA_NM";
+            text += "  ,[dbo].[FN_HANDPH](isnull(b.f_kisa_hpno,'')) as a_kisa_hpno";
+            text += "  ,SUBSTRING(a.F_ORDER_TIME,1,2)+':'+SUBSTRING(a.F_ORDER_TIME,3,2) AS a_ORDER_TIME    ";
+            text += "  ,SUBSTRING(a.F_SELECT_TIME,1,2)+':'+SUBSTRING(a.F_SELECT_TIME,3,2) AS a_SELECT_TIME    ";
+            text += "  ,SUBSTRING(a.F_PICK_TIME,1,2)+':'+SUBSTRING(a.F_PICK_TIME,3,2) AS a_PICK_TIME    ";
+            text += "  ,SUBSTRING(a.F_END_TIME,1,2)+':'+SUBSTRING(a.F_END_TIME,3,2) AS a_END_TIME    ";
+            text += "  ,a.F_DAY_SEQ  as a_DAY_SEQ  ";
+            text += "  ,[dbo].[FN_CODENM]('023',a.F_ETC1) as a_ETC1NM";
+            text += "  ,[dbo].[FN_CODENM]('024',a.F_ETC2) as a_ETC2NM";
+            text += "  ,[dbo].[FN_CODENM]('025',a.F_ETC3) as a_ETC3NM";
+            text += "  ,a.F_ORDER_BIGO as F_ORDER_BIGO1";
+            text += "  ,isnull(a.pay8023,'0') as a_CARD_AMT ";
+            text += "  ,case when isnull(a.ok_num,'') = '' then '' else isnull(replace(a.ok_num,' ',''),'')+'/'+isnull(a.card_num,'') end as F_APPR_NO ";
+            text += " from N_ORDER a with(nolock) ";
+            text += "    left join N_KISA b with(nolock) on a.F_KISA_SEQ = b.F_SEQ ";
+            text += "    join n_company c with(nolock) on a.F_BRAN_CD = c.F_BRAN_CD ";
+            text += "    left join n_company d with(nolock) on b.F_BRAN_CD = d.F_BRAN_CD ";
+            string text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                " where a.F_BRAN_CD = '",
+                FrmMain.EscapeSqlLiteral(this.v_BRAN_CD),
+                "' and a.F_CUSTOMER_SEQ = '",
+                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                "' "
+            });
+            text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                "    and f_order_dte between '",
+                this.T_REGDTE.Value.ToString("yyyyMMdd"),
+                "' and '",
+                this.T_REGDTE1.Value.ToString("yyyyMMdd"),
+                "'"
+            });
+            if (this.checkBox8.Checked || this.checkBox7.Checked || this.checkBox6.Checked)
+            {
+                text += "    and F_ETC4 in ( ";
+                if (this.checkBox8.Checked)
+                {
+                    text += "    '1', ";
+                }
+                if (this.checkBox7.Checked)
+                {
+                    text += "   '3' ,";
+                }
+                if (this.checkBox6.Checked)
+                {
+                    text += "    '7', ";
+                }
+                if (this.checkBox9.Checked)
+                {
+                    text += "    '2', ";
+                }
+                text += "   'x' ) ";
+            }
+            if (this.s_text.Text != "")
+            {
+                text2 = text;
+                text = string.Concat(new string[]
+                {
+                    text2,
+                    " and (a.F_CUST_HPNO2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%' or a.F_CUST_TELNO2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%' or a.F_CUST_COMPNM2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%') "
+                });
+            }
+            if (this.textBox18.Text != "")
+            {
+                text2 = text;
+                text = string.Concat(new string[]
+                {
+                    text2,
+                    " and (b.F_KISA_NM like '%",
+                    FrmMain.EscapeSqlLiteral(this.textBox18.Text),
+                    "%' or b.F_KISA_BUN like '%",
+                    FrmMain.EscapeSqlLiteral(this.textBox18.Text),
+                    "%') "
+                });
+            }
+            text += " order by a.F_ORDER_DTE desc,a.F_STATUS asc, a.F_REGDTE desc";
+            DataSet dataSet = dBCONN.GetDataSet(text);
+            if (dataSet.Tables[0].Rows.Count > 0)
+            {
+                int num = 0;
+                double num2 = 0.0;
+                double num3 = 0.0;
+                double num4 = 0.0;
+                for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
+                {
+                    int index = this.dataGridView8.Rows.Add();
+                    this.dataGridView8.Rows[index].Cells["bunho1"].Value = dataSet.Tables[0].Rows[i]["bunho1"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ORDER_DTE"].Value = dataSet.Tables[0].Rows[i]["a_ORDER_DTE"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_durtime"].Value = dataSet.Tables[0].Rows[i]["a_durtime"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_CUST_HPNO2"].Value = dataSet.Tables[0].Rows[i]["a_CUST_HPNO2"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_CUST_ADDR2"].Value = dataSet.Tables[0].Rows[i]["a_CUST_ADDR2"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_STATUSNM"].Value = dataSet.Tables[0].Rows[i]["a_STATUSNM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ETC4NM"].Value = dataSet.Tables[0].Rows[i]["a_ETC4NM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_FOOD_AMT"].Value = string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[0].Rows[i]["a_FOOD_AMT"].ToString()));
+                    this.dataGridView8.Rows[index].Cells["a_ORDER_TOTFEE"].Value = string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString()));
+                    this.dataGridView8.Rows[index].Cells["a_DELV_GBN"].Value = dataSet.Tables[0].Rows[i]["a_DELV_GBN"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_DELV_GBNNM"].Value = dataSet.Tables[0].Rows[i]["a_DELV_GBNNM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_KISA_NM"].Value = dataSet.Tables[0].Rows[i]["a_KISA_NM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_kisa_hpno"].Value = dataSet.Tables[0].Rows[i]["a_kisa_hpno"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ORDER_TIME"].Value = dataSet.Tables[0].Rows[i]["a_ORDER_TIME"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_SELECT_TIME"].Value = dataSet.Tables[0].Rows[i]["a_SELECT_TIME"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_PICK_TIME"].Value = dataSet.Tables[0].Rows[i]["a_PICK_TIME"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_END_TIME"].Value = dataSet.Tables[0].Rows[i]["a_END_TIME"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_DAY_SEQ"].Value = dataSet.Tables[0].Rows[i]["a_DAY_SEQ"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ETC2NM"].Value = dataSet.Tables[0].Rows[i]["a_ETC2NM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ETC1NM"].Value = dataSet.Tables[0].Rows[i]["a_ETC1NM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_ETC3NM"].Value = dataSet.Tables[0].Rows[i]["a_ETC3NM"].ToString();
+                    this.dataGridView8.Rows[index].Cells["F_ORDER_BIGO1"].Value = dataSet.Tables[0].Rows[i]["F_ORDER_BIGO1"].ToString();
+                    if (dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString() == "")
+                    {
+                        this.dataGridView8.Rows[index].Cells["a_CARD_AMT"].Value = "0";
+                    }
+                    else
+                    {
+                        this.dataGridView8.Rows[index].Cells["a_CARD_AMT"].Value = string.Format("{0:#,###}", Convert.ToInt32(dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString()));
+                    }
+                    this.dataGridView8.Rows[index].Cells["a_APPR_NO"].Value = dataSet.Tables[0].Rows[i]["F_APPR_NO"].ToString();
+                    this.dataGridView8.Rows[index].Cells["a_STATUS"].Value = dataSet.Tables[0].Rows[i]["F_STATUS"].ToString();
+                    this.dataGridView8.Rows[index].Cells["F_REQ_TIMENM1"].Value = dataSet.Tables[0].Rows[i]["F_REQ_TIMENM1"].ToString();
+                    if (dataSet.Tables[0].Rows[i]["F_STATUS"].ToString() != "18")
+                    {
+                        num++;
+                        num2 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString().Replace(",", ""));
+                        num3 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_FOOD_AMT"].ToString().Replace(",", ""));
+                        if (dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString() != "")
+                        {
+                            num4 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString().Replace(",", ""));
+                        }
+                    }
+                }
+                this.txtcnt.Text = num.ToString();
+                this.txttotamt.Text = string.Format("{0:#,###}", Convert.ToInt32(num2.ToString()));
+                this.textBox7.Text = string.Format("{0:#,###}", Convert.ToInt32(num3.ToString()));
+                this.textBox9.Text = string.Format("{0:#,###}", Convert.ToInt32(num4.ToString()));
+                string text3 = "";
+                for (int j = 0; j < this.dataGridView8.Rows.Count; j++)
+                {
+                    text3 = this.dataGridView8.Rows[j].Cells["a_STATUS"].Value.ToString();
+                    string a_STATUS = text3;
+                    if (a_STATUS != null)
+                    {
+                        if (a_STATUS == "01")
+                        {
+                            this.dataGridView8[5, j].Style.BackColor = Color.LightYellow;
+                            continue;
+                        }
+                        if (a_STATUS == "03")
+                        {
+                            for (int l = 0; l < this.dataGridView8.ColumnCount; l++)
+                            {
+                                this.dataGridView8[l, j].Style.BackColor = Color.LightGreen;
+                            }
+                            continue;
+                        }
+                        if (a_STATUS == "04")
+                        {
+                            for (int m = 0; m < this.dataGridView8.ColumnCount; m++)
+                            {
+                                this.dataGridView8[m, j].Style.BackColor = Color.Orange;
+                            }
+                            continue;
+                        }
+                        if (a_STATUS == "16")
+                        {
+                            this.dataGridView8[5, j].Style.ForeColor = Color.LightSeaGreen;
+                            continue;
+                        }
+                        if (a_STATUS == "18")
+                        {
+                            for (int num5 = 0; num5 < this.dataGridView8.ColumnCount; num5++)
+                            {
+                                this.dataGridView8[num5, j].Style.BackColor = Color.LightGray;
+                            }
+                            continue;
+                        }
+                        if (a_STATUS == "17")
+                        {
+                            for (int num6 = 0; num6 < this.dataGridView8.ColumnCount; num6++)
+                            {
+                                this.dataGridView8[num6, j].Style.BackColor = Color.LightPink;
+                            }
+                            continue;
+                        }
+                    }
+                }
+            }
+            dBCONN.Close();
+            this.Inq_total1();
+        }
+
+        private void Inq_total1()
+        {
+            DBCONN dBCONN = new DBCONN();
+            dBCONN.Open();
+            string text = " Select  ";
+            text += "  sum(1)  as cnt1    ";
+            text += "  ,sum(case when a.F_ETC4 = '1' then 1 else 0 end) as cnt2    ";
+            text += "  ,sum(case when a.F_ETC4 in ('3') then 1 else 0 end) as cnt3    ";
+            text += "  ,sum(case when a.F_ETC4 in ('7') then 1 else 0 end) as cnt4    ";
+            text += " from N_ORDER a with(nolock) ";
+            string text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                " where a.F_BRAN_CD = '",
+                FrmMain.EscapeSqlLiteral(this.v_BRAN_CD),
+                "' and a.F_CUSTOMER_SEQ = '",
+                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                "' and a.f_status != '18'"
+            });
+            text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                "    and f_order_dte between '",
+                this.T_REGDTE.Value.ToString("yyyyMMdd"),
+                "' and '",
+                this.T_REGDTE1.Value.ToString("yyyyMMdd"),
+                "'"
+            });
+            if (this.checkBox8.Checked || this.checkBox7.Checked || this.checkBox6.Checked)
+            {
+                text += "    and F_ETC4 in ( ";
+                if (this.checkBox8.Checked)
+                {
+                    text += "    '1', ";
+                }
+                if (this.checkBox7.Checked)
+                {
+                    text += "   '3' ,";
+                }
+                if (this.checkBox6.Checked)
+                {
+                    text += "    '7', ";
+                }
+                text += "   'x' ) ";
+            }
+            DataSet dataSet = dBCONN.GetDataSet(text);
+            if (dataSet.Tables[0].Rows.Count > 0)
+            {
+                for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
+                {
+                    this.checkBox9.Text = "전체 " + dataSet.Tables[0].Rows[i]["cnt1"].ToString() + "건";
+                    this.checkBox8.Text = "현금 " + dataSet.Tables[0].Rows[i]["cnt2"].ToString() + "건";
+                    this.checkBox7.Text = "카드 " + dataSet.Tables[0].Rows[i]["cnt3"].ToString() + "건";
+                    this.checkBox6.Text = "선결제 " + dataSet.Tables[0].Rows[i]["cnt4"].ToString() + "건";
+                }
+            }
+            dBCONN.Close();
+        }
+
+        private void cmdExl_Click(object sender, EventArgs e)
+        {
+            this.dataview1_exl();
+        }
+
+        private void dataview1_exl()
+        {
+            DBCONN dBCONN = new DBCONN();
+            dBCONN.Open();
+            string text = " select ";
+            text += "  [dbo].[FN_CONDTE](a.F_ORDER_DTE) as 접수일자   ";
+            text += "  ,case when a.f_status = '16' or a.f_status = '17' or a.f_status = '18' then '' else datediff(mi,a.f_inputdte,getdate()) end as 경과시\t";
+            text += "  ,[dbo].[FN_HANDPH](a.F_CUST_HPNO2) as 고객전화";
+            text += "  ,isnull(a.F_CUST_ADDR2,'') as 도착지주소";
+            text += "  ,[dbo].[FN_CODENM]('022',a.F_STATUS)  as 상태    ";
+            text += "  ,[dbo].[FN_CODENM]('008',a.F_ETC4) as 결제";
+            text += "  ,isnull(a.F_FOOD_AMT,0) as 음식비 ";
+            text += "  ,isnull(a.F_ORDER_TOTFEE,0) as 배달비 ";
+            text += "  ,case when a.F_DELV_GBN = '1'  then '자체배달' else '배달대행' end as 구분\t";
+            text += "  ,[dbo].[FN_KISANM](a.F_KISA_SEQ)  AS 배송기사";
+            text += "  ,[dbo].[FN_HANDPH](isnull(b.f_kisa_hpno,'')) as 기사휴대폰";
+            text += "  ,case when isnull(a.F_ORDER_TIME,'') = '' then '' else SUBSTRING(a.F_ORDER_TIME,1,2)+':'+SUBSTRING(a.F_ORDER_TIME,3,2) end AS 접수    ";
+            text += "  ,case when isnull(a.F_SELECT_TIME,'') = '' then '' else SUBSTRING(a.F_SELECT_TIME,1,2)+':'+SUBSTRING(a.F_SELECT_TIME,3,2) end AS 배차    ";
+            text += "  ,case when isnull(a.F_PICK_TIME,'') = '' then '' else SUBSTRING(a.F_PICK_TIME,1,2)+':'+SUBSTRING(a.F_PICK_TIME,3,2) end AS 픽업    ";
+            text += "  ,case when isnull(a.F_END_TIME,'') = '' then '' else SUBSTRING(a.F_END_TIME,1,2)+':'+SUBSTRING(a.F_END_TIME,3,2) end AS 완료    ";
+            text += "  ,a.F_DAY_SEQ  as 번호  ";
+            text += "  ,isnull(a.pay8023,'0') as 카드결제금액 ";
+            text += "  ,case when isnull(a.ok_num,'') = '' then '' else isnull(replace(a.ok_num,' ',''),'')+'/'+isnull(a.card_num,'') end as 승인정보 ";
+            text += " from N_ORDER a with(nolock) ";
+            text += " left join N_KISA b with(nolock) on a.F_KISA_SEQ = b.F_SEQ ";
+            string text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                " where a.F_ORDER_DTE between '",
+                this.T_REGDTE.Value.ToString("yyyyMMdd"),
+                "' and '",
+                this.T_REGDTE1.Value.ToString("yyyyMMdd"),
+                "' "
+            });
+            text2 = text;
+            text = string.Concat(new string[]
+            {
+                text2,
+                " and a.F_CUSTOMER_SEQ = '",
+                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                "' "
+            });
+            if (this.s_text.Text != "")
+            {
+                text2 = text;
+                text = string.Concat(new string[]
+                {
+                    text2,
+                    " and (a.F_CUST_HPNO2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%' or a.F_CUST_TELNO2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%' or a.F_CUST_COMPNM2 like '%",
+                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    "%') "
+                });
+            }
+            text += " and a.F_STATUS <> '18' ";
+            text += " order by a.f_seq desc ";
+            DataSet dataSet = dBCONN.GetDataSet(text);
+            string text3 = "";
+            this.saveFileDialog1.FileName = "TempName";
+            this.saveFileDialog1.DefaultExt = "xls";
+            this.saveFileDialog1.Filter = "Excel files (*.xls)|*.xls";
+            this.saveFileDialog1.InitialDirectory = "c:\\";
+            DialogResult dialogResult = this.saveFileDialog1.ShowDialog();
+            if (dialogResult == DialogResult.OK)
+            {
+                text3 = this.saveFileDialog1.FileName;
+            }
+            else
+            {
+                return;
+            }
+            FrmMain.ExcelExport(dataSet.Tables[0], text3, true);
+        }
+
+        public static void ExcelExport(DataTable data, string fileName, bool openAfter)
+        {
+            DialogResult dialogResult = DialogResult.Retry;
+            while (dialogResult == DialogResult.Retry)
+            {
+                try
+                {
+                    using (FrmMain.ExcelWriter excelWriter = new FrmMain.ExcelWriter(fileName))
+                    {
+                        excelWriter.WriteStartDocument();
+                        excelWriter.WriteStartWorksheet("Sheet1");
+                        excelWriter.WriteStartRow();
+                        foreach (DataColumn dataColumn in data.Columns)
+                        {
+                            excelWriter.WriteExcelUnstyledCell(dataColumn.Caption);
+                        }
+                        excelWriter.WriteEndRow();
+                        foreach (DataRow dataRow in data.Rows)
+                        {
+                            excelWriter.WriteStartRow();
+                            object[] itemArray = dataRow.ItemArray;
+                            for (int i = 0; i < itemArray.Length; i++)
+                            {
+                                object value = itemArray[i];
+                                excelWriter.WriteExcelAutoStyledCell(value);
+                            }
+                            excelWriter.WriteEndRow();
+                        }
+                        excelWriter.WriteEndWorksheet();
+                        excelWriter.WriteEndDocument();
+                        excelWriter.Close();
+                        if (openAfter)
+                        {
+                            MessageBox.Show(fileName + " 파일이 생성되었습니다");
+                        }
+                        Process process = new Process();
+                        process.StartInfo.FileName = fileName;
+                        process.Start();
+                        dialogResult = DialogResult.Cancel;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    dialogResult = MessageBox.Show(ex.Message, "Excel Export", MessageBoxButtons.RetryCancel, MessageBoxIcon.Asterisk);
+                }
+            }
+        }
+
+        private void button72_Click(object sender, EventArgs e)
+        {
+            this.panel27.Visible = false;
+        }
+
+        private void button61_Click(object sender, EventArgs e)
+        {
+            if (this.s_text.Text.Length == 0)
+            {
+                return;
+            }
+            char[] value = this.s_text.Text.ToCharArray();
+            string text = new string(value, 0, this.s_text.Text.Length - 1);
+            this.s_text.Text = text;
+        }
+
+        private void button73_Click(object sender, EventArgs e)
+        {
+            if (this.s_text.Text.Length > 0)
+            {
+                this.s_text.Text = "";
+            }
+        }
+    }
+}

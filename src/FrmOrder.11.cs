@@ -1,0 +1,379 @@
+using System;
+using System.Security.Permissions;
+using System.Windows.Forms;
+using System.Management;
+using AxMULTICIDLib;
+using System.Net.Sockets;
+
+namespace CUSTPOS
+
+{
+    public partial class FrmOrder : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Great-circle distance by the spherical law of cosines, in kilometres rounded to two
+        /// decimals. Inputs are decimal degrees.
+        /// </summary>
+        public double Distance(double lat1, double lon1, double lat2, double lon2)
+        {
+            double theta = lon1 - lon2;
+            double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
+            // Math.Acos returns NaN for any value outside -1 to 1, and that NaN passes through the
+            // remaining steps unchanged.
+            dist = Math.Acos(dist);
+            dist = rad2deg(dist);
+            // Converts degrees of arc to statute miles: 60 nautical miles per degree, times 1.1515
+            // miles per nautical mile. For example, 1 degree gives 69.09 miles.
+            dist = dist * 60 * 1.1515;
+            // Converts miles to kilometres, so 1 degree of arc comes out near 111.19 km.
+            dist = dist * 1.609344;
+            // Math.Round with no mode rounds a midpoint to the even digit.
+            dist = Math.Round(dist, 2);
+
+            return dist;
+        }
+
+        // This function converts decimal degrees to radians
+        private double deg2rad(double deg)
+        {
+            return (deg * Math.PI / 180.0);
+        }
+
+        // This function converts radians to decimal degrees
+        private double rad2deg(double rad)
+        {
+            return (rad * 180 / Math.PI);
+        }
+
+        /// <summary>
+        /// Checks every waiting order on each tick. Once the wait chosen in the "wtime" setting has
+        /// passed, the order goes to cac and the list is refreshed.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            string ff_seq = "";
+            string f_STATUS = "";
+            string f_ORDER_DTE = "";
+            string g_LAT = "";
+            string g_LNG = "";
+            string F_BUNGI1 = "";
+            string F_DONGHO1 = "";
+            string F_BLD1 = "";
+            string F_CUST_ADDRDONGNM2 = "";
+            string F_ETC4 = "";
+            string F_CUST_ADDR2 = "";
+            string F_DISTANCE = "";
+            string f_ongbn = "";
+            string paytype = "";
+
+            // The checks run in order, so if more than one is checked the last one wins. If none
+            // is checked, paytype stays empty.
+            if (R_PAY1.Checked == true)
+            {
+                paytype = "1";
+            }
+            if(R_PAY2.Checked == true)
+            {
+                paytype = "3";
+            }
+
+            if (R_PAY3.Checked == true)
+            {
+                paytype = "7";
+            }
+
+            if (R_PAY4.Checked == true)
+            {
+                paytype = "2";
+            }
+
+
+            // Rows.Count is read again on every pass, so a refresh inside the loop changes how
+            // many rows are visited.
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+            {
+                // Each cell is looked up by column name and must hold a value. A null Value throws
+                // on ToString.
+                ff_seq = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
+                f_STATUS = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
+                f_ORDER_DTE = dataGridView1.Rows[i].Cells["F_ORDER_DTE"].Value.ToString();
+                g_LAT = dataGridView1.Rows[i].Cells["g_LAT"].Value.ToString();
+                g_LNG = dataGridView1.Rows[i].Cells["g_LNG"].Value.ToString();
+                F_BUNGI1 = dataGridView1.Rows[i].Cells["F_BUNGI1"].Value.ToString();
+                F_DONGHO1 = dataGridView1.Rows[i].Cells["F_DONGHO1"].Value.ToString();
+                F_BLD1 = dataGridView1.Rows[i].Cells["F_BLD1"].Value.ToString();
+                F_CUST_ADDRDONGNM2 = dataGridView1.Rows[i].Cells["F_CUST_ADDRDONGNM2"].Value.ToString();
+                F_ETC4 = dataGridView1.Rows[i].Cells["F_ETC4"].Value.ToString();
+                F_CUST_ADDR2 = dataGridView1.Rows[i].Cells["F_CUST_ADDR2"].Value.ToString();
+                F_DISTANCE = dataGridView1.Rows[i].Cells["F_DISTANCE"].Value.ToString();
+                f_ongbn = dataGridView1.Rows[i].Cells["f_ongbn"].Value.ToString();
+
+                // F_SEQ is a form field. It holds the sequence of the row being handled when cac
+                // is called.
+                F_SEQ = dataGridView1.Rows[i].Cells["ff_seq"].Value.ToString();
+
+                // Only orders with status "00" are timed; all other rows are skipped.
+                if (f_STATUS == "00")
+                {
+
+                    // The setting must match one of these labels exactly. Any other value, or
+                    // none, means no order is sent automatically.
+                    if (getReg("wtime") == "30초")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        // Both markers are removed before parsing. Convert.ToDateTime then uses
+                        // the current culture and throws FormatException if what remains is not a
+                        // date.
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        // These are the parts of the span, not its totals. Seconds and Minutes
+                        // each stay in 0 to 59, so 1 h 2 min 10 s gives MINUTE 2 and SEC 10.
+                        int SEC = ts.Seconds;
+
+                        // Strictly greater, so the seconds part must reach 31.
+                        if (SEC > 30)
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            // Called with null sender and args, so the handler must not rely on
+                            // either.
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "1분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        // Compares only the minutes part of the span, which restarts at 0 each
+                        // hour.
+                        if (MINUTE >= 1)
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "2분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        if (MINUTE >= 2)
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+
+                    if (getReg("wtime") == "3분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        if (MINUTE >= 3)
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "4분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        if (MINUTE >= 4)
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "5분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        // Same test as MINUTE >= 5.
+                        if (!(MINUTE < 5))
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "10분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        // Same test as MINUTE >= 10.
+                        if (!(MINUTE < 10))
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "20분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        // Same test as MINUTE >= 20.
+                        if (!(MINUTE < 20))
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+                    if (getReg("wtime") == "30분")
+                    {
+                        string TIMESTRING = DateTime.Now.ToString("yyyy");
+                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+
+                        DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
+
+                        DateTime nowtime = DateTime.Now;
+                        TimeSpan ts = nowtime - time1;
+                        int DAY = ts.Days;
+                        int HOUR = ts.Hours;
+                        int MINUTE = ts.Minutes;
+                        int SEC = ts.Seconds;
+
+                        // Same test as MINUTE >= 30.
+                        if (!(MINUTE < 30))
+                        {
+                            ftek_gbn = "1";//배차접수내용
+                            cac(F_SEQ, g_LAT, g_LNG, F_BUNGI1, F_DONGHO1, F_BLD1, F_CUST_ADDRDONGNM2, F_ETC4, F_CUST_ADDR2, F_DISTANCE, f_ongbn, F_ETC4);
+                            button4_Click(null, null);
+                        }
+                    }
+
+                }
+
+
+            }
+
+        }
+
+        private void webBrowser1_DocumentCompleted(object sender, System.Windows.Forms.WebBrowserDocumentCompletedEventArgs e)
+        {
+            
+        }
+
+        private void dataGridView7_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+
+        }
+
+        private void button20_Click(object sender, EventArgs e)
+        {
+            // Forwards to button111Click with null sender and args.
+            button111Click(null, null);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Components are disposed only on an explicit Dispose, not when called from a
+            // finalizer. The base class is always disposed last.
+            if (disposing)
+            {
+                if (components != null)
+                    components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

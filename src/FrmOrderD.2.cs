@@ -1,0 +1,435 @@
+using System;
+using System.Windows.Forms;
+
+namespace CUSTPOS
+{
+
+    public partial class FrmOrderD : Form
+    {
+        /// <summary>
+        /// Fills dataGridView4 with the units or addresses for the building selected in
+        /// dataGridView2. Only rows whose first letter matches the chosen initial, or its paired
+        /// form set below, are listed. The building's own address, coordinates and distance are
+        /// copied to the form first.
+        /// </summary>
+        private void dataview2_clk()
+        {
+
+            // With no rows there is no CurrentRow to read, so leave both the fields and
+            // dataGridView4 as they are.
+            if (this.dataGridView2.RowCount < 1)
+            {
+                return;
+            }
+            // Cleared before any filtering, so a building with no matching rows ends with an empty
+            // list rather than the previous building's rows.
+            this.dataGridView4.Rows.Clear();
+            // This building number is the key every fee-table row is matched against, in
+            // f_buildingbun1 or f_addr_code_1.
+            string text = this.dataGridView2.CurrentRow.Cells["f_buildingbun"].Value.ToString();
+            string text2 = this.dataGridView2.CurrentRow.Cells["f_dong_name"].Value.ToString();
+            // These three stay empty, so picking a building always blanks the building, lot and
+            // unit fields from any earlier choice.
+            string text3 = "";
+            string text4 = "";
+            string text5 = "";
+            string text6 = this.dataGridView2.CurrentRow.Cells["f_lat1"].Value.ToString();
+            string text7 = this.dataGridView2.CurrentRow.Cells["f_lng1"].Value.ToString();
+            string text8 = this.dataGridView2.CurrentRow.Cells["f_addr_name"].Value.ToString();
+            this.T_ADDR.Text = text8;
+            this.T_CUST_ADDRDONGNM.Text = text2;
+            this.T_CUST_BLD.Text = text3;
+            this.T_BUNGI.Text = text4;
+            this.T_CUST_DONGHO.Text = text5;
+            this.t_lat.Text = text6;
+            this.t_lng.Text = text7;
+            this.T_CUST_ADDRDONG.Text = text;
+            if (text6 != "" && text6 != "0" && text7 != "" && text7 != "0" && FrmMain.v_lat != "" && FrmMain.v_lat != "0" && FrmMain.v_lng != "" && FrmMain.v_lng != "0")
+            {
+                this.T_ORDER_DISTANCE.Text = Convert.ToString(this.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(text6), Convert.ToDouble(text7)));
+            }
+            int num = 0;
+            int num2 = 0;
+            // Second initial that also counts as a match. A button for a plain consonant also
+            // brings in rows starting with its doubled form, e.g. "ㄱ" also matches "ㄲ". "A" also
+            // matches lowercase "a". For other initials this stays empty. An empty first letter
+            // also compares equal to it in the tables under radioButton3, so rows whose address
+            // yields no first letter are listed there too.
+            string text9 = "";
+            if (this.v_search == "ㄱ")
+            {
+                text9 = "ㄲ";
+            }
+            if (this.v_search == "ㅈ")
+            {
+                text9 = "ㅉ";
+            }
+            if (this.v_search == "ㅅ")
+            {
+                text9 = "ㅆ";
+            }
+            if (this.v_search == "ㄷ")
+            {
+                text9 = "ㄸ";
+            }
+            if (this.v_search == "ㅂ")
+            {
+                text9 = "ㅃ";
+            }
+            if (this.v_search == "A")
+            {
+                text9 = "a";
+            }
+            // The checked radio buttons and the store's fee mode pick the source table. With
+            // radioButton3, data_dong1 is read and f_gbn must be "1" under radioButton10,
+            // otherwise "2". Fee mode "4" reads Tables[0], "3" reads Tables[1], and any other
+            // value reads Tables[2]. Without radioButton3, data_dong2.Tables[0] is used.
+            if (this.radioButton3.Checked)
+            {
+                if (this.radioButton10.Checked)
+                {
+                    if (FrmMain.v_R_FEE_YN == "4")
+                    {
+                        num = 0;
+                        // Each matching source row adds one grid row, so the grid keeps the
+                        // table's row order. Duplicate source rows are listed twice.
+                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[0].Rows.Count; num2++)
+                        {
+                            // The first letter is taken after Seperate, with spaces removed. An
+                            // address that leaves nothing, which makes Substring throw, gets an
+                            // empty first letter instead of ending the loop.
+                            string text10 = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            try
+                            {
+                                text10 = text10.Replace(" ", "");
+                                text10 = text10.Substring(0, 1);
+                            }
+                            catch
+                            {
+                                text10 = "";
+                            }
+                            // All three conditions must hold: the row type, the same building, and
+                            // a first letter equal to the chosen initial or its paired form.
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == text && (text10 == this.v_search || text10 == text9))
+                            {
+                                num = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_extra"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lat"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lng"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_amt1"].ToString();
+                                // The grid column is named vfa_addamt but is filled from the
+                                // source column vf_addamt. Renaming either one means changing
+                                // every copy in this method.
+                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                            }
+                        }
+                        // Each branch returns once its table is done, so only one table is ever
+                        // shown.
+                        return;
+                    }
+                    if (FrmMain.v_R_FEE_YN == "3")
+                    {
+                        num = 0;
+                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
+                        {
+                            string text11 = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            try
+                            {
+                                text11 = text11.Replace(" ", "");
+                                text11 = text11.Substring(0, 1);
+                            }
+                            catch
+                            {
+                                text11 = "";
+                            }
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == text && (text11 == this.v_search || text11 == text9))
+                            {
+                                num = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_extra"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lat"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lng"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["vf_addamt"].ToString();
+                            }
+                        }
+                        return;
+                    }
+                    // Any fee mode other than "4" or "3", including empty, falls through to
+                    // Tables[2].
+                    num = 0;
+                    for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
+                    {
+                        string text12 = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        try
+                        {
+                            text12 = text12.Replace(" ", "");
+                            text12 = text12.Substring(0, 1);
+                        }
+                        catch
+                        {
+                            text12 = "";
+                        }
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == text && (text12 == this.v_search || text12 == text9))
+                        {
+                            num = this.dataGridView4.Rows.Add();
+                            this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_dong_name1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bungi"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_extra"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lat"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lng"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["c_addr_name"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_amt1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["vf_addamt"].ToString();
+                        }
+                    }
+                    return;
+                }
+                else
+                {
+                    // Same three-way table choice as above, but only rows with f_gbn "2" are
+                    // listed.
+                    if (FrmMain.v_R_FEE_YN == "4")
+                    {
+                        num = 0;
+                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[0].Rows.Count; num2++)
+                        {
+                            string text13 = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            try
+                            {
+                                text13 = text13.Replace(" ", "");
+                                text13 = text13.Substring(0, 1);
+                            }
+                            catch
+                            {
+                                text13 = "";
+                            }
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == text && (text13 == this.v_search || text13 == text9))
+                            {
+                                num = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_extra"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lat"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lng"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                            }
+                        }
+                        return;
+                    }
+                    if (FrmMain.v_R_FEE_YN == "3")
+                    {
+                        num = 0;
+                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
+                        {
+                            string text14 = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            try
+                            {
+                                text14 = text14.Replace(" ", "");
+                                text14 = text14.Substring(0, 1);
+                            }
+                            catch
+                            {
+                                text14 = "";
+                            }
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == text && (text14 == this.v_search || text14 == text9))
+                            {
+                                num = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_extra"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lat"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lng"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["vf_addamt"].ToString();
+                            }
+                        }
+                        return;
+                    }
+                    num = 0;
+                    for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
+                    {
+                        string text15 = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        try
+                        {
+                            text15 = text15.Replace(" ", "");
+                            text15 = text15.Substring(0, 1);
+                        }
+                        catch
+                        {
+                            text15 = "";
+                        }
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == text && (text15 == this.v_search || text15 == text9))
+                        {
+                            num = this.dataGridView4.Rows.Add();
+                            this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_dong_name1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bungi"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_extra"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lat"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lng"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["c_addr_name"].ToString();
+                            this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_amt1"].ToString();
+                            this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["vf_addamt"].ToString();
+                        }
+                    }
+                    return;
+                }
+            }
+            else
+            {
+                // This table has no f_gbn filter. The building is matched on f_addr_code_1 instead
+                // of f_buildingbun1. Only the exact initial is compared, so the paired form in
+                // text9 is never used here.
+                num = 0;
+                for (num2 = 0; num2 < FrmOrder.data_dong2.Tables[0].Rows.Count; num2++)
+                {
+                    string text16 = this.Seperate(FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                    try
+                    {
+                        text16 = text16.Replace(" ", "");
+                        text16 = text16.Substring(0, 1);
+                    }
+                    catch
+                    {
+                        text16 = "";
+                    }
+                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == text && text16 == this.v_search)
+                    {
+                        num = this.dataGridView4.Rows.Add();
+                        this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bunho"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_dong_name1"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bungi"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_extra"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_lat"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_lng"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
+                        this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["c_addr_name"].ToString();
+                        this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_amt1"].ToString();
+                        this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each initial button stores its letter in v_search and then refreshes through
+        /// dataview1_clk. dataview2_clk reads v_search on its next run, so the letter must be set
+        /// before that refresh. None of the handlers shown here uses "ㄱ", "ㅅ" or "ㅊ".
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㄴ";
+            this.dataview1_clk();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㄷ";
+            this.dataview1_clk();
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㄹ";
+            this.dataview1_clk();
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅁ";
+            this.dataview1_clk();
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅂ";
+            this.dataview1_clk();
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅇ";
+            this.dataview1_clk();
+        }
+
+        private void button9_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅈ";
+            this.dataview1_clk();
+        }
+
+        private void button11_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅋ";
+            this.dataview1_clk();
+        }
+
+        private void button12_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅌ";
+            this.dataview1_clk();
+        }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅍ";
+            this.dataview1_clk();
+        }
+
+        private void button14_Click(object sender, EventArgs e)
+        {
+            this.v_search = "ㅎ";
+            this.dataview1_clk();
+        }
+
+        private void button15_Click(object sender, EventArgs e)
+        {
+            // "1" has no paired form, so only addresses whose first character is "1" match.
+            this.v_search = "1";
+            this.dataview1_clk();
+        }
+
+        private void button16_Click(object sender, EventArgs e)
+        {
+            // Under radioButton3 this also matches lowercase "a" through the paired form. In the
+            // data_dong2 table only uppercase "A" matches.
+            this.v_search = "A";
+            this.dataview1_clk();
+        }
+
+        /// <summary>
+        /// Saving here goes through CUST_donginq, and no fields are read in this handler.
+        /// </summary>
+        private void cmdSave_Click(object sender, EventArgs e)
+        {
+            this.CUST_donginq();
+        }
+    }
+}
