@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Web;
 using System.IO.Ports;
 using System.Data.SqlClient;
-using AsyncSocket;
 using System.Management;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;

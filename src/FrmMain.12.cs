@@ -5,7 +5,6 @@ using System.Timers;
 using System.Security.Permissions;
 using Microsoft.Win32;
 
-using commUtil;
 
 namespace CUSTPOS
 {

@@ -45,10 +45,6 @@ namespace CUSTPOS
             }
         }
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
 
         private void dataGridView7_CellClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -14,7 +14,6 @@ using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
-using AsyncSocket;
 
 using Microsoft.Win32;
 using System.Management;

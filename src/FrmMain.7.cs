@@ -211,13 +211,6 @@ namespace CUSTPOS
             a_Sound.Play();
         }
 
-        //SQL 문자열 값 이스케이프
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so the value can sit inside a '...' SQL literal, e.g. O'Neil
-            // becomes O''Neil. Null becomes "". It only helps for values placed between quotes.
-            return value == null ? "" : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Fills t1..t5 with today's order counts for this branch and customer. cnt1 counts every

@@ -1,4 +1,3 @@
-using AsyncClientSocket;
 using AxMULTICIDLib;
 using Microsoft.Win32;
 using System;
@@ -915,13 +914,5 @@ namespace CUSTPOS
             // The setup file is written after the registry values are set.
             make_setupfile1();
         }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling single quotes keeps the value inside a '...' literal; for example, O'Neil
-            // becomes O''Neil. Null becomes an empty string.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
     }
 }

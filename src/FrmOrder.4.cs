@@ -8,8 +8,6 @@ using System.Management;
 using System.Runtime.InteropServices; // DLL support
 using System.Security.Permissions;
 using System.Windows.Forms;
-using AsyncSocket;
-using AxMULTILib;
 using System.Drawing.Imaging;
 using System.Media;
 using System.IO.Ports;

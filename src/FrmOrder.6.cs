@@ -8,20 +8,6 @@ namespace CUSTPOS
     public partial class FrmOrder : Form
     {
         /// <summary>
-        /// Doubles every single quote so the text can sit inside a single-quoted T-SQL literal,
-        /// e.g. O'Neil becomes O''Neil. A null input is returned as null, and C# string
-        /// concatenation then inserts it as empty text, giving ''.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            if (value == null)
-            {
-                return null;
-            }
-            return value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Opening sequence for the order screen. The order is payment type, area lists from the
         /// database, grid layout, then stored settings and the month. The three loading calls come
         /// last, after count, month and dates have their values.

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using VBotDll;
 using Microsoft.Win32;
 using System.Net.Sockets;
 
@@ -9,7 +8,6 @@ using System.Net.Sockets;
 namespace CUSTPOS
 {
     [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class FrmOrder : Form
     {
         #region ## 추가

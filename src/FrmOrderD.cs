@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using AsyncSocket;
 using System.Net.NetworkInformation;
 using System.Security.Permissions;
 
