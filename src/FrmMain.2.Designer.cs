@@ -246,7 +246,7 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.f_custseq = '",
-                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                FrmMain.EscapeSqlLiteral(v_SEQ),
                 "' "
             });
             text += " order by a.f_seq desc ";
@@ -350,9 +350,9 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.F_BRAN_CD = '",
-                FrmMain.EscapeSqlLiteral(this.v_BRAN_CD),
+                FrmMain.EscapeSqlLiteral(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                FrmMain.EscapeSqlLiteral(v_SEQ),
                 "' "
             });
             text2 = text;
@@ -544,9 +544,9 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.F_BRAN_CD = '",
-                FrmMain.EscapeSqlLiteral(this.v_BRAN_CD),
+                FrmMain.EscapeSqlLiteral(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                FrmMain.EscapeSqlLiteral(v_SEQ),
                 "' and a.f_status != '18'"
             });
             text2 = text;
@@ -635,7 +635,7 @@ namespace CUSTPOS
             {
                 text2,
                 " and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(this.v_SEQ),
+                FrmMain.EscapeSqlLiteral(v_SEQ),
                 "' "
             });
             if (this.s_text.Text != "")

@@ -407,6 +407,7 @@ namespace CUSTPOS
             button40_Click(null, null);
             //°¡³ëÀû°øÁö
             button27_Click(null, null);
+            inq_bottom();
             //°øÁø»çÇ×
             dataview_kongi();
         }

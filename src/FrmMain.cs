@@ -87,6 +87,16 @@ namespace CUSTPOS
 
         string strcurhh = "";
 
+        int count = 0;
+        int v_bit = 0;
+        string v_lastfocus = "";
+        string v_lastfocus1 = "";
+        string v_search = "";
+        string v_areanm = "";
+
+        // The shop's delivery areas, loaded once by the constructor.
+        System.Data.DataSet datasetN_DELV_dong, datasetN_DELV_GU, data_dong1, data_dong2;
+
         // Session: the shop and its branch, filled by Program from N_CUSTOMER and N_COMPANY.
         public static string v_BRAN_CD = "", v_SEQ = "", v_BRAN_CDNM = "", v_CUST_EMAIL = "", v_CUST_PWD = "", v_CUST_HPNO = "";
         public static string v_CUST_COMPNM = "", v_CUST_DEPT = "", v_CUST_PRS = "", v_CUST_TELNO = "", v_CUST_ADDRDONGNM = "", v_CUST_ADDRDONG = "";
@@ -95,7 +105,7 @@ namespace CUSTPOS
         public static string v_PAY_GBN = "", v_mm = "", v_R_SALE_METHOD = "", v_R_FEE_YN = "", v_R_OPEN_TIMEF = "", v_R_OPEN_TIMEE = "";
         public static string v_R_CONTRACT_CTD = "", v_CONTRACT_AUTO = "", v_R_CONTRACT_CALLCNT = "", v_R_CONTRACT_DTES = "", v_R_CONTRACT_DTEE = "", v_R_MON_FEE = "";
         public static string v_WORK_ENDCHK = "", v_FOOD_FEE = "", v_lat = "", v_lng = "", v_amt11 = "", v_bunho = "";
-        public static string v_ADDR_YN = "", vf_addamt = "", v_ADD_DELAY = "", v_CUSTOMER_LIMITAMT = "", v_F_ADJUST_AMT = "", v_F_LATYN = "";
+        public static string v_ADDR_YN = "", vf_addamt = "0", v_ADD_DELAY = "", v_CUSTOMER_LIMITAMT = "", v_F_ADJUST_AMT = "", v_F_LATYN = "";
         public static string v_F_POS_ADDRGBN = "", v_F_POS_CANCELGBN = "", v_F_POS_MAPGBN = "", v_F_STORE_CANCELM = "", v_POSCNT_YN = "", v_POS_AUTOGBN = "";
         public static string v_POS_INQGBN = "", v_R_ADD_AMT = "", v_R_ADD_METER = "", v_R_BASIC_AMT = "", v_R_BASIC_DISTANCE = "", v_R_BASIC_DISTANCEM = "";
         public static string v_R_BASIC_DISTANCEM1 = "";

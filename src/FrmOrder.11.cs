@@ -364,6 +364,34 @@ namespace CUSTPOS
             button111Click(null, null);
         }
 
+        // Closes the waiting-order panel without dispatching, as cac does once it has dispatched.
+        private void button111Click(object sender, EventArgs e)
+        {
+            button19.Visible = false;
+            panel19.Visible = false;
+        }
+
+        /// <summary>
+        /// Dispatches the selected waiting order through cac, as timer2_Tick does once the wait has
+        /// passed, with the payment chosen on R_PAY1..4 (set from the row when it was clicked).
+        /// </summary>
+        private void button19_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.RowCount < 1) return;
+            string paytype = "";
+            if (R_PAY1.Checked == true) paytype = "1";
+            if (R_PAY2.Checked == true) paytype = "3";
+            if (R_PAY3.Checked == true) paytype = "7";
+            if (R_PAY4.Checked == true) paytype = "2";
+
+            DataGridViewRow row = dataGridView1.CurrentRow;
+            F_SEQ = row.Cells["ff_seq"].Value.ToString();
+            cac(F_SEQ, row.Cells["g_LAT"].Value.ToString(), row.Cells["g_LNG"].Value.ToString(), row.Cells["F_BUNGI1"].Value.ToString(),
+                row.Cells["F_DONGHO1"].Value.ToString(), row.Cells["F_BLD1"].Value.ToString(), row.Cells["F_CUST_ADDRDONGNM2"].Value.ToString(),
+                row.Cells["F_ETC4"].Value.ToString(), row.Cells["F_CUST_ADDR2"].Value.ToString(), row.Cells["F_DISTANCE"].Value.ToString(),
+                row.Cells["f_ongbn"].Value.ToString(), paytype);
+        }
+
         protected override void Dispose(bool disposing)
         {
             // Components are disposed only on an explicit Dispose, not when called from a

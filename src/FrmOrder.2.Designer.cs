@@ -7,7 +7,10 @@ namespace CUSTPOS
 {
 	public partial class FrmOrder : System.Windows.Forms.Form
 	{
-		private void cac(string F_SEQ, string s_lat, string s_lng,
+		// The fees of the last pricing, read by FrmOrderD, which prices an address without an order (F_SEQ null).
+		internal string c_faddamt1, c_faddamt2, c_donggap;
+
+		internal void cac(string F_SEQ, string s_lat, string s_lng,
 						string sF_BUNGI, string F_DONGHO, string F_BLD, string F_CUST_ADDRDONGNM2,
 						string sF_ETC4,string sF_CUST_ADDR2, string sF_DISTANCE, string sf_ongbn, string s_PAY)
 		{
@@ -955,6 +958,13 @@ namespace CUSTPOS
 
 			v_faddamt1 = v_faddamt1.Replace(",", "");
 			v_faddamt2 = v_faddamt2.Replace(",", "");
+			c_faddamt1 = v_faddamt1;
+			c_faddamt2 = v_faddamt2;
+			c_donggap = v_donggap;
+			if (F_SEQ == null)
+			{
+				return;
+			}
 	
 		DB = new DBCONN();
 		DB.Open();

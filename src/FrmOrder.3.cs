@@ -286,6 +286,54 @@ namespace CUSTPOS
         }
 
         /// <summary>
+        /// Renews a call-count contract (type "2") once no contract calls are left, as the main
+        /// screen does: FrmContract asks, and only on its confirm ("Y") is the monthly fee taken
+        /// from the deposit, credited to the branch and the period restarted from today.
+        /// </summary>
+        private void button43_Click(object sender, EventArgs e)
+        {
+            isStop = true;
+            if (FrmMain.v_R_CONTRACT_CTD == "2")
+            {
+                DBCONN D1 = new DBCONN();
+                D1.Open();
+                DataSet dswait = D1.GetDataSet(" select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt,isnull(R_MON_FEE,0) as R_MON_FEE from n_customer with(nolock) where f_seq = @p0", FrmMain.v_SEQ);
+                D1.Close();
+                if (dswait.Tables[0].Rows.Count > 0)
+                {
+                    FrmMain.v_R_MON_FEE = dswait.Tables[0].Rows[0]["R_MON_FEE"].ToString();
+                    if (dswait.Tables[0].Rows[0]["cnt"].ToString() != "0")
+                    {
+                        MessageBox.Show("사용가능 계약콜이 있습니다");
+                        isStop = false;
+                        return;
+                    }
+                }
+
+                FrmContract frmwaitA = new FrmContract();
+                frmwaitA.ShowDialog(this);
+                if (frmwaitA.p_End == "Y")
+                {
+                    decimal fee = Convert.ToDecimal(FrmMain.v_R_MON_FEE);
+                    string strSql1 = " UPDATE n_customer set R_CONTRACT_USECNT = 0, f_cust_amt1 = isnull(f_cust_amt1,0) - @p0";
+                    strSql1 += " ,R_CONTRACT_DTES = convert(varchar,getdate(),112) ";
+                    strSql1 += " ,R_CONTRACT_DTEE = case when substring(convert(varchar,getdate(),112),7,2) > '28' then substring(convert(varchar,dateadd(m,2,getdate()),112),1,6)+'01'  else  convert(varchar,dateadd(m,1,getdate()),112)  end ";
+                    strSql1 += " ,R_MINUS_DTE = convert(numeric,case when substring(convert(varchar,getdate(),112),7,2) > '28' then '1' else substring(convert(varchar,getdate(),112),7,2)  end) ";
+                    strSql1 += " where f_seq = @p1";
+                    strSql1 += " update n_company set f_bran_amt = isnull(f_bran_amt,0) + @p0 where f_BRAN_CD = @p2";
+                    strSql1 += " INSERT INTO N_BRAN_AMTHIS (f_order_dte,f_bran_cd,o_seq,F_ORDER_RATE,F_KISA_FEE,F_ORDER_TOTFEE,F_BIGO,f_etc4) VALUES ";
+                    strSql1 += " (convert(varchar,getdate(),112),@p2,@p1,@p0,@p0,@p0,@p3,'x') ";
+                    DBCONN D11 = new DBCONN();
+                    D11.Open();
+                    D11.ExecuteSQL(strSql1, fee, FrmMain.v_SEQ, FrmMain.v_BRAN_CD, FrmMain.v_CUST_COMPNM + " 월회비입금 ");
+                    D11.Close();
+                    inq_bottom();
+                }
+            }
+            isStop = false;
+        }
+
+        /// <summary>
         /// Shows each unread notice from three sources and then marks it read so it does not appear
         /// again. gbn is 1 for branch notices, 2 for company replies and 3 for driver replies.
         /// </summary>

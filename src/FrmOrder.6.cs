@@ -80,13 +80,13 @@ namespace CUSTPOS
             // The procedure call is built as text, e.g. branch A1 and seq 7 give exec
             // [dbo].[pr_custpos2_select] 'A1','7'. All four queries pass the same two arguments.
             string selectCommand = " exec [dbo].[pr_custpos2_select]  '" + branCd + "','" + seq + "' ";
-            this.datasetN_DELV_dong = dc.GetDataSet(selectCommand);
+            datasetN_DELV_dong = dc.GetDataSet(selectCommand);
             selectCommand = " exec [dbo].[pr_custpos2_select1]  '" + branCd + "','" + seq + "' ";
-            this.datasetN_DELV_GU = dc.GetDataSet(selectCommand);
+            datasetN_DELV_GU = dc.GetDataSet(selectCommand);
             selectCommand = " exec [dbo].[pr_custpos2_select2]  '" + branCd + "','" + seq + "' ";
-            this.data_dong1 = dc.GetDataSet(selectCommand);
+            data_dong1 = dc.GetDataSet(selectCommand);
             selectCommand = " exec [dbo].[pr_custpos2_select3]  '" + branCd + "','" + seq + "' ";
-            this.data_dong2 = dc.GetDataSet(selectCommand);
+            data_dong2 = dc.GetDataSet(selectCommand);
             dc.Close();
             this.checkBox4.Checked = false;
             this.checkBox3.Checked = false;

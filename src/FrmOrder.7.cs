@@ -29,7 +29,7 @@ namespace CUSTPOS
         /// </summary>
         private void cmdConnect()
         {           
-            tcpClient.Connect("203.0.113.10", 5700);
+            tcpClient.Connect(System.Configuration.ConfigurationManager.AppSettings["PosBankHost"], Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["PosBankPort"]));
                
             serverStream = tcpClient.GetStream();                                       
             byte[] message = System.Text.Encoding.ASCII.GetBytes("1");         

@@ -484,6 +484,10 @@ namespace CUSTPOS
         /// </summary>
         private void FrmOrder_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below closes every form again, which brings Mono back here; the
+            // logout runs once.
+            if (closing) return;
+            closing = true;
             DBCONN db = new DBCONN();
 
             db.Open();

@@ -4,12 +4,61 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 
 namespace CUSTPOS
 {
     public partial class FrmOrder : Form
     {
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        private static extern Int32 SendMessage(IntPtr hWnd, int msg, int wParam, [MarshalAs(UnmanagedType.LPWStr)] string lParam);
+
+        // Area lists loaded at start; the order form reads them as FrmOrder.data_dong1/2.
+        public static DataSet data_dong1, data_dong2;
+        internal static DataSet datasetN_DELV_dong, datasetN_DELV_GU;
+
+        WATUTF8 watUTF8 = new WATUTF8();
+        // Kept only for its type: timer_Tick looks for open forms of the same type.
+        FrmOrderD frmFrmOrderD = new FrmOrderD();
+
+        TcpClient tcpClient = new TcpClient();
+        NetworkStream serverStream;
+
+        public bool isStop = false;
+        bool closing = false;
+        int count = 0, current_row = 0, current_col = 0, v_bit = 0;
+
+        string F_SEQ = "", Fr_CUST_ADDR2 = "", pr_ADDR = "", pr_BUNGI = "", pr_DONGHO = "", pr_CUSTOMER_ADDRDONGNM = "", pr_CUSTOMER_ADDR = "", pr_CUST_ADDR2 = "";
+        string ftek_gbn = "", strcurhh = "", strldkpri = "", v_F_CLOSEGBN = "", v_F_STOREKONGI = "", v_curhh = "";
+        string vv_KISA_SEQ = "", vf_baecha = "", vf_ongbn = "", vp1_ADDR = "";
+        string strheader = "", strheader0 = "", strheader1 = "", strheader2 = "", strheader3 = "", strheader4 = "", strheader5 = "", strheader6 = "", strheader7 = "", strheader8 = "";
+        string strheader9 = "", strheader10 = "", strheader11 = "", strheader12 = "", strheader13 = "", strheader14 = "", strheader15 = "", strheader16 = "", strheader17 = "", strheader18 = "";
+        string strheader19 = "", strheader20 = "", strheader21 = "", strheader22 = "", strheader23 = "", strheader24 = "", strheader25 = "", strheader26 = "", strheader27 = "", strheader28 = "";
+        string strheader29 = "", strheader30 = "", strheader31 = "", strheader32 = "", strheader33 = "", strheader34 = "", strheader35 = "", strheader36 = "", strheader37 = "", strheader38 = "";
+        string strheader39 = "", strheader40 = "", strheader41 = "", strheader42 = "", strheader43 = "", strheader44 = "", strheader45 = "", strheader46 = "", strheader47 = "", strheader48 = "";
+        string vF_BLD1 = "", vF_BRAN_CD = "", vF_BUNGI1 = "", vF_CUSTOMER_SEQ = "", vF_CUSTOMER_SEQ1 = "", vF_CUSTOMER_SEQ2 = "";
+        string vF_CUST_ADDR = "", vF_CUST_ADDR1 = "", vF_CUST_ADDR2 = "", vF_CUST_ADDRDONG = "", vF_CUST_ADDRDONG1 = "", vF_CUST_ADDRDONG2 = "";
+        string vF_CUST_ADDRDONGNM = "", vF_CUST_ADDRDONGNM1 = "", vF_CUST_ADDRDONGNM2 = "", vF_CUST_ADDRDONGNM_O = "", vF_CUST_ADDRDONGNM_O1 = "", vF_CUST_ADDRDONGNM_O2 = "";
+        string vF_CUST_B_GBN = "", vF_CUST_COMPNM = "", vF_CUST_COMPNM1 = "", vF_CUST_COMPNM2 = "", vF_CUST_DEPT = "", vF_CUST_DEPT1 = "";
+        string vF_CUST_DEPT2 = "", vF_CUST_HPNO = "", vF_CUST_HPNO1 = "", vF_CUST_HPNO2 = "", vF_CUST_POSTNO = "", vF_CUST_POSTNO1 = "";
+        string vF_CUST_POSTNO2 = "", vF_CUST_PRS = "", vF_CUST_PRS1 = "", vF_CUST_PRS2 = "", vF_CUST_TELNO = "", vF_CUST_TELNO1 = "";
+        string vF_CUST_TELNO2 = "", vF_CUST_YAKDO = "", vF_CUST_YAKDO1 = "", vF_CUST_YAKDO2 = "", vF_DAY_SEQ = "", vF_DELV_GBN = "";
+        string vF_DISTANCE = "", vF_DONGHO1 = "", vF_ETC1 = "", vF_ETC2 = "", vF_ETC3 = "", vF_ETC4 = "";
+        string vF_FOOD_AMT = "", vF_FOOD_NM = "", vF_FOOD_PRICE = "", vF_KISA_FEE = "", vF_KISA_GROUPCD = "", vF_KISA_GROUPCDNM = "";
+        string vF_KISA_JOBGBNM = "", vF_KISA_NM = "", vF_KISA_SEQ = "", vF_LAT2 = "", vF_LNG2 = "", vF_ORDER_ADDFEE = "";
+        string vF_ORDER_BARCODE = "", vF_ORDER_BIGO = "", vF_ORDER_CARDFEE = "", vF_ORDER_DELV = "", vF_ORDER_DELVFEEH = "", vF_ORDER_DELVFEES = "";
+        string vF_ORDER_DELVNM = "", vF_ORDER_DISFEE = "", vF_ORDER_DTE = "", vF_ORDER_FEE = "", vF_ORDER_FEETYPE = "", vF_ORDER_FEETYPENM = "";
+        string vF_ORDER_RATE = "", vF_ORDER_RSVCHK = "", vF_ORDER_RSVDTE = "", vF_ORDER_RSVMINUTE = "", vF_ORDER_RSVTIME = "", vF_ORDER_TFEE = "";
+        string vF_ORDER_TIME = "", vF_ORDER_TONGB = "", vF_ORDER_TONGBNM = "", vF_ORDER_TOTFEE = "", vF_RECV_SEQ = "", vF_RECV_SEQNM = "";
+        string vF_REGDTE = "", vF_REQ_TIME = "", vF_STATUSNM = "";
+
+        public FrmOrder()
+        {
+            InitializeComponent();
+            this.webBrowser1.ObjectForScripting = this;
+        }
+
         private void GridClickEventHandler(object sender, EventArgs e)
         {
             int grow = 0;

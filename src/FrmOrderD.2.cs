@@ -431,5 +431,12 @@ namespace CUSTPOS
         {
             this.CUST_donginq();
         }
+
+        // The initial buttons refill the building list of the chosen district through
+        // dataview2_clk.
+        private void dataview1_clk()
+        {
+            this.dataview2_clk();
+        }
     }
 }

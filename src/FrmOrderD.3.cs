@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Management;
 using System.Security.Cryptography;
 using System.Text;
@@ -420,6 +421,36 @@ namespace CUSTPOS
             {
                 cac(msg.ToString(), msg1.ToString());
             }
+        }
+
+        /// <summary>
+        /// Prices the point the map reported for the address on this form, by FrmOrder's fee rules
+        /// (FrmOrder.cac without an order to update), and keeps the point for the save.
+        /// </summary>
+        void cac(string lat, string lng)
+        {
+            // The order screen behind this form holds the fee code.
+            FrmOrder frm = Application.OpenForms.OfType<FrmOrder>().First();
+            string v_pay = "1";
+            if (R_PAY2.Checked) { v_pay = "3"; }
+            if (R_PAY3.Checked) { v_pay = "7"; }
+            string v_addr2 = T_ADDR.Text.Trim() + " " + T_CUST_ADDRDONGNM.Text.Trim() + " " + T_BUNGI.Text.Trim() + " " + T_CUST_BLD.Text.Trim();
+
+            // FrmOrder reads the chosen building's fee from FrmMain.v_amt11.
+            FrmMain.v_amt11 = v_amt11;
+            frm.c_faddamt1 = null;
+            frm.cac(null, lat, lng, T_BUNGI.Text, T_CUST_DONGHO.Text, T_CUST_BLD.Text, T_CUST_ADDRDONGNM.Text, v_pay, v_addr2, T_ORDER_DISTANCE.Text, "", v_pay);
+            // Not priced (too little deposit): the fees stay as they are.
+            if (frm.c_faddamt1 == null)
+            {
+                return;
+            }
+            t_lat.Text = lat;
+            t_lng.Text = lng;
+            T_ORDER_DELVFEES.Text = frm.c_faddamt1;
+            T_ORDER_DELVFEEH.Text = frm.c_faddamt2;
+            T_ORDER_DELVFEE.Text = (Convert.ToInt32(frm.c_faddamt1) + Convert.ToInt32(frm.c_faddamt2)).ToString();
+            T_ORDER_DISTANCE.Text = frm.c_donggap;
         }
 
 

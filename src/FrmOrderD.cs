@@ -1,5 +1,8 @@
 using System;
+using System.Data;
 using System.Drawing.Printing;
+using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
@@ -7,8 +10,356 @@ using System.Security.Permissions;
 
 namespace CUSTPOS
 {
+    [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
+    [ComVisible(true)]
     public partial class FrmOrderD : Form
     {
+        // 접수후 재호출: FrmOrder reloads its list when an order is saved here.
+        public delegate void FormSendDataHandler(object obj);
+        public event FormSendDataHandler FormSendEvent;
+
+        // Set by FrmOrder before Show: the order to edit, the caller's customer and number,
+        // the voice option and "신규"/"고객".
+        public string p_seq = "", p_c_seq = "", p_chkvoice = "", p_gbn = "", p_cidhpno = "";
+
+        int count = 0;
+        IFormatProvider invC = CultureInfo.InvariantCulture;
+        string v_search = "", g_bungi = "", s_f_gbn = "1", v_dataGridView6_CellDoubleClick = "";
+        string v_bunho = "", v_amt11 = "", v_ADDR_YN = "1", vv_lat1 = "", vv_lng1 = "";
+        string p_CUSTOMER_ADDRDONGNM = "", F_CUST_ADDR2NM = "", F_CUST_ADDR2NMn = "";
+        // Kept from an order being edited and saved back with it.
+        string v_FOOD_NM = "", v_FOOD_AMT = "", v_CUST_B_GBN = "0";
+
+        public FrmOrderD()
+        {
+            InitializeComponent();
+            // The map page calls Setlat and map_show1 through window.external.
+            this.webBrowser1.ObjectForScripting = this;
+        }
+
+        private void FrmOrderD_Load(object sender, EventArgs e)
+        {
+            R_TIME4.Checked = true;
+            R_PAY1.Checked = true;
+            R_DELV2.Checked = true;
+            radioButton10.Checked = true;
+            radioButton3.Checked = true;
+            s_gbn.SelectedIndex = 0;
+
+            // dataview1 does nothing while count is zero.
+            count = count + 1;
+            dataview1();
+
+            if (p_seq != "")
+            {
+                order_select();
+            }
+            else if (p_cidhpno != "")
+            {
+                T_CUST_HPNO.Text = p_cidhpno;
+                cust_list(p_cidhpno);
+                if (p_gbn == "신규")
+                {
+                    if (p_chkvoice == "1")
+                    {
+                        orderbell3();
+                    }
+                    LoadingForm loadingFm = new LoadingForm();
+                    loadingFm.Show();
+                    loadingFm.Refresh();
+                    System.Threading.Thread.Sleep(800);
+                    loadingFm.Close();
+                    loadingFm.Dispose();
+                }
+            }
+        }
+
+        // 등록고객아님
+        public void orderbell3()
+        {
+            try
+            {
+                System.Media.SoundPlayer sp = new System.Media.SoundPlayer("등록고객아님.wav");
+                sp.Play();
+            }
+            catch
+            {
+            }
+        }
+
+        //주문수정: the order's own values, as FrmMain loads a row of its list
+        private void order_select()
+        {
+            DBCONN dc = new DBCONN();
+            dc.Open();
+            string sql = " select F_CUST_HPNO2,F_CUST_TELNO2,F_CUST_COMPNM2,F_CUST_ADDRDONG2,F_CUST_ADDRDONGNM2,F_CUSTOMER_SEQ2,F_BLD,F_BUNGI,F_DONGHO,p1_ADDR,F_LAT,F_LNG";
+            sql += " ,F_ORDER_TOTFEE,F_ORDER_DELVFEES,F_ORDER_DELVFEEH,F_DISTANCE,F_FOOD_AMT,F_FOOD_NM,F_FOOD_PRICE,F_ORDER_BIGO,F_ETC4,F_REQ_TIME,F_DELV_GBN,F_CUST_B_GBN";
+            sql += " from N_ORDER with(nolock) where F_SEQ = @p0";
+            DataSet ds = dc.GetDataSet(sql, p_seq);
+            dc.Close();
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow r = ds.Tables[0].Rows[0];
+            T_CUST_HPNO.Text = r["F_CUST_HPNO2"].ToString();
+            T_CUST_TELNO.Text = r["F_CUST_TELNO2"].ToString();
+            T_CUST_COMPNM.Text = r["F_CUST_COMPNM2"].ToString();
+            T_CUST_ADDRDONG.Text = r["F_CUST_ADDRDONG2"].ToString();
+            T_CUST_ADDRDONGNM.Text = r["F_CUST_ADDRDONGNM2"].ToString();
+            p_c_seq = r["F_CUSTOMER_SEQ2"].ToString();
+            T_CUST_BLD.Text = r["F_BLD"].ToString();
+            T_BUNGI.Text = r["F_BUNGI"].ToString();
+            T_CUST_DONGHO.Text = r["F_DONGHO"].ToString();
+            T_ADDR.Text = r["p1_ADDR"].ToString();
+            t_lat.Text = r["F_LAT"].ToString();
+            t_lng.Text = r["F_LNG"].ToString();
+            T_ORDER_DELVFEE.Text = r["F_ORDER_TOTFEE"].ToString();
+            T_ORDER_DELVFEES.Text = r["F_ORDER_DELVFEES"].ToString();
+            T_ORDER_DELVFEEH.Text = r["F_ORDER_DELVFEEH"].ToString();
+            T_ORDER_DISTANCE.Text = r["F_DISTANCE"].ToString();
+            T_FOOD_AMT.Text = r["F_FOOD_AMT"].ToString();
+            T_ORDER_BIGO.Text = r["F_ORDER_BIGO"].ToString();
+            v_FOOD_NM = r["F_FOOD_NM"].ToString();
+            v_FOOD_AMT = r["F_FOOD_PRICE"].ToString();
+            v_CUST_B_GBN = r["F_CUST_B_GBN"].ToString() == "1" ? "1" : "0";
+            v_amt11 = "0";
+
+            string v_F_ETC4 = r["F_ETC4"].ToString();
+            if (v_F_ETC4 == "1") { R_PAY1.Checked = true; }
+            if (v_F_ETC4 == "3") { R_PAY2.Checked = true; }
+            if (v_F_ETC4 == "7") { R_PAY3.Checked = true; }
+
+            string v_F_REQ_TIME = r["F_REQ_TIME"].ToString();
+            if (v_F_REQ_TIME == "01") { R_TIME1.Checked = true; }
+            if (v_F_REQ_TIME == "02") { R_TIME2.Checked = true; }
+            if (v_F_REQ_TIME == "03") { R_TIME3.Checked = true; }
+            if (v_F_REQ_TIME == "04") { R_TIME4.Checked = true; }
+            if (v_F_REQ_TIME == "05") { R_TIME5.Checked = true; }
+            if (v_F_REQ_TIME == "06") { R_TIME6.Checked = true; }
+            if (v_F_REQ_TIME == "07") { R_TIME7.Checked = true; }
+
+            if (r["F_DELV_GBN"].ToString() == "1") { R_DELV1.Checked = true; }
+            if (r["F_DELV_GBN"].ToString() == "2") { R_DELV2.Checked = true; }
+
+            button6.Text = "콜수정";
+            if (T_CUST_HPNO.Text != "")
+            {
+                cust_list(T_CUST_HPNO.Text);
+            }
+        }
+
+        //고객이력: the shop's customers with this number, one row per address
+        private void cust_list(string hpno)
+        {
+            DBCONN dc = new DBCONN();
+            dc.Open();
+            string sql = " select a.seq as F_SEQ1,[dbo].[FN_HANDPH](a.f_cust_hpno) as f_hpno,a.f_cust_compnm as f_custnm,a.f_cust_addr as f_addr1,";
+            sql += " a.F_CUST_BLD as F_CUST_BLD2,a.F_BUNGI as F_BUNGI2,a.F_CUST_DONGHO as F_CUST_DONGHO2,a.F_CUST_ADDRDONG as F_CUST_ADDRDONG3,a.F_CUST_ADDRDONGNM as F_CUST_ADDRDONGNM3,F_SIGUN,isnull(a.F_GBN,'O') as F_GBN1";
+            sql += " from N_CUSTOMER_CUST a with(nolock) where a.f_seq = @p0";
+            sql += " and @p1 in (a.f_cust_hpno,a.F_CUST_TELNO,a.F_CUST_HPNO1,a.F_CUST_HPNO2,a.F_CUST_HPNO3,a.F_CUST_HPNO4,a.F_CUST_HPNO5,a.F_CUST_HPNO6,a.F_CUST_HPNO7,a.F_CUST_HPNO8,a.F_CUST_HPNO9)";
+            DataSet ds = dc.GetDataSet(sql, FrmMain.v_SEQ, hpno.Replace("-", ""));
+            dc.Close();
+            dataGridView6.DataSource = ds.Tables[0];
+
+            // The caller's own customer row fills the address, as a double click on it does.
+            for (int i = 0; i < dataGridView6.Rows.Count; i++)
+            {
+                if (p_c_seq != "" && dataGridView6.Rows[i].Cells["F_SEQ1"].Value.ToString() == p_c_seq && p_seq == "")
+                {
+                    dataGridView6.CurrentCell = dataGridView6.Rows[i].Cells["F_SEQ1"];
+                    dataGridView6_CellDoubleClick(null, null);
+                    break;
+                }
+            }
+        }
+
+        private void dataGridView6_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dataGridView6.Rows.Count == 0 || dataGridView6.CurrentRow == null)
+            {
+                return;
+            }
+            // The building list is refilled for the customer's area without overwriting the
+            // customer's address.
+            v_dataGridView6_CellDoubleClick = "1";
+            if (dataGridView6.CurrentRow.Cells["F_GBN1"].Value.ToString() == "O")
+            {
+                radioButton3.Checked = true;
+                radioButton3_Click(null, null);
+            }
+            else
+            {
+                radioButton2.Checked = true;
+                radioButton2_Click(null, null);
+            }
+            T_CUST_HPNO.Text = dataGridView6.CurrentRow.Cells["f_hpno"].Value.ToString();
+            T_CUST_COMPNM.Text = dataGridView6.CurrentRow.Cells["f_custnm"].Value.ToString();
+            T_CUST_BLD.Text = dataGridView6.CurrentRow.Cells["F_CUST_BLD2"].Value.ToString();
+            T_BUNGI.Text = dataGridView6.CurrentRow.Cells["F_BUNGI2"].Value.ToString();
+            T_CUST_DONGHO.Text = dataGridView6.CurrentRow.Cells["F_CUST_DONGHO2"].Value.ToString();
+            T_CUST_ADDRDONG.Text = dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONG3"].Value.ToString();
+            T_CUST_ADDRDONGNM.Text = dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONGNM3"].Value.ToString();
+            T_ADDR.Text = dataGridView6.CurrentRow.Cells["F_SIGUN"].Value.ToString();
+            p_c_seq = dataGridView6.CurrentRow.Cells["F_SEQ1"].Value.ToString();
+            t_lat.Text = "";
+            t_lng.Text = "";
+            T_ORDER_DELVFEE.Text = "0";
+            T_ORDER_DELVFEES.Text = "0";
+            T_ORDER_DELVFEEH.Text = "0";
+            // No building row was chosen, so no building fee or extra amount carries over.
+            v_amt11 = "0";
+            FrmMain.vf_addamt = "0";
+            v_dataGridView6_CellDoubleClick = "";
+
+            // No stored coordinates: the map finds the address by its text and reports the
+            // point back through Setlat, which prices it.
+            vv_lat1 = "0";
+            vv_lng1 = "0";
+            if (dataGridView4.RowCount > 0)
+            {
+                map_show();
+            }
+            else
+            {
+                map_show1();
+            }
+        }
+
+        private void s_gbn_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // 1: 지번 map pages, 2: 도로명 map pages
+            s_f_gbn = Convert.ToString(s_gbn.SelectedIndex + 1);
+        }
+
+        //콜주문: the same checks and the same save dialog as FrmMain's order button
+        private void button6_Click(object sender, EventArgs e)
+        {
+            if (FrmMain.v_WORK_ENDCHK == "1")
+            {
+                MessageBox.Show("금일 영업을 종료합니다");
+                return;
+            }
+            if (p_c_seq == "" || p_c_seq == "0")
+            {
+                customersave();
+            }
+
+            DBCONN dc = new DBCONN();
+            dc.Open();
+            string strSQL = " select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt ,substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime,R_CONTRACT_DTEE,convert(varchar,getdate(),112) as todte   ";
+            strSQL += " from n_customer with(nolock) where f_seq = @p0";
+            DataSet ds_tmp11 = dc.GetDataSet(strSQL, FrmMain.v_SEQ);
+            dc.Close();
+            if (ds_tmp11.Tables[0].Rows.Count > 0)
+            {
+                int v_gtime = Convert.ToInt32(ds_tmp11.Tables[0].Rows[0]["curtime"].ToString());
+                int v_timef = Convert.ToInt32(FrmMain.v_R_OPEN_TIMEF);
+                int v_timee = Convert.ToInt32(FrmMain.v_R_OPEN_TIMEE);
+                // A same-day window blocks before the start and after the end; an overnight one
+                // only between the end and the start.
+                if ((v_timef < v_timee && (v_timef > v_gtime || v_timee < v_gtime)) || (v_timef >= v_timee && v_gtime < v_timef && v_gtime > v_timee))
+                {
+                    MessageBox.Show("업무시간이 아닙니다" + "\n" + "업무시간: " + FrmMain.v_R_OPEN_TIMEF + "-" + FrmMain.v_R_OPEN_TIMEE);
+                    return;
+                }
+                if (FrmMain.v_R_CONTRACT_CTD == "3" && Convert.ToInt32(ds_tmp11.Tables[0].Rows[0]["R_CONTRACT_DTEE"].ToString()) < Convert.ToInt32(ds_tmp11.Tables[0].Rows[0]["todte"].ToString()))
+                {
+                    MessageBox.Show("기간이 만료되었습니다. 계약갱신 후 사용하세요");
+                    return;
+                }
+                if ((FrmMain.v_R_CONTRACT_CTD == "2" || FrmMain.v_R_CONTRACT_CTD == "4") && ds_tmp11.Tables[0].Rows[0]["cnt"].ToString() == "0")
+                {
+                    MessageBox.Show("사용가능 계약콜이 없습니다 계약갱신 후 사용하세요");
+                    return;
+                }
+            }
+            if (T_CUST_ADDRDONGNM.Text == "")
+            {
+                MessageBox.Show("시,동명을 선택하세요");
+                T_CUST_ADDRDONGNM.Focus();
+                return;
+            }
+
+            string p_PAY = "", p_REQ_TIME = "", p_DELV = "";
+            if (R_PAY1.Checked == true) { p_PAY = "1"; }
+            if (R_PAY2.Checked == true) { p_PAY = "3"; }
+            if (R_PAY3.Checked == true) { p_PAY = "7"; }
+            if (R_TIME1.Checked == true) { p_REQ_TIME = "01"; }
+            if (R_TIME2.Checked == true) { p_REQ_TIME = "02"; }
+            if (R_TIME3.Checked == true) { p_REQ_TIME = "03"; }
+            if (R_TIME4.Checked == true) { p_REQ_TIME = "04"; }
+            if (R_TIME5.Checked == true) { p_REQ_TIME = "05"; }
+            if (R_TIME6.Checked == true) { p_REQ_TIME = "06"; }
+            if (R_TIME7.Checked == true) { p_REQ_TIME = "07"; }
+            if (R_DELV1.Checked == true) { p_DELV = "1"; }
+            if (R_DELV2.Checked == true) { p_DELV = "2"; }
+
+            FrmSave FrmSave1 = new FrmSave();
+            FrmSave1.p_lat = t_lat.Text;
+            FrmSave1.p_lng = t_lng.Text;
+            FrmSave1.p_ADDRDONGNM = T_CUST_ADDRDONGNM.Text.Replace(",", "");
+            FrmSave1.p_ORDER_DELVFEE = T_ORDER_DELVFEE.Text.Replace(",", "") == "" ? "0" : T_ORDER_DELVFEE.Text.Replace(",", "");
+            FrmSave1.p_CUSTOMER_SEQ = p_c_seq;
+            FrmSave1.p_CUSTOMER_COMPNM = T_CUST_COMPNM.Text;
+            FrmSave1.p_CUSTOMER_HPNO = T_CUST_HPNO.Text.Replace("-", "");
+            FrmSave1.p_CUSTOMER_TELNO = T_CUST_TELNO.Text.Replace("-", "");
+            FrmSave1.p_CUSTOMER_ADDRDONG = T_CUST_ADDRDONG.Text;
+            FrmSave1.p_CUSTOMER_ADDRDONGNM = T_CUST_ADDRDONGNM.Text;
+            FrmSave1.p_CUSTOMER_POSTNO = "";
+            FrmSave1.p_CUSTOMER_ADDR = T_CUST_BLD.Text;
+            FrmSave1.p_CUSTOMER_YAKDO = "";
+            FrmSave1.p_BIGO = T_ORDER_BIGO.Text;
+            FrmSave1.p_ORDER_FOODFEE = T_FOOD_AMT.Text.Replace(",", "") == "" ? "0" : T_FOOD_AMT.Text.Replace(",", "");
+            FrmSave1.p_FOOD_FEE = FrmMain.v_FOOD_FEE;
+            FrmSave1.p_REQ_TIME = p_REQ_TIME;
+            FrmSave1.p_DELV = p_DELV;
+            FrmSave1.s_seq = p_seq;
+            FrmSave1.p_PAY = p_PAY;
+            FrmSave1.p_CUST_B_GBN = v_CUST_B_GBN;
+            FrmSave1.p_F_DISTANCE = T_ORDER_DISTANCE.Text == "" ? "0" : T_ORDER_DISTANCE.Text;
+            FrmSave1.p_ADDR = T_ADDR.Text;
+            FrmSave1.p_BUNGI = T_BUNGI.Text;
+            FrmSave1.p_DONGHO = T_CUST_DONGHO.Text;
+            FrmSave1.p_CUST_ADDR2 = FrmSave1.p_ADDR.Trim() + " " + FrmSave1.p_CUSTOMER_ADDRDONGNM.Trim() + " " + FrmSave1.p_BUNGI.Trim() + " " + FrmSave1.p_CUSTOMER_ADDR.Trim();
+            FrmSave1.p_FOOD_NM = v_FOOD_NM;
+            FrmSave1.p_FOOD_AMT = v_FOOD_AMT;
+            FrmSave1.ShowDialog(this);
+
+            // 접수후 재호출
+            if (FrmSave1.p_seq != "")
+            {
+                if (FormSendEvent != null)
+                {
+                    FormSendEvent(FrmSave1.p_seq);
+                }
+                Close();
+            }
+        }
+
+        // A new caller's number and address go into the shop's customer book first.
+        private void customersave()
+        {
+            string t_gbn = radioButton3.Checked ? "O" : "Y";
+            string bigo;
+            if (radioButton3.Checked == true)
+            {
+                bigo = T_ADDR.Text.Trim() + " " + T_CUST_ADDRDONGNM.Text.Trim() + " " + T_BUNGI.Text.Trim() + " " + T_CUST_BLD.Text.Trim() + " " + T_CUST_DONGHO.Text.Trim();
+            }
+            else
+            {
+                bigo = T_ADDR.Text.Trim() + " " + T_CUST_ADDRDONGNM.Text.Trim() + " " + T_CUST_BLD.Text.Trim() + " " + T_BUNGI.Text.Trim() + " " + T_CUST_DONGHO.Text.Trim();
+            }
+            string strSQL = " insert into N_CUSTOMER_CUST (F_SEQ,F_CUST_COMPNM,F_CUST_PRS,F_CUST_HPNO,F_CUST_ADDRDONG,F_CUST_ADDRDONGNM,F_CUST_ADDR,F_CUST_TELNO,";
+            strSQL += " F_CUST_DEPT,F_CUST_ADDR_DETAIL,F_CUST_EMAIL,F_CUST_POSTNO,F_CUST_BLD,F_BUNGI,F_CUST_DONGHO,F_SIGUN,F_GBN  )  ";
+            strSQL += " select f_seq,@p0,'',@p0,@p1,@p2,@p3,'','','','','',@p4,@p5,@p6,@p7,@p8 from n_customer with(nolock) where f_seq = @p9";
+            DBCONN dc = new DBCONN();
+            dc.Open();
+            dc.ExecuteSQL(strSQL, T_CUST_HPNO.Text.Replace("-", ""), T_CUST_ADDRDONG.Text, T_CUST_ADDRDONGNM.Text, bigo,
+                T_CUST_BLD.Text, T_BUNGI.Text, T_CUST_DONGHO.Text, T_ADDR.Text.Trim(), t_gbn, FrmMain.v_SEQ);
+            dc.Close();
+        }
+
         private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             //검색중이면 클릭무효
@@ -538,6 +889,60 @@ namespace CUSTPOS
         {
             v_search = "ㄱ";
             dataview1_clk();
+        }
+
+        //배달 동/구 목록: FrmOrder holds the lists it loaded for the shop
+        private void dataview1()
+        {
+            if (count > 0)
+            {
+                try
+                {
+                    if (radioButton3.Checked == true)
+                    {
+                        dataGridView2.DataSource = FrmOrder.datasetN_DELV_dong.Tables[0];
+                    }
+                    else
+                    {
+                        dataGridView2.DataSource = FrmOrder.datasetN_DELV_GU.Tables[0];
+                    }
+                }
+                catch
+                {
+                }
+
+                if (radioButton3.Checked == true)
+                {
+                    if (dataGridView2.RowCount > 0)
+                    {
+                        dataGridView2_CellClick(null, null);
+                    }
+                }
+            }
+        }
+
+        // Great-circle distance in km, rounded to two decimals, as in FrmMain.
+        public double Distance(double lat1, double lon1, double lat2, double lon2)
+        {
+            double theta = lon1 - lon2;
+            double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
+            dist = Math.Acos(dist);
+            dist = rad2deg(dist);
+            dist = dist * 60 * 1.1515;
+            dist = dist * 1.609344;
+            //소수점 둘째 자리 반올림
+            dist = Math.Round(dist, 2);
+            return (dist);
+        }
+
+        private double deg2rad(double deg)
+        {
+            return (deg * Math.PI / 180.0);
+        }
+
+        private double rad2deg(double rad)
+        {
+            return (rad * 180.0 / Math.PI);
         }
     }
 }

@@ -24,6 +24,10 @@ namespace CUSTPOS.Tests
 
         static Ui()
         {
+            // The program joins file names straight onto BaseDirectory, which ends with a separator
+            // when the program runs by itself; the test runner's domain leaves it off.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
             ManualResetEvent ready = new ManualResetEvent(false);
             Form created = null;
             Thread thread = new Thread(() =>
