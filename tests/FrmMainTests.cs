@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -21,8 +20,6 @@ namespace CUSTPOS.Tests
 
         public FrmMainTests()
         {
-            // The program is written for Korean Windows: dates are shown and typed as yyyy-MM-dd.
-            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("ko-KR");
             Db.Reset();
             // The settings and the grid layout start empty, as on a first start.
             foreach (string name in new[] { "ResCust", "Pos" })
@@ -417,9 +414,6 @@ namespace CUSTPOS.Tests
         [Fact]
         public void J22_TheReceiptIsPrinted()
         {
-            // The program puts its folder and a file name together, so the folder ends with a separator.
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             File.Delete(Path.Combine(dir, "receipt.txt"));
             Click("checkBox12");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,17 +16,8 @@ namespace CUSTPOS.Tests
     {
         private MDIParent1 mdi;
         private FrmOrder order;
-        private readonly CultureInfo culture;
-
         public FrmOrderTests()
         {
-            // The program joins file names straight onto BaseDirectory, which .NET ends with a separator.
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
-            // The program's date texts are those of a Korean PC (short date yyyy-MM-dd); the culture
-            // goes with each Ui.Run.
-            culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("ko-KR");
             Db.Reset();
             Db.Exec("update N_CUSTOMER set F_CUST_AMT1 = 100000, R_CONTRACT_USECNT = 0 where F_SEQ = @p0", "1");
             foreach (string name in new[] { "ResCust", "Pos", "Metro" })
@@ -51,7 +41,6 @@ namespace CUSTPOS.Tests
                 }
                 if (mdi != null) mdi.Dispose();
             });
-            CultureInfo.CurrentCulture = culture;
         }
 
         private void Open()
