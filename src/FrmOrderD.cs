@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing.Printing;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Net.Sockets;
@@ -921,28 +922,10 @@ namespace CUSTPOS
             }
         }
 
-        // Great-circle distance in km, rounded to two decimals, as in FrmMain.
+        // Great-circle distance in km, by FrmOrder's rule.
         public double Distance(double lat1, double lon1, double lat2, double lon2)
         {
-            double theta = lon1 - lon2;
-            double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-            dist = Math.Acos(dist);
-            dist = rad2deg(dist);
-            dist = dist * 60 * 1.1515;
-            dist = dist * 1.609344;
-            //소수점 둘째 자리 반올림
-            dist = Math.Round(dist, 2);
-            return (dist);
-        }
-
-        private double deg2rad(double deg)
-        {
-            return (deg * Math.PI / 180.0);
-        }
-
-        private double rad2deg(double rad)
-        {
-            return (rad * 180.0 / Math.PI);
+            return Application.OpenForms.OfType<FrmOrder>().First().Distance(lat1, lon1, lat2, lon2);
         }
     }
 }
