@@ -124,7 +124,7 @@ namespace CUSTPOS.Tests
                 .First(r => Convert.ToString(r.Cells["f_seq"].Value) == fseq).Index);
         }
 
-        // --- one test per job ---
+        // --- one test per job; J04, J16 and J20 (order save, history export, renewal) are in DialogTests ---
 
         [Fact]
         public void J01_PickingADongAndABuildingFillsTheAddress()
@@ -163,24 +163,6 @@ namespace CUSTPOS.Tests
             Assert.Equal("37000", Text("T_FOOD_AMT"));
             Click("button100");
             Assert.Equal(1, Rows("dataGridView13"));
-        }
-
-        [Fact]
-        public void J04_ACallOrderIsSavedAndListed()
-        {
-            Db.Exec("update N_CUSTOMER set R_CONTRACT_USECNT = 0 where f_seq = 1");
-            Cell("dataGridView2", 0);
-            Cell("dataGridView4", 0);
-            Set("T_CUST_HPNO", "01011110000");
-            Set("T_ORDER_DELVFEE", "3000");
-            Set("T_FOOD_AMT", "18000");
-            int before = Convert.ToInt32(Scalar("select count(*) from N_ORDER"));
-            ClickButtonOf("FrmSave", "button1");
-            Click("button6");
-            Assert.Equal(before + 1, Convert.ToInt32(Scalar("select count(*) from N_ORDER")));
-            Assert.Equal("", Text("T_CUST_HPNO"));
-            Assert.Contains("010-1111-0000", Ui.Run(() => C<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>()
-                .Select(r => Convert.ToString(r.Cells["F_CUST_HPNO2"].Value)).ToList()));
         }
 
         [Fact]
@@ -346,15 +328,6 @@ namespace CUSTPOS.Tests
         }
 
         [Fact]
-        public void J16_TheHistoryExportsToExcel()
-        {
-            Tab("tabControl1", 1);
-            string file = Export("cmdExl");
-            Assert.Contains(file + " 파일이 생성되었습니다", Ui.Messages);
-            Assert.Contains("제주시 연동 273-3 신제주빌딩", File.ReadAllText(file));
-        }
-
-        [Fact]
         public void J17_StatisticsShowEachView()
         {
             Tab("tabControl1", 3);
@@ -383,19 +356,6 @@ namespace CUSTPOS.Tests
             Assert.Equal("적립금 : " + string.Format("{0:#,###}", Convert.ToInt32(Scalar("select f_cust_amt1 from N_CUSTOMER where f_seq = 1"))) + "원", Text("button28"));
             Assert.StartsWith("계약콜 : 300콜", Text("button30"));
             Assert.True(Ui.Run(() => C<Button>("button43").Visible));
-        }
-
-        [Fact]
-        public void J20_RenewingTheContractChargesTheMonthlyFee()
-        {
-            Db.Exec("update N_CUSTOMER set R_CONTRACT_USECNT = R_CONTRACT_CALLCNT, F_CUST_AMT1 = 50000 where f_seq = 1");
-            int paid = Db.Query("select * from N_BRAN_AMTHIS where f_etc4 = 'x'").Rows.Count;
-            ClickButtonOf("FrmContract", "button1");
-            Click("button43");
-            DataRow shop = Db.Query("select * from N_CUSTOMER where f_seq = 1").Rows[0];
-            Assert.Equal("0", shop["R_CONTRACT_USECNT"].ToString());
-            Assert.Equal(20000, Convert.ToInt32(shop["F_CUST_AMT1"]));
-            Assert.Equal(paid + 1, Db.Query("select * from N_BRAN_AMTHIS where f_etc4 = 'x'").Rows.Count);
         }
 
         [Fact]
