@@ -448,7 +448,7 @@ namespace CUSTPOS
             // A value with no matching button leaves the previously checked button as it was. The
             // same holds for the time and delivery groups below.
             if (v_F_ETC4 == "1") { R_PAY1.Checked = true; }
-            if (v_F_ETC4 == "2") { R_PAY2.Checked = true; }
+            if (v_F_ETC4 == "3") { R_PAY2.Checked = true; }
             if (v_F_ETC4 == "7") { R_PAY3.Checked = true; }
 
             // These keys are those of Fn_condenm group "req".

@@ -28,7 +28,7 @@ namespace CUSTPOS
 
             DBCONN db = new DBCONN();
             db.Open();
-            DataSet ds = db.GetDataSet("select a.*, a.F_CUST_AMT1 as F_CUST_AMT from N_CUSTOMER a where a.F_SEQ = @p0 "
+            DataSet ds = db.GetDataSet("select a.*, isnull(a.F_CUST_AMT1,0) as F_CUST_AMT from N_CUSTOMER a where a.F_SEQ = @p0 "
                 + "select * from N_COMPANY where F_BRAN_CD = @p1", FrmMain.v_SEQ, FrmMain.v_BRAN_CD);
             db.Close();
 

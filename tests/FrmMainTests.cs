@@ -188,11 +188,16 @@ namespace CUSTPOS.Tests
         [Fact]
         public void J07_AnOrderOpensForModificationAndNewClearsIt()
         {
+            string seq = Convert.ToString(Scalar("select f_seq from N_ORDER where f_status = '01'"));
+            Db.Exec("update N_ORDER set f_etc4 = '3' where f_seq = @p0", int.Parse(seq));
             Click("button7");
-            int row = OrderRow(Convert.ToString(Scalar("select f_seq from N_ORDER where f_status = '01'")));
-            Cell("dataGridView1", row);
+            Cell("dataGridView1", OrderRow(seq));
             Assert.Equal("콜수정", Text("button6"));
             Assert.NotEqual("", Text("T_SEQ"));
+            Assert.True(Ui.Run(() => C<RadioButton>("R_PAY2").Checked));
+            ClickButtonOf("FrmSave", "button1");
+            Click("button6");
+            Assert.Equal("3", Scalar("select f_etc4 from N_ORDER where f_seq = @p0", int.Parse(seq)).ToString());
             Click("button2");
             Assert.Equal("콜주문", Text("button6"));
             Assert.Equal("", Text("T_SEQ"));
