@@ -76,6 +76,8 @@ namespace CUSTPOS
             if (v_f_kisa_hpno == "") return;
 
             textBox17.Text = "";
+            panel42.Controls.Add(T_KISA_AMT);
+            T_KISA_AMT.Location = new System.Drawing.Point(60, 152);
             panel42.Visible = true;
             panel42.BringToFront();
             T_KISA_AMT.Text = "0";
@@ -237,6 +239,8 @@ namespace CUSTPOS
             vv_KISA_SEQ = dataGridView1.CurrentRow.Cells["F_KISA_SEQ"].Value.ToString();
             label4.Text = v_F_KISA_NM;
             if (v_f_kisa_hpno == "") return;
+            panel17.Controls.Add(T_KISA_AMT);
+            T_KISA_AMT.Location = new System.Drawing.Point(100, 44);
             panel17.Visible = true;
             panel17.BringToFront();
             T_KISA_AMT.Text = "0";
@@ -288,7 +292,7 @@ namespace CUSTPOS
             string vv_compnm = quoteText(FrmMain.v_CUST_COMPNM);
             string vv_kisaseq = quoteText(vv_KISA_SEQ);
             string vv_memo = quoteText(FrmMain.v_CUST_COMPNM + " 상점에서 기사송금");
-            string vv_memo1 = quoteText(label53.Text + " 기사송금");
+            string vv_memo1 = quoteText(label4.Text + " 기사송금");
 
             sql1 = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
             sql1 = sql1 + " ('1','" + vv_kisaseq + "','" + v_amt + "','" + vv_memo + "',convert(varchar,getdate(),112),'','" + vv_compnm + "','','0','0','" + v_amt + "','0','0','" + v_amt + "')";

@@ -525,6 +525,8 @@ namespace CUSTPOS
 
             }
             
+            // Mono's Application.Exit disposes the forms without FormClosed, so the layout is stored here.
+            loc_chg();
             // This ends the whole application, not just this form.
             System.Windows.Forms.Application.Exit();
 

@@ -373,7 +373,21 @@ namespace CUSTPOS.Tests
             Assert.Equal("10000", Db.Query("select F_KISA_AMT from N_KISA where F_SEQ = @p0", kisa).Rows[0][0].ToString());
             Assert.Equal("90000", Db.Query("select F_CUST_AMT1 from N_CUSTOMER where F_SEQ = 1").Rows[0][0].ToString());
             Assert.Equal(2, Db.Query("select * from N_ALLOWANCE where F_AMT in (10000, -10000)").Rows.Count);
-            Assert.Equal(new[] { "전송되었습니다", "송금되었습니다" }, Ui.Messages);
+
+            // The grid menu's 기사송금 remits from panel17 to another order's driver.
+            Ui.Click(order, "button113");
+            string seq2 = Seq("04");
+            Pick(seq2);
+            Menu("기사송금");
+            Assert.True(Ui.Run(() => C<TextBox>("T_KISA_AMT").Visible));
+            Set<TextBox>("T_KISA_AMT", t => t.Text = "5000");
+            Ui.Click(order, "button15");
+            string kisa2 = Order(seq2, "f_kisa_seq");
+            Assert.Equal("5000", Db.Query("select F_KISA_AMT from N_KISA where F_SEQ = @p0", kisa2).Rows[0][0].ToString());
+            Assert.Equal("85000", Db.Query("select F_CUST_AMT1 from N_CUSTOMER where F_SEQ = 1").Rows[0][0].ToString());
+            Assert.Equal(Db.Query("select F_KISA_NM from N_KISA where F_SEQ = @p0", kisa2).Rows[0][0] + " 기사송금",
+                Db.Query("select F_BIGO from N_ALLOWANCE where F_GBN = '2' and F_AMT = -5000").Rows[0][0]);
+            Assert.Equal(new[] { "전송되었습니다", "송금되었습니다", "기사송금하시겠습니까?", "송금되었습니다" }, Ui.Messages);
         }
 
         // A remittance is at most 50 000 and never more than the deposit.
@@ -428,13 +442,17 @@ namespace CUSTPOS.Tests
             Assert.True(File.Exists(receipt));
         }
 
-        // J15: a saved column order is applied when the list opens.
+        // J15: a saved column order is applied when the list opens; closing the program stores the layout.
         [Fact]
-        public void SavedColumnOrderIsApplied()
+        public void SavedColumnOrderIsAppliedAndClosingStoresTheLayout()
         {
             Registry.CurrentUser.CreateSubKey("Pos").SetValue("strheader", "F_KISA_NM|bunho|F_STATUSNM");
             Open();
             Assert.True(Ui.Run(() => Grid.Columns["F_KISA_NM"].DisplayIndex < Grid.Columns["F_STATUSNM"].DisplayIndex));
+            Ui.Run(() => { Grid.Columns["F_KISA_NM"].Width = 150; mdi.Close(); });
+            Assert.Equal(150, Registry.CurrentUser.OpenSubKey("Pos").GetValue("F_KISA_NMw"));
+            Open();
+            Assert.Equal(150, Ui.Run(() => Grid.Columns["F_KISA_NM"].Width));
         }
 
         // J16: the settings panel stores the caller-ID and printer port settings.

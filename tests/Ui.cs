@@ -38,7 +38,8 @@ namespace CUSTPOS.Tests
                 timer.Tick += Watch;
                 timer.Start();
                 ready.Set();
-                Application.Run();
+                // The program ends with Application.Exit, which ends the loop; the next test needs another.
+                while (true) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
