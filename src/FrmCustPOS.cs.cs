@@ -143,6 +143,10 @@ namespace CUSTPOS
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dataGridView1.Rows.Count == 0)
+            {
+                return;
+            }
             string f_status = dataGridView1.CurrentRow.Cells["F_STATUS"].Value.ToString();
             if (f_status == "18")
             {
@@ -155,10 +159,6 @@ namespace CUSTPOS
                 panel38.BringToFront();
 
 
-                if (dataGridView1.Rows.Count == 0)
-                {
-                    return;
-                }
                 string FAPPR_NO2 = dataGridView1.CurrentRow.Cells["F_APPR_NO"].Value.ToString();
                 textBox16.Text = FAPPR_NO2;
 
@@ -631,7 +631,7 @@ namespace CUSTPOS
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
             }
-            else if (Convert.ToDouble(strAMT) < 1)
+            else if (!double.TryParse(strAMT, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();

@@ -306,6 +306,7 @@ namespace CUSTPOS
         /// </summary>
         private void button98_Click(object sender, EventArgs e)
         {
+            if (dataGridView6.CurrentRow == null || dataGridView12.CurrentRow == null) return;
             DBCONN D1 = new DBCONN();
             D1.Open();
 
@@ -374,11 +375,13 @@ namespace CUSTPOS
             {
                 RegistryKey myKey = Registry.CurrentUser.CreateSubKey("ResCust");
                 myKey.SetValue("VOICE", "1");
+                myKey.Close();
             }
             else
             {
                 RegistryKey myKey = Registry.CurrentUser.CreateSubKey("ResCust");
                 myKey.SetValue("VOICE", "0");
+                myKey.Close();
             }
         }
 

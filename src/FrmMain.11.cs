@@ -599,8 +599,8 @@ namespace CUSTPOS
       
 
         /// <summary>
-        /// Reads only when exactly 13 bytes are waiting. Any other count leaves the bytes in the
-        /// port buffer, and they are read on a later event once the count is 13.
+        /// Reads once at least 13 bytes are waiting, and then all of them. A smaller count leaves the
+        /// bytes in the port buffer until a later event.
         /// </summary>
         private void sp2_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
@@ -611,7 +611,7 @@ namespace CUSTPOS
                 int nLen = sp2.BytesToRead;
 
 
-                if (nLen == 13)
+                if (nLen >= 13)
                 {
                     byte[] bytes = new byte[nLen];
                     try

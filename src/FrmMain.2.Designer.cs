@@ -19,7 +19,7 @@ namespace CUSTPOS
             string str2 = "printset.ini";
             try
             {
-                fileStream = new FileStream(str2, FileMode.OpenOrCreate, FileAccess.Write);
+                fileStream = new FileStream(str, FileMode.OpenOrCreate, FileAccess.Write);
                 streamWriter = new StreamWriter(fileStream, Encoding.Default);
                 streamWriter.WriteLine(this.p_port.Text);
                 streamWriter.WriteLine(this.p_rate.Text);

@@ -69,8 +69,7 @@ namespace CUSTPOS
         }
 
         /// <summary>
-        /// print.ini is written only when initsetup.ini is missing from the current working
-        /// directory.
+        /// print.ini is written whether or not initsetup.ini is in the current working directory.
         /// </summary>
         void Load_Initvaluefile()
         {
@@ -92,6 +91,7 @@ namespace CUSTPOS
                     outf = new StreamReader(inf, System.Text.Encoding.Default);
 
                     string data = string.Empty;
+                    make_setupfile();
                 }
                 catch (System.IO.IOException f)
                 {
@@ -129,7 +129,7 @@ namespace CUSTPOS
             try
             {
                 //파일 열기.
-                inf = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Write);
+                inf = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
                 // Encoding.Default is the system ANSI code page, so the Korean text is written in
                 // the local code page. Whatever reads the file must use the same encoding.
                 outf = new StreamWriter(inf, System.Text.Encoding.Default);
@@ -241,7 +241,7 @@ namespace CUSTPOS
             int y = 0;
             int yPos = 5;
 
-            e.PageSettings.PaperSize.Width = 50;
+            e.PageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Custom", 50, e.PageSettings.PaperSize.Height);
 
             g.DrawString("Welcome to MSST", new Font("맑은고딕", 8), new SolidBrush(Color.Black), x, y + yPos);
             yPos += 20;

@@ -423,9 +423,9 @@ namespace CUSTPOS
                 sql = " select a.f_seq,isnull(b.s_seq,'') as s_seq ,a.f_title,a.f_bigo, '1' as gbn";
                 //±âº»°øÁö»çÇ×
                 sql = sql + "  from n_kongi a with(nolock) ";
-                // The left join keeps today's notices that this customer has not confirmed. For
-                // those rows s_seq comes back as an empty string through isnull, and the loop
-                // below only acts when s_seq is "0".
+                // The left join keeps today's notices that this customer has not confirmed. s_seq
+                // is a number, so isnull turns the missing value into 0 for those rows, and the
+                // loop below only acts when s_seq is "0".
                 sql = sql + "  left join n_kongi_confirm b with(nolock) on a.f_seq = b.f_seq and b.s_seq = '" + EscapeSqlValue(v_SEQ) + "' ";
                 sql = sql + "  where a.f_regdte = convert(varchar,getdate(),112) ";
                 // A notice with no f_kisahpno goes to everyone in the branch. Otherwise it only
@@ -462,8 +462,7 @@ namespace CUSTPOS
                         if (dataset_kongi.Tables[0].Rows[i]["gbn"].ToString() == "1")
                         {
                             // A popup and its write-back happen only when s_seq equals "0".
-                            // Branches 2 and 3 always select an empty s_seq, so those replies
-                            // never reach this point unless the text is changed.
+                            // Branches 2 and 3 select '', which the union makes the number 0.
                             if (v_s_seq == "0")
                             {
                                 FrmKongi1 frmkongi1 = new FrmKongi1();

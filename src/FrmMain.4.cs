@@ -304,7 +304,7 @@ namespace CUSTPOS
                             Math.Cos(deg2rad(theta));
             // The cosine sum is the cosine of the central angle between the two points, and Acos
             // turns it back into that angle in radians.
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(dist, 1));
             dist = rad2deg(dist);
             dist = dist * 60 * 1.1515;
             dist = dist * 1.609344;
@@ -465,10 +465,10 @@ namespace CUSTPOS
             }
 
             if (dd.Length > 1) {
-                // Returns only the first two characters after the leading space, which are the
+                // Returns at most the first two characters after the leading space, which are the
                 // initial and medial of the first syllable. Callers use only the very first
                 // character as the search key.
-                return dd.Substring(1, 2);
+                return dd.Substring(1, Math.Min(2, dd.Length - 1));
             } else {
                 return dd;
             }
@@ -564,9 +564,12 @@ namespace CUSTPOS
                 f_lng = "0";
             }
 
-            // The distance is reset to "0" here rather than computed from the chosen entry's
-            // coordinates.
+            // The distance comes from the chosen entry's coordinates; it stays "0" when either
+            // point has none.
             T_ORDER_DISTANCE.Text = "0";
+            if (f_lat != "0" && f_lng != "0" && v_lat != "0" && v_lng != "0") {
+                T_ORDER_DISTANCE.Text = Convert.ToString(Distance(Convert.ToDouble(v_lat), Convert.ToDouble(v_lng), Convert.ToDouble(f_lat), Convert.ToDouble(f_lng)));
+            }
 
 
         }

@@ -21,9 +21,9 @@ namespace CUSTPOS
                 MessageBox.Show("금일 영업을 종료합니다");
                 return;
             }
-            // customersave inserts only when T_CUSTOMER_SEQ is empty or "0". With an existing
-            // customer it opens and closes a connection and writes nothing.
-            if ((T_CUST_HPNO.Text != "" && T_CUST_ADDRDONGNM.Text != "") || (T_CUSTOMER_SEQ.Text == "" || T_CUSTOMER_SEQ.Text == "0"))
+            // A new customer (T_CUSTOMER_SEQ empty or "0") with a phone and a dong is stored once:
+            // customersave then fills T_CUSTOMER_SEQ, so pressing again adds no second row.
+            if ((T_CUST_HPNO.Text != "" && T_CUST_ADDRDONGNM.Text != "") && (T_CUSTOMER_SEQ.Text == "" || T_CUSTOMER_SEQ.Text == "0"))
             {
                 customersave();
             }
@@ -86,9 +86,8 @@ namespace CUSTPOS
                 }
                 if (v_R_CONTRACT_CTD == "2" || v_R_CONTRACT_CTD == "4")
                 {
-                    // The remaining count is compared as text, so only a value of exactly "0"
-                    // blocks the order.
-                    if (ds_tmp11.Tables[0].Rows[0]["cnt"].ToString() == "0")
+                    // No remaining call, or fewer than none, blocks the order.
+                    if (Convert.ToInt32(ds_tmp11.Tables[0].Rows[0]["cnt"].ToString()) <= 0)
                     {
                         System.Windows.Forms.MessageBox.Show("사용가능 계약콜이 없습니다 계약갱신 후 사용하세요");
                         dc.Close();
@@ -248,7 +247,10 @@ namespace CUSTPOS
             FrmSave1.p_BUNGI = T_BUNGI.Text;
             FrmSave1.p_DONGHO = T_CUST_DONGHO.Text;
 
-            p_ADDRDETAIL = FrmSave1.p_ADDR.Trim() + " " + FrmSave1.p_CUSTOMER_ADDRDONGNM.Trim() + " " + FrmSave1.p_BUNGI.Trim() + " " + FrmSave1.p_CUSTOMER_ADDR.Trim();
+            if (p_ADDRDETAIL == "")
+            {
+                p_ADDRDETAIL = FrmSave1.p_ADDR.Trim() + " " + FrmSave1.p_CUSTOMER_ADDRDONGNM.Trim() + " " + FrmSave1.p_BUNGI.Trim() + " " + FrmSave1.p_CUSTOMER_ADDR.Trim();
+            }
 
             FrmSave1.p_CUST_ADDR2 = p_ADDRDETAIL;
             // Names and amounts are matched by position, and each is followed by "^", e.g. "A^B^"
@@ -331,6 +333,7 @@ namespace CUSTPOS
             if (strSQL != "")
             {
                 dc.ExecuteSQL(strSQL);
+                T_CUSTOMER_SEQ.Text = dc.GetDataSet(" select isnull(max(SEQ),0) as SEQ from N_CUSTOMER_CUST with(nolock) where F_SEQ = @p0 and F_CUST_HPNO = @p1", v_SEQ, t_hp).Tables[0].Rows[0]["SEQ"].ToString();
             }            
             dc.Close();
         }

@@ -18,10 +18,10 @@ namespace CUSTPOS
 		void button7_Click(object sender, EventArgs e)
 		{
 			timer1.Enabled = false;
+			DBCONN DB = new DBCONN();
 			try
 			{
 
-				DBCONN DB = new DBCONN();
 				DB.Open();
 
 			 // bunho numbers rows oldest first with higher status codes first, while the final
@@ -277,8 +277,7 @@ namespace CUSTPOS
 
 				String f_SEQ = "";
 				String f_STATUS = "";
-				// On an empty result the grid is neither cleared nor refilled, so the previous
-				// rows stay on screen and are recoloured below.
+				// An empty result clears the grid.
 				if (ds.Tables[0].Rows.Count > 0)
 				{
 
@@ -548,14 +547,17 @@ namespace CUSTPOS
 				  
 					}
 				}
+				else
+				{
+					dataGridView1.Rows.Clear();
+				}
 
 				String v_stat = "";
 				string v_chk = "";
 
 
 
-					// Row colouring runs over whatever the grid holds, including rows kept from an
-					// earlier refresh.
+					// Row colouring runs over whatever the grid holds.
 					for (int i = 0; i < dataGridView1.Rows.Count; i++)
 					{
 						v_stat = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
@@ -621,15 +623,15 @@ namespace CUSTPOS
 
 
 
-				// The connection is closed only on success. Inq_total runs after the grid is
-				// filled.
+				// Inq_total runs after the grid is filled; a failure closes the connection in the
+				// catch.
 				DB.Close();
 				Inq_total();
 
 			}
 			catch (Exception)
 			{
-
+				DB.Close();
 
 			}
 			// Reached after any failure as well, because the catch swallows every exception, so

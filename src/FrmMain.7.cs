@@ -584,8 +584,9 @@ namespace CUSTPOS
             string v_F_PROC = "";
             string v_F_SEQ = "";
             string v_GOODSAMT = "0";
+            string v_DELV_GBN = "";
 
-            a_Query = " select isnull(f_status,0) as   f_status ";
+            a_Query = " select isnull(f_status,0) as   f_status, F_DELV_GBN ";
             a_Query = a_Query + " from N_ORDER with(nolock)";
             a_Query = a_Query + " where f_seq = '" + SqlText(T_SEQ.Text) + "' ";
 
@@ -594,6 +595,7 @@ namespace CUSTPOS
             if (ds.Tables[0].Rows.Count > 0)
             {
                 v_F_SEQ = ds.Tables[0].Rows[0]["f_status"].ToString();
+                v_DELV_GBN = ds.Tables[0].Rows[0]["F_DELV_GBN"].ToString();
             }
 
             // Only status "04" blocks the cancel. An order id that is not found leaves v_F_SEQ ""
@@ -612,7 +614,6 @@ namespace CUSTPOS
             a_Query = a_Query + " where f_seq = '" + SqlText(T_SEQ.Text) + "'";
 
             //콜백횟수차감
-            string v_DELV_GBN = dataGridView1.CurrentRow.Cells["F_DELV_GBN"].Value.ToString();
             if (v_DELV_GBN == "2")
             {
                 a_Query += " UPDATE N_CUSTOMER set R_CONTRACT_USECNT = isnull(R_CONTRACT_USECNT,0) -1 ";

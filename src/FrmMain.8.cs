@@ -559,6 +559,10 @@ namespace CUSTPOS
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
+            else
+            {
+                objCon.Close();
+            }
         }
         #endregion
 
@@ -810,10 +814,10 @@ namespace CUSTPOS
             try
             {
                 int none = this.sp1.BytesToRead;
-                // A read happens only when exactly 22 bytes are waiting, the frame length that
-                // matches v_bit 22 for this port. Any other count leaves the bytes queued until a
-                // later DataReceived event sees exactly 22.
-                if (none == 22)
+                // A read happens once at least 22 bytes are waiting, the frame length that matches
+                // v_bit 22 for this port, and takes all of them. A smaller count leaves the bytes
+                // queued until a later DataReceived event.
+                if (none >= 22)
                 {
                     byte[] buffer = new byte[none];
                     try

@@ -558,10 +558,10 @@ namespace CUSTPOS
                     }
                 }
 
-                textBox14.Text = string.Format("{0:#,###}", v_KISA_FEE);
-                textBox15.Text = string.Format("{0:#,###}", v_SALE_INAMT);
-                textBox10.Text = string.Format("{0:#,###}", v_SALE_OUTAMT);
-                textBox13.Text = string.Format("{0:#,###}", v_ADDAMT_F);
+                textBox14.Text = string.Format("{0:#,##0}", v_KISA_FEE);
+                textBox15.Text = string.Format("{0:#,##0}", v_SALE_INAMT);
+                textBox10.Text = string.Format("{0:#,##0}", v_SALE_OUTAMT);
+                textBox13.Text = string.Format("{0:#,##0}", v_ADDAMT_F);
             }
             db.Close();
         }

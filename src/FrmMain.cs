@@ -270,11 +270,11 @@ new MenuItem("지난달", new System.EventHandler(this.imgClickEventHandler)),
                     T_REGDTE.Text = x.ToShortDateString();
                     T_REGDTE1.Text = x.ToShortDateString();
                     break;
-                // The range runs from four days before today to yesterday, so it spans four days
+                // The range runs from three days before today to yesterday, so it spans three days
                 // and excludes today.
                 case "최근3일":
 
-                    DateTime n = t.AddDays(-4);
+                    DateTime n = t.AddDays(-3);
                     T_REGDTE.Text = n.ToShortDateString();
                     T_REGDTE1.Text = y.ToShortDateString();
              

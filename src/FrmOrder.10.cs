@@ -119,7 +119,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if (Convert.ToDouble(v_amt) < 1)
+            if (!double.TryParse(v_amt, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -258,7 +258,7 @@ namespace CUSTPOS
                 T_KISA_AMT.Focus();
                 return;
             }
-            if (Convert.ToDouble(v_amt) < 1)
+            if (!double.TryParse(v_amt, out double amt) || amt < 1)
             {
                 MessageBox.Show("송금액을 입력하세요");
                 T_KISA_AMT.Focus();
@@ -457,7 +457,7 @@ namespace CUSTPOS
             try
             {
                 // 파일을 생성합니다.
-                fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(filepath, FileMode.OpenOrCreate, FileAccess.Write);
                 sw = new StreamWriter(fs, System.Text.Encoding.Default);
 
                 string text = string.Empty;
@@ -486,7 +486,7 @@ namespace CUSTPOS
             try
             {
                 int bytes = sp1.BytesToRead;
-                if (bytes == 22)
+                if (bytes >= 22)
                 {
                     byte[] buffer = new byte[bytes];
                     try
@@ -511,7 +511,7 @@ namespace CUSTPOS
             try
             {
                 int bytes = sp2.BytesToRead;
-                if (bytes == 13 || bytes == 12)
+                if (bytes >= 12)
                 {
                     byte[] buffer = new byte[bytes];
                     try

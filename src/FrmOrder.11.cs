@@ -18,9 +18,9 @@ namespace CUSTPOS
         {
             double theta = lon1 - lon2;
             double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-            // Math.Acos returns NaN for any value outside -1 to 1, and that NaN passes through the
-            // remaining steps unchanged.
-            dist = Math.Acos(dist);
+            // Math.Acos returns NaN above 1, which rounding gives for two (nearly) equal points, so
+            // the value is held to 1 first.
+            dist = Math.Acos(Math.Min(dist, 1));
             dist = rad2deg(dist);
             // Converts degrees of arc to statute miles: 60 nautical miles per degree, times 1.1515
             // miles per nautical mile. For example, 1 degree gives 69.09 miles.
@@ -122,11 +122,11 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        // Both markers are removed before parsing. Convert.ToDateTime then uses
-                        // the current culture and throws FormatException if what remains is not a
+                        // Both markers become AM and PM before parsing, which Convert.ToDateTime
+                        // reads in any culture; it throws FormatException if the text is not a
                         // date.
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -134,10 +134,10 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        // These are the parts of the span, not its totals. Seconds and Minutes
-                        // each stay in 0 to 59, so 1 h 2 min 10 s gives MINUTE 2 and SEC 10.
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        // These are the span's totals, so 1 h 2 min 10 s gives MINUTE 62 and SEC
+                        // 3730.
+                        int SEC = (int)ts.TotalSeconds;
 
                         // Strictly greater, so the seconds part must reach 31.
                         if (SEC > 30)
@@ -153,8 +153,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -162,11 +162,9 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
-                        // Compares only the minutes part of the span, which restarts at 0 each
-                        // hour.
                         if (MINUTE >= 1)
                         {
                             ftek_gbn = "1";//배차접수내용
@@ -178,8 +176,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -187,8 +185,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         if (MINUTE >= 2)
                         {
@@ -202,8 +200,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -211,8 +209,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         if (MINUTE >= 3)
                         {
@@ -225,8 +223,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -234,8 +232,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         if (MINUTE >= 4)
                         {
@@ -248,8 +246,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -257,8 +255,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         // Same test as MINUTE >= 5.
                         if (!(MINUTE < 5))
@@ -272,8 +270,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -281,8 +279,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         // Same test as MINUTE >= 10.
                         if (!(MINUTE < 10))
@@ -296,8 +294,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -305,8 +303,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         // Same test as MINUTE >= 20.
                         if (!(MINUTE < 20))
@@ -320,8 +318,8 @@ namespace CUSTPOS
                     {
                         string TIMESTRING = DateTime.Now.ToString("yyyy");
                         string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "");
-                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
+                        f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
                         DateTime time1 = Convert.ToDateTime(f_ORDER_DTE);
 
@@ -329,8 +327,8 @@ namespace CUSTPOS
                         TimeSpan ts = nowtime - time1;
                         int DAY = ts.Days;
                         int HOUR = ts.Hours;
-                        int MINUTE = ts.Minutes;
-                        int SEC = ts.Seconds;
+                        int MINUTE = (int)ts.TotalMinutes;
+                        int SEC = (int)ts.TotalSeconds;
 
                         // Same test as MINUTE >= 30.
                         if (!(MINUTE < 30))

@@ -101,6 +101,7 @@ namespace CUSTPOS
 			{
 				MessageBox.Show("금일 영업을 종료합니다");
 				Close();
+				return;
 			}
 
 
@@ -221,6 +222,7 @@ namespace CUSTPOS
 						}
 						else
 						{
+							v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 							if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 							{
 								v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();
@@ -404,6 +406,7 @@ namespace CUSTPOS
 						}
 						else
 						{
+							v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 							if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 							{
 								v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();
@@ -495,6 +498,7 @@ namespace CUSTPOS
 						}
 						else
 						{
+							v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 							if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 							{
 								v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();
@@ -610,6 +614,7 @@ namespace CUSTPOS
 						}
 						else
 						{
+							v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 							if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 							{
 								v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();
@@ -825,6 +830,7 @@ namespace CUSTPOS
 						{
 							v_yougum = "0";
 						}
+						v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 						if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 						{
 							v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();
@@ -832,7 +838,7 @@ namespace CUSTPOS
 						v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_faddamt3)).ToString();
 						v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(FrmMain.vf_addamt)).ToString();
 						v_faddamt1 = Convert.ToInt32(v_yougum).ToString();
-						v_faddamt2 = (Convert.ToInt32(f_payment2) + Convert.ToInt32(v_addfee1)).ToString();
+						v_faddamt2 = (Convert.ToInt32(v_totfee) - Convert.ToInt32(v_yougum)).ToString();
 					}
 				}
 
@@ -933,6 +939,7 @@ namespace CUSTPOS
 						}
 						else
 						{
+							v_totfee = Convert.ToInt32(Convert.ToDouble(v_totfee)).ToString();
 							if (Convert.ToInt32(v_totfee) >= Convert.ToInt32(v_addamt1))
 							{
 								v_totfee = (Convert.ToInt32(v_totfee) + Convert.ToInt32(v_addfee1)).ToString();

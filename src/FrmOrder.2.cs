@@ -41,8 +41,8 @@ namespace CUSTPOS
                     for (int j = 0; j < dataGridView1.Rows.Count; j++)
                     {
                         // Value.ToString() throws if either cell is null, and nothing in this loop
-                        // catches it.
-                        seq = dataGridView1.Rows[j].Cells["F_SEQ"].Value.ToString();
+                        // catches it. The rebuild below keeps the sequence in ff_seq.
+                        seq = dataGridView1.Rows[j].Cells["ff_seq"].Value.ToString();
                         status = dataGridView1.Rows[j].Cells["F_STATUS"].Value.ToString();
                         foreach (string buf in msg2)
                         {
@@ -126,7 +126,7 @@ namespace CUSTPOS
                 {
                     l = 0;
                     // Empty pieces add no row and do not count toward the row limit.
-                    if (buf != "" && cnt2 <= cnt1)
+                    if (buf != "" && cnt2 < cnt1)
                     {
                         cnt2++;
                         string[] msg1 = buf.ToString().Split('^');

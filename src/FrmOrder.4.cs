@@ -28,9 +28,9 @@ namespace CUSTPOS
 		private void button4_19()
 		{ //조회
           
+			DBCONNLOCAL dbconn = new DBCONNLOCAL();
 			try
 			{
-                DBCONNLOCAL dbconn = new DBCONNLOCAL();
                 dbconn.Open();
 
 
@@ -870,14 +870,16 @@ namespace CUSTPOS
                     }
                 }
                 // Totals and caller-ID refresh run only after a successful fill. Any exception
-                // above skips them and the connection close, and the grid is left as filled so
-                // far.
+                // above skips them, closes the connection and shows the error; the grid is left
+                // as filled so far.
                 dbconn.Close();
                 Inq_total();
                 cid_select1();
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{ 
+                dbconn.Close();
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -276,9 +276,11 @@ namespace CUSTPOS
                     // Read all data.
                     StreamReader readerAll = new StreamReader(filePath_N);
                     string allText = readerAll.ReadToEnd();
+                    readerAll.Close();
 
-                    // Split the file using \r as the separator, which gives us all the rows in the file /
-                    string[] lines = allText.Split('\r');
+                    // Split the file at its line ends (\r\n, \r or \n), which gives us all the rows
+                    // in the file; blank lines give no row.
+                    string[] lines = allText.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                     // Loop on each line.
                     foreach (string line in lines)

@@ -23,9 +23,9 @@ namespace CUSTPOS
         #endregion
         #region 포스뱅크 인터넷접속
         /// <summary>
-        /// Sends a single ASCII "1", then starts a background loop that never ends. Each pass reads
-        /// up to 4096 bytes, shows them, and waits 500 ms. A failed read leaves the count at 0, so
-        /// an empty message is shown.
+        /// Sends a single ASCII "1", then starts a background loop. Each pass reads up to 4096
+        /// bytes, shows them, and waits 500 ms. The loop ends when a read fails or the server
+        /// closes the connection (no bytes read).
         /// </summary>
         private void cmdConnect()
         {           
@@ -54,6 +54,7 @@ namespace CUSTPOS
                         {
 
                         }
+                    if (numberOfBytesRead == 0) break;
 
                       //接收的数据
                     System.Text.ASCIIEncoding ae = new System.Text.ASCIIEncoding();
@@ -154,7 +155,7 @@ namespace CUSTPOS
         }
         /// <summary>
         /// The relative path resolves against the current working directory. print.ini is rebuilt
-        /// only when initsetup.ini is absent there; if it exists, the file is opened and closed.
+        /// either way; if initsetup.ini exists there, it is opened and closed first.
         /// </summary>
         private void Load_Initvaluefile()
         {
@@ -170,6 +171,7 @@ namespace CUSTPOS
                     fs = new FileStream(strPath, FileMode.OpenOrCreate, FileAccess.Read);
                     reader = new StreamReader(fs, System.Text.Encoding.Default);
                     string CUSTPOS01 = string.Empty;
+                    make_setupfile();
                 }
                 catch (IOException IOE)
                 {
@@ -190,16 +192,13 @@ namespace CUSTPOS
             FileStream fs = null;
             StreamWriter writer = null;
             string aaa = AppDomain.CurrentDomain.BaseDirectory + "print.ini";        
-            // Removes the base-directory copy first. The relative "print.ini" below refers to the
-            // same file only when the working directory is the base directory.
+            // Removes the base-directory copy first, so that the write below starts an empty file.
             System.IO.File.Delete(aaa);
             string strPath = "print.ini";
 
             try
             {              
-                // OpenOrCreate does not truncate, so an existing longer file would keep its old
-                // tail past what is written now.
-                fs = new FileStream(strPath, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(aaa, FileMode.OpenOrCreate, FileAccess.Write);
                 writer = new StreamWriter(fs, System.Text.Encoding.Default);
                 string CUSTPOS01 = string.Empty;
                  
@@ -297,7 +296,7 @@ namespace CUSTPOS
                 string agrs = "/s \"" + filePath + "\"";
                 Process p = new Process();
                 p.StartInfo.FileName = "regsvr32.exe";
-                p.StartInfo.Arguments = "multicid.ocx";
+                p.StartInfo.Arguments = agrs;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardOutput = true;

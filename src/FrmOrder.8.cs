@@ -249,8 +249,8 @@ namespace CUSTPOS
                     }
                     if (FrmMain.v_R_CONTRACT_CTD == "2" || FrmMain.v_R_CONTRACT_CTD == "4")
                     {
-                        // This is a text match on "0", so any other value lets the order open.
-                        if (Sds2.Tables[0].Rows[0]["cnt"].ToString() == "0")
+                        // No remaining call, or fewer than none, keeps the order form closed.
+                        if (Convert.ToInt32(Sds2.Tables[0].Rows[0]["cnt"].ToString()) <= 0)
                         {
                             MessageBox.Show("사용가능 계약콜이 없습니다 계약갱신 후 사용하세요");
 
@@ -433,6 +433,18 @@ namespace CUSTPOS
                 }
 
 
+
+                // An order already cancelled is left as it is, so its contract call is given back
+                // only once.
+                if (st == "18")
+                {
+                    checkst = "1";
+                    MessageBox.Show("이미 취소된 오더입니다");
+
+                    db.Close();
+
+                    return;
+                }
 
                 // Status becomes '18' and f_regdte is reset to now. The cancelling terminal's
                 // v_SEQ is recorded in F_RECV_SEQ.

@@ -14,11 +14,11 @@ namespace CUSTPOS
         {
             #region 주문조회
 
+            DBCONN conn = new DBCONN();
             try
             {
                 #region Query
 
-                DBCONN conn = new DBCONN();
                 conn.Open();
 
                 v_curhh = "0";
@@ -804,8 +804,10 @@ namespace CUSTPOS
                 cid_select1();
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                conn.Close();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             #endregion
         }

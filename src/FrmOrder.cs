@@ -68,14 +68,14 @@ namespace CUSTPOS
             string sMnu = m.Text;
 
 
-            // CurrentCellAddress.Y is -1 when the grid has no current cell, so a row must be
-            // selected before this menu is used.
+            // CurrentCellAddress.Y is -1 when the grid has no current cell; the row's cells are
+            // then not read, and the actions that need a row check the grid themselves.
             grow = this.dataGridView1.CurrentCellAddress.Y;
 
             // These cells must hold non-null values, or ToString throws before any menu action
             // runs.
-            string pStatus = this.dataGridView1.Rows[grow].Cells["F_STATUS"].Value.ToString();
-            string pBranCd = this.dataGridView1.Rows[grow].Cells["F_BRAN_CD"].Value.ToString();
+            string pStatus = grow < 0 ? "" : this.dataGridView1.Rows[grow].Cells["F_STATUS"].Value.ToString();
+            string pBranCd = grow < 0 ? "" : this.dataGridView1.Rows[grow].Cells["F_BRAN_CD"].Value.ToString();
 
             // The cases match the menu item Text exactly, so renaming a menu item without changing
             // its case here makes the click do nothing.

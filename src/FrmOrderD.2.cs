@@ -52,10 +52,9 @@ namespace CUSTPOS
             int num2 = 0;
             // Second initial that also counts as a match. A button for a plain consonant also
             // brings in rows starting with its doubled form, e.g. "ㄱ" also matches "ㄲ". "A" also
-            // matches lowercase "a". For other initials this stays empty. An empty first letter
-            // also compares equal to it in the tables under radioButton3, so rows whose address
-            // yields no first letter are listed there too.
-            string text9 = "";
+            // matches lowercase "a". For other initials it is the initial itself, so a row whose
+            // address yields no first letter matches no button.
+            string text9 = this.v_search;
             if (this.v_search == "ㄱ")
             {
                 text9 = "ㄲ";

@@ -392,10 +392,7 @@ namespace CUSTPOS
             // meant to take over.
             if (msg.ToString() == "0") //좌표가 없을때 도로명 위치로 조회
             {
-                if (msg.ToString() != "" && msg.ToString() != "0" && msg.ToString() != "0.0")
-                {
-                    map_show1();
-                }
+                map_show1();
             }
 
             // With the address-check option "Y", an empty, "0" or "0.0" latitude is rejected with

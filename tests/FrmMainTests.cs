@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -139,6 +140,7 @@ namespace CUSTPOS.Tests
             Assert.Equal("1234-5", Text("T_BUNGI"));
             Assert.Equal("101동", Text("T_CUST_DONGHO"));
             Assert.Equal("2", FrmMain.v_bunho);
+            Assert.Equal(Ui.Run(() => f.Distance(double.Parse(FrmMain.v_lat), double.Parse(FrmMain.v_lng), 33.5041, 126.5352)).ToString(), Text("T_ORDER_DISTANCE"));
         }
 
         [Fact]
@@ -206,10 +208,13 @@ namespace CUSTPOS.Tests
         [Fact]
         public void J08_CancelMarksTheOrderCancelledAndGivesTheContractCallBack()
         {
+            Db.Exec("update N_ORDER set f_delv_gbn = '1' where f_status = '18'");
             Click("button7");
             string seq = Convert.ToString(Scalar("select f_seq from N_ORDER where f_status = '01'"));
             int used = Convert.ToInt32(Scalar("select R_CONTRACT_USECNT from N_CUSTOMER where f_seq = 1"));
             Cell("dataGridView1", OrderRow(seq));
+            // A cancelled row clicked afterwards leaves the loaded order in place.
+            Cell("dataGridView1", OrderRow(Convert.ToString(Scalar("select max(f_seq) from N_ORDER where f_status = '18' and F_CUSTOMER_SEQ = 1"))));
             Click("button5");
             Assert.Equal("18", Scalar("select f_status from N_ORDER where f_seq = @p0", seq).ToString());
             Assert.Equal(used - 1, Convert.ToInt32(Scalar("select R_CONTRACT_USECNT from N_CUSTOMER where f_seq = 1")));
@@ -242,6 +247,18 @@ namespace CUSTPOS.Tests
             Cell("dataGridView1", row, -1, "OnCellDoubleClick");
             Assert.True(Ui.Run(() => C<Panel>("panel38").Visible));
             Assert.Equal(Value("dataGridView1", row, "F_APPR_NO"), Text("textBox16"));
+
+            Db.Exec("delete from N_ORDER");
+            Click("button7");
+            Assert.Equal(0, Rows("dataGridView1"));
+            // A double-click on the header row: the grid's own handlers, as Mono's grid cannot raise it.
+            Ui.Run(() =>
+            {
+                DataGridView g = C<DataGridView>("dataGridView1");
+                object key = typeof(DataGridView).GetField("CellDoubleClickEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(g);
+                ((DataGridViewCellEventHandler)events[key])(g, new DataGridViewCellEventArgs(0, -1));
+            });
         }
 
         [Fact]
@@ -285,16 +302,24 @@ namespace CUSTPOS.Tests
             Click("button97");
             Assert.Contains("010-7777-8888", Ui.Run(() => C<DataGridView>("dataGridView12").Rows.Cast<DataGridViewRow>()
                 .Select(r => Convert.ToString(r.Cells["f_cbun"].Value)).ToList()));
+            for (int i = 0; i < 10 && Rows("dataGridView12") > 0; i++) Click("button98");
+            Assert.Equal(0, Rows("dataGridView12"));
+            Click("button98");
         }
 
         [Fact]
         public void J14_RecentCustomersLoadIntoTheEntry()
         {
+            Db.Exec("update N_CUSTOMER set R_CONTRACT_USECNT = 0 where f_seq = 1");
             Tab("tabControl2", 2);
             Assert.True(Rows("dataGridView9") > 0);
             Cell("dataGridView9", 0);
             Assert.Equal(Value("dataGridView9", 0, "j_addr1"), Text("textBox6"));
             Assert.NotEqual("", Text("T_CUST_HPNO"));
+            Set("T_FOOD_AMT", "18000");
+            ClickButtonOf("FrmSave", "button1");
+            Click("button6");
+            Assert.Equal(Text("textBox6"), Scalar("select F_CUST_ADDR2 from N_ORDER where f_seq = (select max(f_seq) from N_ORDER)").ToString());
         }
 
         [Fact]
@@ -381,12 +406,15 @@ namespace CUSTPOS.Tests
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             File.Delete(Path.Combine(dir, "receipt.txt"));
+            File.Delete(Path.Combine(dir, "print.ini"));
             Click("checkBox12");
             Assert.Equal("1", Registry.CurrentUser.OpenSubKey("ResCust").GetValue("receipt"));
             Set("T_CUST_HPNO", "010-1212-3434");
             Set("T_FOOD_AMT", "18000");
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
+            string cwd = Environment.CurrentDirectory, other = Path.Combine(Path.GetTempPath(), "custpos-cwd");
+            Directory.CreateDirectory(other);
+            File.WriteAllText(Path.Combine(other, "initsetup.ini"), "");
+            Environment.CurrentDirectory = other;
             try { Click("button115"); }
             finally { Environment.CurrentDirectory = cwd; }
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "receipt.txt")); i++) Thread.Sleep(100);
@@ -399,11 +427,14 @@ namespace CUSTPOS.Tests
         {
             Tab("tabControl1", 2);
             Ui.Run(() => { C<ComboBox>("comboBox1").SelectedIndex = 1; C<ComboBox>("c_port").Text = "COM3"; C<ComboBox>("p_rate").Text = "19200"; });
-            Click("button26");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try { Click("button26"); }
+            finally { Environment.CurrentDirectory = cwd; }
             RegistryKey key = Registry.CurrentUser.OpenSubKey("ResCust");
             Assert.Equal("부르미", key.GetValue("CIDGBN"));
             Assert.Equal("COM3", key.GetValue("CIDID"));
-            Assert.Equal("19200", File.ReadAllLines("printset.ini")[1]);
+            Assert.Equal("19200", File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "printset.ini")[1]);
             Ui.Run(() => f.Close());
             FrmMain again = Open();
             try { Assert.Equal("부르미", Ui.Run(() => Ui.Find<ComboBox>(again, "comboBox1").Text)); }
@@ -486,6 +517,24 @@ namespace CUSTPOS.Tests
             Assert.Equal(before, Convert.ToInt32(Scalar("select count(*) from N_ORDER")));
         }
 
+        // A new customer is stored once, and only with a dong, however often the order is retried.
+        [Fact]
+        public void ANewCustomerIsStoredOnceWithItsDong()
+        {
+            Db.Exec("update N_CUSTOMER set R_CONTRACT_USECNT = 0 where f_seq = 1");
+            ClickButtonOf("FrmSave", "button2");
+            Set("T_CUST_ADDRDONGNM", "");
+            Set("T_CUST_HPNO", "01020000009");
+            Click("button6");
+            Assert.Contains("시,동명을 선택하세요", Ui.Messages);
+            Cell("dataGridView2", 0);
+            Cell("dataGridView4", 0);
+            Set("T_CUST_HPNO", "01020000009");
+            Click("button6");
+            Click("button6");
+            Assert.Equal(1, Db.Query("select * from N_CUSTOMER_CUST where f_cust_hpno = @p0", "01020000009").Rows.Count);
+        }
+
         [Fact]
         public void APickedUpOrderCannotBeCancelled()
         {
@@ -511,6 +560,7 @@ namespace CUSTPOS.Tests
         [Fact]
         public void TheAddressFiltersByInitialConsonantAndByTypedName()
         {
+
             Click("radioButton2");
             Click("button9");
             Assert.Equal(new[] { "제주시 노연로 80", "제주시 신대로 100", "제주시 중앙로 300" }, Ui.Run(() => C<DataGridView>("dataGridView4").Rows.Cast<DataGridViewRow>()
@@ -525,6 +575,25 @@ namespace CUSTPOS.Tests
             Set("T_CUST_ADDRDONGNM", "없는동");
             Ui.Run(() => Raise(C<TextBox>("T_CUST_ADDRDONGNM"), "OnLeave", EventArgs.Empty));
             Assert.Contains("검색 정보가 없습니다", Ui.Messages);
+
+            // An address of one Latin letter lists like any other.
+            Db.Exec("insert into N_DELV_DONGDETAIL select F_BRAN_CD, '8', F_BUILDINGBUN, F_ADDR_CODE, F_ADDR_CODE_1, F_ADDR_CODE_2, F_BUN, F_DONG_NAME, 'A', '', '', F_LAT, F_LNG, F_GBN from N_DELV_DONGDETAIL where F_BUNHO = '1'");
+            Db.Exec("insert into N_DELV_DONGDETAILCUST select F_BRAN_CD, F_CUSTSEQ, '8', F_BUILDINGBUN, F_ADDR_CODE, F_ADDR_CODE_1, F_DONG_NAME, 'A', '', '', F_LAT, F_LNG, F_GBN, F_AMT from N_DELV_DONGDETAILCUST where F_BUNHO = '2'");
+            Ui.Run(() => f.Close());
+            FrmMain m = Open();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Find<RadioButton>(m, "radioButton3").PerformClick();
+                    DataGridView g = Ui.Find<DataGridView>(m, "dataGridView2");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["f_dong_name"].Value.ToString() == "이도이동").Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+                    Raise(g, "OnCellClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex));
+                });
+                Ui.Click(m, "button20");
+                Assert.Equal(new[] { "A" }, Ui.Run(() => Ui.Find<DataGridView>(m, "dataGridView4").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["f_addr"].Value.ToString()).ToArray()));
+            }
+            finally { Ui.Run(() => m.Close()); }
         }
 
         [Fact]

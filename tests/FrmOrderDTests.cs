@@ -220,8 +220,9 @@ namespace CUSTPOS.Tests
             Ui.Run(() => d.Setlat("0.0", "0"));
             Assert.Single(Ui.Messages);
             Assert.Equal("0", Text(d, "T_ORDER_DELVFEE"));
-            // The district map takes the district name without its 현)/카)/선) mark.
-            Ui.Run(() => { Ui.Find<TextBox>(d, "T_CUST_ADDRDONGNM").Text = "현)연동"; d.map_show1(); });
+            // A point without coordinates falls back to the district map, which takes the district
+            // name without its 현)/카)/선) mark.
+            Ui.Run(() => { Ui.Find<TextBox>(d, "T_CUST_ADDRDONGNM").Text = "현)연동"; d.Setlat("0", "0"); });
             Assert.Equal("제주시 연동", Ui.Run(() => typeof(FrmOrderD).GetField("F_CUST_ADDR2NM", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)));
             Close(d);
         }

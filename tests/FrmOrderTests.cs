@@ -240,6 +240,12 @@ namespace CUSTPOS.Tests
             Assert.Equal("18", Order(seq, "f_status"));
             Assert.Equal("4", Db.Query("select R_CONTRACT_USECNT from N_CUSTOMER where F_SEQ = 1").Rows[0][0].ToString());
             Assert.Equal("취소", Ui.Run(() => Grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ff_seq"].Value.ToString() == seq).Cells["F_STATUSNM"].Value));
+
+            // Cancelling it again gives no second call back.
+            Pick(seq);
+            Menu("주문취소");
+            Assert.Contains("이미 취소된 오더입니다", Ui.Messages);
+            Assert.Equal("4", Db.Query("select R_CONTRACT_USECNT from N_CUSTOMER where F_SEQ = 1").Rows[0][0].ToString());
         }
 
         // Pickup and completion are never cancelled; under policy "N" a dispatched order only
@@ -319,6 +325,21 @@ namespace CUSTPOS.Tests
             Pick(near);
             Ui.Click(order, "button19");
             Assert.Equal((3500 + 500).ToString(), Order(near, "f_order_totfee"));
+
+            // The dong tariff with a surcharge in percent and an added amount: the fee is rounded
+            // to the won, and the stored split adds up to it.
+            FrmMain.v_R_FEE_YN = "4";
+            FrmMain.vf_addamt = "1000";
+            Db.Exec("update N_CUSTOMER set R_HAL_RSGBN = '2', R_HAL_RAIN = 2.5 where F_SEQ = @p0", "1");
+            Db.Exec("update N_ORDER set f_status = '00' where f_seq = @p0", int.Parse(near));
+            Ui.Click(order, "button4");
+            try
+            {
+                Pick(near);
+                Ui.Click(order, "button19");
+            }
+            finally { FrmMain.vf_addamt = "0"; }
+            Assert.Equal("4588", Order(near, "f_order_totfee"));
         }
 
         // The deposit must cover the fee before dispatch.
@@ -336,21 +357,61 @@ namespace CUSTPOS.Tests
 
             Ui.Click(order, "button20");
             Assert.False(Ui.Run(() => C<Panel>("panel19").Visible));
+
+            // Once the business day is ended the order is not sent, and the form closes.
+            Db.Exec("update N_COMPANY set f_work_endchk = '1'");
+            FrmMain.v_cust_amt = "100000";
+            Ui.Messages.Clear();
+            Pick(seq);
+            Ui.Click(order, "button19");
+            Assert.Equal(new[] { "금일 영업을 종료합니다" }, Ui.Messages);
+            Assert.Equal("00", Order(seq, "f_status"));
         }
 
         // Waiting orders past the wait set in "wtime" are dispatched by the timer.
         [Fact]
         public void TimerDispatchesOrdersPastTheWait()
         {
-            string seq = Seq("01");
-            Db.Exec("update N_ORDER set f_status = '00' where f_seq = @p0", int.Parse(seq));
-            Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "1분");
+            // The wait is the whole time since the order came in, morning or afternoon: 70 s, and
+            // the night's first minute, are past 30 s; 5 s is not.
+            string late = Seq("01"), fresh = Seq("03"), night = Seq("04"), old = Seq("18");
+            DateTime now = DateTime.Now;
+            foreach (object[] o in new[] { new object[] { late, now.AddSeconds(-70) }, new object[] { fresh, now.AddSeconds(-5) }, new object[] { night, now.Date.AddSeconds(30) } })
+            {
+                Db.Exec("update N_ORDER set f_status = '00', F_INPUTDTE = @p1 where f_seq = @p0", int.Parse((string)o[0]), o[1]);
+            }
+            Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "30초");
             Open();
-            for (int i = 0; i < 30 && Order(seq, "f_status") == "00"; i++)
+            for (int i = 0; i < 30 && (Order(late, "f_status") == "00" || Order(night, "f_status") == "00"); i++)
             {
                 Ui.Pump(500);
             }
-            Assert.Equal("01", Order(seq, "f_status"));
+            Assert.Equal("01", Order(late, "f_status"));
+            Assert.Equal("01", Order(night, "f_status"));
+            Assert.Equal("00", Order(fresh, "f_status"));
+
+            // In minutes: an hour and 20 s is past one minute.
+            Db.Exec("update N_ORDER set f_status = '00', F_INPUTDTE = @p1 where f_seq = @p0", int.Parse(old), now.AddSeconds(-3620));
+            Registry.CurrentUser.CreateSubKey("ResCust").SetValue("wtime", "1분");
+            Ui.Click(order, "button4");
+            for (int i = 0; i < 30 && Order(old, "f_status") == "00"; i++)
+            {
+                Ui.Pump(500);
+            }
+            Assert.Equal("01", Order(old, "f_status"));
+            Assert.Equal("00", Order(fresh, "f_status"));
+        }
+
+        // The server's list replaces the grid each time it comes, with the status alert on.
+        [Fact]
+        public void TheServersListReplacesTheGrid()
+        {
+            Open();
+            Set<CheckBox>("checkBox5", c => c.Checked = true);
+            Func<string, string> record = seq => string.Join("^", Enumerable.Range(0, 49).Select(i => i == 1 ? "01" : i == 48 ? seq : ""));
+            Ui.Run(() => order.Setlat2(record("900001") + "|" + record("900002") + "|"));
+            Ui.Run(() => order.Setlat2(record("900003") + "|"));
+            Assert.Equal(new[] { "900003" }, Column("ff_seq"));
         }
 
         // J11: a message to the order's driver, and a remittance from the deposit to the driver.
@@ -398,12 +459,12 @@ namespace CUSTPOS.Tests
             Open();
             Pick(Seq("03"));
             Ui.Click(order, "button8");
-            foreach (string amt in new[] { "60000", "10000" })
+            foreach (string amt in new[] { "60000", "만원", "10000" })
             {
                 Set<TextBox>("T_KISA_AMT", t => t.Text = amt);
                 Ui.Click(order, "button117");
             }
-            Assert.Equal(new[] { "송금액을 50000원 이하로 입력하세요", "적립금이 송금액보다 작아서 송금할수없습니다" }, Ui.Messages);
+            Assert.Equal(new[] { "송금액을 50000원 이하로 입력하세요", "송금액을 입력하세요", "적립금이 송금액보다 작아서 송금할수없습니다" }, Ui.Messages);
             Assert.Equal("5000", Db.Query("select F_CUST_AMT1 from N_CUSTOMER where F_SEQ = 1").Rows[0][0].ToString());
         }
 
@@ -411,8 +472,10 @@ namespace CUSTPOS.Tests
         [Fact]
         public void CompanyMessagesAreListedAndSent()
         {
+            // From the grid menu, even with no order listed.
+            Db.Exec("delete from N_ORDER");
             Open();
-            Ui.Click(order, "button9");
+            Menu("회사공지보내기");
             Assert.Equal(2, Ui.Run(() => C<DataGridView>("dataGridView16").Rows.Count));
             Set<TextBox>("t_custbigo", t => t.Text = "영수증 용지가 떨어졌습니다");
             Ui.Click(order, "button110");
