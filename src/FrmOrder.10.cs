@@ -581,7 +581,7 @@ namespace CUSTPOS
             }
             else
             {
-                tt = value.Trim().Substring(1, value.Length - 1);
+                tt = value.Trim().Substring(1, value.Trim().Length - 1);
                 if (tt.Length.ToString() == "0") { return; }
                 if (tt != "")
                 {

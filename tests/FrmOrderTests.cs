@@ -277,7 +277,8 @@ namespace CUSTPOS.Tests
         public void CallerNumberIsLoggedListedAndOpensTheOrderForm()
         {
             Open();
-            Ui.Run(() => order.SetText1("x01034567890"));
+            // The packet as the device sends it, with its line end.
+            Ui.Run(() => order.SetText1("x01034567890\r\n"));
             Assert.Equal(2, Db.Query("select * from n_callcid where f_hpno = @p0", "01034567890").Rows.Count);
             Assert.Equal("010-3456-7890", Ui.Run(() => C<DataGridView>("dataGridView7").Rows[0].Cells["C_HPNO"].Value));
             Assert.Contains("01034567890", Text("txtUse1"));
