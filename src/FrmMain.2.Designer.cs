@@ -16,7 +16,6 @@ namespace CUSTPOS
             StreamWriter streamWriter = null;
             string str = AppDomain.CurrentDomain.BaseDirectory + "printset.ini";
             File.Delete(str);
-            string str2 = "printset.ini";
             try
             {
                 fileStream = new FileStream(str, FileMode.OpenOrCreate, FileAccess.Write);

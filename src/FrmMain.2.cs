@@ -124,7 +124,6 @@ namespace CUSTPOS
             System.IO.File.Delete(path);
 
 
-            string file = "print.ini";
             //파일  쓰기.
             try
             {

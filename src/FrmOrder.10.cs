@@ -452,7 +452,6 @@ namespace CUSTPOS
             string filepath = AppDomain.CurrentDomain.BaseDirectory + "printset.ini";
             File.Delete(filepath);
 
-            string fileName = "printset.ini";
 
             try
             {

@@ -634,7 +634,6 @@ namespace CUSTPOS
 					DBCONN19 DB19 = new DBCONN19();
 					DB19.Open();
 					string sSql19_2 = "";
-					string f_payment2 = "0";
 
 					if (v_basicamt.IndexOf("-") > 0)
 					{
@@ -747,12 +746,10 @@ namespace CUSTPOS
 							if (F_HAL_RSGBN == "1")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(F_HAL_RAIN));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_RAIN));
 							}
 							if (F_HAL_RSGBN == "2")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_RAIN) * 0.01));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_RAIN) * 0.01));
 							}
 						}
 
@@ -761,12 +758,10 @@ namespace CUSTPOS
 							if (F_HAL_KHGBN == "1")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(F_HAL_K));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_K));
 							}
 							if (F_HAL_KHGBN == "2")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_K) * 0.01));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_K));
 							}
 						}
 
@@ -775,12 +770,10 @@ namespace CUSTPOS
 							if (F_HAL_IGBN == "1")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(F_HAL_I));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_I));
 							}
 							if (F_HAL_IGBN == "2")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_I) * 0.01));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_I));
 							}
 						}
 
@@ -789,12 +782,10 @@ namespace CUSTPOS
 							if (F_HAL_KNGBN == "1")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(F_HAL_KONG));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_KONG));
 							}
 							if (F_HAL_KNGBN == "2")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_KONG) * 0.01));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_KONG) * 0.01));
 							}
 						}
 
@@ -803,12 +794,10 @@ namespace CUSTPOS
 							if (F_HAL_CGBN == "1")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(F_HAL_C));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(F_HAL_C));
 							}
 							if (F_HAL_CGBN == "2")
 							{
 								v_totfee = Convert.ToString(Convert.ToDouble(v_totfee) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_C) * 0.01));
-								f_payment2 = Convert.ToString(Convert.ToDouble(f_payment2) + Convert.ToDouble(v_totfee) * (Convert.ToDouble(F_HAL_C) * 0.01));
 							}
 
 						}

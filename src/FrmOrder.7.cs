@@ -194,7 +194,6 @@ namespace CUSTPOS
             string aaa = AppDomain.CurrentDomain.BaseDirectory + "print.ini";        
             // Removes the base-directory copy first, so that the write below starts an empty file.
             System.IO.File.Delete(aaa);
-            string strPath = "print.ini";
 
             try
             {              
