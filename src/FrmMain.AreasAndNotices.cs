@@ -426,11 +426,11 @@ namespace CUSTPOS
                 // The left join keeps today's notices that this customer has not confirmed. s_seq
                 // is a number, so isnull turns the missing value into 0 for those rows, and the
                 // loop below only acts when s_seq is "0".
-                sql = sql + "  left join n_kongi_confirm b with(nolock) on a.f_seq = b.f_seq and b.s_seq = '" + EscapeSqlValue(v_SEQ) + "' ";
+                sql = sql + "  left join n_kongi_confirm b with(nolock) on a.f_seq = b.f_seq and b.s_seq = '" + QuoteSqlValue(v_SEQ) + "' ";
                 sql = sql + "  where a.f_regdte = convert(varchar,getdate(),112) ";
                 // A notice with no f_kisahpno goes to everyone in the branch. Otherwise it only
                 // goes to the customer whose v_SEQ matches f_kisahpno.
-                sql = sql + "  and a.f_gbn = 'C' and a.f_bran_cd = '" + EscapeSqlValue(v_BRAN_CD) + "' and (isnull(a.f_kisahpno,'') = '' or isnull(a.f_kisahpno,'') = '" + EscapeSqlValue(v_SEQ) + "') ";
+                sql = sql + "  and a.f_gbn = 'C' and a.f_bran_cd = '" + QuoteSqlValue(v_BRAN_CD) + "' and (isnull(a.f_kisahpno,'') = '' or isnull(a.f_kisahpno,'') = '" + QuoteSqlValue(v_SEQ) + "') ";
                 // All three branches must return the same five columns in the same order, because
                 // union all lines them up by position. The constant gbn column ('1', '2' or '3')
                 // tells the loop which source table a row came from.
@@ -440,14 +440,14 @@ namespace CUSTPOS
                 sql = sql + "  from n_custkongir a with(nolock) ";
                 // Company replies with an empty f_gbn are unread. After one is shown it is updated
                 // to 'Y', so it drops out of this branch on the next load.
-                sql = sql + "  where a.f_bran_cd = '" + EscapeSqlValue(v_BRAN_CD) + "' and a.f_custseq  = '" + EscapeSqlValue(v_SEQ) + "' and f_gbn = ''";
+                sql = sql + "  where a.f_bran_cd = '" + QuoteSqlValue(v_BRAN_CD) + "' and a.f_custseq  = '" + QuoteSqlValue(v_SEQ) + "' and f_gbn = ''";
                 sql = sql + " union all ";
                 //±â»ç´äº¯»çÇ×
                 sql = sql + " select a.f_seq,'' as s_seq ,'기사답변' as f_title,a.f_content as f_bigo, '3' as gbn";
                 sql = sql + "  from N_KISASTORE_KONGI a with(nolock) ";
                 // Driver replies still marked 'K' are unread. After one is shown it is set to 'E',
                 // so it is not picked up again.
-                sql = sql + "  where a.f_bran_cd = '" + EscapeSqlValue(v_BRAN_CD) + "' and a.f_custseq  = '" + EscapeSqlValue(v_SEQ) + "' and f_gbn = 'K'";
+                sql = sql + "  where a.f_bran_cd = '" + QuoteSqlValue(v_BRAN_CD) + "' and a.f_custseq  = '" + QuoteSqlValue(v_SEQ) + "' and f_gbn = 'K'";
                 DBCONN dbcon_kongi = new DBCONN();
                 dbcon_kongi.Open();
                 DataSet dataset_kongi = dbcon_kongi.GetDataSet(sql);
@@ -474,7 +474,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " insert into n_kongi_confirm (f_seq,s_seq) values";
-                                sql = sql + " ('" + EscapeSqlValue(v_seq) + "','" + EscapeSqlValue(v_SEQ) + "') ";
+                                sql = sql + " ('" + QuoteSqlValue(v_seq) + "','" + QuoteSqlValue(v_SEQ) + "') ";
                                 // The confirm row is inserted on the same connection right after
                                 // the popup opens. This join then stops returning the notice as
                                 // unread for this customer.
@@ -493,7 +493,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " update n_custkongir set f_gbn = 'Y'";
-                                sql = sql + " where f_seq = '" + EscapeSqlValue(v_seq) + "'";
+                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_seq) + "'";
                                 dbcon_kongi.ExecuteSQL(sql);
                             }
                         }
@@ -509,7 +509,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " update N_KISASTORE_KONGI set f_gbn = 'E'";
-                                sql = sql + " where f_seq = '" + EscapeSqlValue(v_seq) + "'";
+                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_seq) + "'";
                                 dbcon_kongi.ExecuteSQL(sql);
                             }
                         }
@@ -540,7 +540,7 @@ namespace CUSTPOS
                 string sql = " select f_seq as f_bun,f_groupnm   ";
                 sql = sql + " from N_MENU_GROUP with(nolock)";
                 // This loads only the menu groups that belong to this customer's v_SEQ.
-                sql = sql + " where f_custseq = '" + EscapeSqlValue(v_SEQ) + "'";
+                sql = sql + " where f_custseq = '" + QuoteSqlValue(v_SEQ) + "'";
 
 
                 DataSet dataset = dbcon.GetDataSet(sql);
@@ -848,15 +848,6 @@ namespace CUSTPOS
             finally
             {
             }
-        }
-
-        private static string EscapeSqlValue(object value)
-        {
-            if (value == null) return "";
-            // Doubling each single quote keeps a value inside its quoted SQL literal, so O'Brien
-            // becomes O''Brien. A null value becomes an empty string, which matches rows whose
-            // column is empty rather than rows that are NULL.
-            return value.ToString().Replace("'", "''");
         }
     }
 }

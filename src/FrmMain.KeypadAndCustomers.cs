@@ -276,16 +276,16 @@ namespace CUSTPOS
                 // INSERT ... SELECT adds one row per n_customer row with f_seq equal to v_SEQ.
                 // With no matching row nothing is inserted, yet the saved message below still
                 // shows. The phone number, without hyphens, is also stored as the company name.
-                strsql = strsql + " select '" + v_SEQ + "','" + EscapeSqlLiteral(v_hpno) + "','','" + EscapeSqlLiteral(v_hpno) + "','" + EscapeSqlLiteral(T_CUST_ADDRDONG.Text) + "','" + EscapeSqlLiteral(T_CUST_ADDRDONGNM.Text) + "','" + EscapeSqlLiteral(v_addr) + "','',";
-                strsql = strsql + " '','','','' ,'" + EscapeSqlLiteral(T_CUST_BLD.Text) + "','" + EscapeSqlLiteral(T_BUNGI.Text) + "','" + EscapeSqlLiteral(T_CUST_DONGHO.Text) + "','" + EscapeSqlLiteral(T_ADDR.Text.Trim()) + "','" + v_gbn + "'";
+                strsql = strsql + " select '" + v_SEQ + "','" + QuoteSqlValue(v_hpno) + "','','" + QuoteSqlValue(v_hpno) + "','" + QuoteSqlValue(T_CUST_ADDRDONG.Text) + "','" + QuoteSqlValue(T_CUST_ADDRDONGNM.Text) + "','" + QuoteSqlValue(v_addr) + "','',";
+                strsql = strsql + " '','','','' ,'" + QuoteSqlValue(T_CUST_BLD.Text) + "','" + QuoteSqlValue(T_BUNGI.Text) + "','" + QuoteSqlValue(T_CUST_DONGHO.Text) + "','" + QuoteSqlValue(T_ADDR.Text.Trim()) + "','" + v_gbn + "'";
                 strsql = strsql + " from n_customer with(nolock) where f_seq  = '" + v_SEQ + "' ";
             }
             else
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_COMPNM = '" + EscapeSqlLiteral(v_hpno) + "',F_CUST_HPNO = '" + EscapeSqlLiteral(v_hpno) + "',F_CUST_ADDRDONG = '" + EscapeSqlLiteral(T_CUST_ADDRDONG.Text) + "',F_CUST_ADDRDONGNM = '" + EscapeSqlLiteral(T_CUST_ADDRDONGNM.Text) + "'";
-                strsql = strsql + "    ,F_CUST_ADDR = '" + EscapeSqlLiteral(v_addr) + "',F_CUST_BLD = '" + EscapeSqlLiteral(T_CUST_BLD.Text) + "',F_BUNGI = '" + EscapeSqlLiteral(T_BUNGI.Text) + "',F_CUST_DONGHO = '" + EscapeSqlLiteral(T_CUST_DONGHO.Text) + "'";
-                strsql = strsql + "    ,F_SIGUN = '" + EscapeSqlLiteral(T_ADDR.Text.Trim()) + "'  ,F_GBN = '" + v_gbn + "'";
-                strsql = strsql + " where seq = '" + EscapeSqlLiteral(T_CUSTOMER_SEQ.Text) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_COMPNM = '" + QuoteSqlValue(v_hpno) + "',F_CUST_HPNO = '" + QuoteSqlValue(v_hpno) + "',F_CUST_ADDRDONG = '" + QuoteSqlValue(T_CUST_ADDRDONG.Text) + "',F_CUST_ADDRDONGNM = '" + QuoteSqlValue(T_CUST_ADDRDONGNM.Text) + "'";
+                strsql = strsql + "    ,F_CUST_ADDR = '" + QuoteSqlValue(v_addr) + "',F_CUST_BLD = '" + QuoteSqlValue(T_CUST_BLD.Text) + "',F_BUNGI = '" + QuoteSqlValue(T_BUNGI.Text) + "',F_CUST_DONGHO = '" + QuoteSqlValue(T_CUST_DONGHO.Text) + "'";
+                strsql = strsql + "    ,F_SIGUN = '" + QuoteSqlValue(T_ADDR.Text.Trim()) + "'  ,F_GBN = '" + v_gbn + "'";
+                strsql = strsql + " where seq = '" + QuoteSqlValue(T_CUSTOMER_SEQ.Text) + "' ";
             }
             if (strsql != "")
             {
@@ -317,7 +317,7 @@ namespace CUSTPOS
                      + "select b.f_lat,b.f_lng,b.f_addr "
                     + " from N_kisa a with(nolock)"
                     + " join N_kisaloc b with(nolock) on a.f_kisa_hpno = b.f_phone"
-                    + " where a.f_seq = '" + EscapeSqlLiteral(F_SEQ) + "'  ";
+                    + " where a.f_seq = '" + QuoteSqlValue(F_SEQ) + "'  ";
                 DataSet ds = objCon.GetDataSet(strsql);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -390,7 +390,7 @@ namespace CUSTPOS
                 strsql = ""
                     + "select seq ,f_goodsnm,f_amt   "
                    + " from N_MENU_NM with(nolock)"
-                       + " where f_seq = '" + EscapeSqlLiteral(bun) + "'";
+                       + " where f_seq = '" + QuoteSqlValue(bun) + "'";
 
                 DataSet ds = objCon.GetDataSet(strsql);
                 dataGridView5.DataSource = ds.Tables[0];
@@ -451,12 +451,12 @@ namespace CUSTPOS
                 // The typed number, with hyphens removed, is matched as a substring against the
                 // main number, the landline and all nine extra numbers, so a partial number finds
                 // every customer containing it.
-                strsql = strsql + " and (a.f_cust_hpno like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_TELNO like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ";
-                strsql = strsql + " or a.F_CUST_HPNO1 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ";
-                strsql = strsql + " or a.F_CUST_HPNO3 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO4 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ";
-                strsql = strsql + " or a.F_CUST_HPNO5 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO6 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ";
-                strsql = strsql + " or a.F_CUST_HPNO7 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO8 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ";
-                strsql = strsql + " or a.F_CUST_HPNO9 like '%" + EscapeSqlLiteral(textBox12.Text.Replace("-", "")) + "%' ) ";
+                strsql = strsql + " and (a.f_cust_hpno like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_TELNO like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ";
+                strsql = strsql + " or a.F_CUST_HPNO1 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO2 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ";
+                strsql = strsql + " or a.F_CUST_HPNO3 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO4 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ";
+                strsql = strsql + " or a.F_CUST_HPNO5 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO6 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ";
+                strsql = strsql + " or a.F_CUST_HPNO7 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' or a.F_CUST_HPNO8 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ";
+                strsql = strsql + " or a.F_CUST_HPNO9 like '%" + QuoteSqlValue(textBox12.Text.Replace("-", "")) + "%' ) ";
             }
             DataSet ds = objCon.GetDataSet(strsql);
             dataGridView6.DataSource = ds.Tables[0];
@@ -491,70 +491,70 @@ namespace CUSTPOS
             // shows.
             if (n_selecttel == "")
             {
-                strsql = " update N_CUSTOMER_CUST set f_cust_telno = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set f_cust_telno = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO1 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO1 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone1 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO2 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO2 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone2 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO3 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO3 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone3 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO4 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO4 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone4 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO5 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO5 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone5 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO6 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO6 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone6 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO7 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO7 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone7 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO8 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO8 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
             }
             else if (n_selectphone8 == "")
             {
-                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO9 = '" + EscapeSqlLiteral(textBox11.Text.Replace("-", "")) + "' where seq =  '" + EscapeSqlLiteral(n_seq) + "' ";
+                strsql = " update N_CUSTOMER_CUST set F_CUST_HPNO9 = '" + QuoteSqlValue(textBox11.Text.Replace("-", "")) + "' where seq =  '" + QuoteSqlValue(n_seq) + "' ";
                 objCon.ExecuteSQL(strsql);
                 MessageBox.Show("전화번호가 추가되었습니다");
                 objCon.Close();
@@ -868,7 +868,7 @@ namespace CUSTPOS
                     {
                         DBCONN objCon = new DBCONN();
                         objCon.Open();
-                        string strsql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(callerId.Trim()) + "', '" + v_BRAN_CD + "', '" + v_SEQ + "'";
+                        string strsql = "  exec [dbo].[pr_callcid_insert] '" + QuoteSqlValue(callerId.Trim()) + "', '" + v_BRAN_CD + "', '" + v_SEQ + "'";
                         objCon.ExecuteSQL(strsql);
                         objCon.Close();
                         // This blocks the UI thread for 500 ms after the insert and before the

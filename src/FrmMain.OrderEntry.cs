@@ -230,7 +230,7 @@ namespace CUSTPOS
             a_Query = a_Query + "  ,sum(case when a.f_status != '18' and a.F_ETC4 = '7' then 1 else 0 end) as cnt4    ";
             a_Query = a_Query + "  ,sum(case when a.f_status = '18' then 1 else 0 end) as cnt5    ";
             a_Query = a_Query + " from N_ORDER a with(nolock) ";
-            a_Query = a_Query + " where a.F_BRAN_CD = '" + SqlText(v_BRAN_CD) + "' and a.F_CUSTOMER_SEQ = '" + SqlText(v_SEQ) + "' ";
+            a_Query = a_Query + " where a.F_BRAN_CD = '" + QuoteSqlValue(v_BRAN_CD) + "' and a.F_CUSTOMER_SEQ = '" + QuoteSqlValue(v_SEQ) + "' ";
 
             // Both opening times are parsed as integers, so they must be numeric, e.g. "0900" and
             // "2200". A non-numeric value throws FormatException. Equal values, or a start above
@@ -588,7 +588,7 @@ namespace CUSTPOS
 
             a_Query = " select isnull(f_status,0) as   f_status, F_DELV_GBN ";
             a_Query = a_Query + " from N_ORDER with(nolock)";
-            a_Query = a_Query + " where f_seq = '" + SqlText(T_SEQ.Text) + "' ";
+            a_Query = a_Query + " where f_seq = '" + QuoteSqlValue(T_SEQ.Text) + "' ";
 
             DataSet ds = dbcon.GetDataSet(a_Query);
 
@@ -610,14 +610,14 @@ namespace CUSTPOS
             // F_RECV_SEQ takes the v_SEQ field, not the order id. Both statements go to the server
             // in one ExecuteSQL batch.
             a_Query = " UPDATE N_ORDER set f_status = '18' ,F_MYSQL_DELV='2', f_regdte = getdate() ";
-            a_Query = a_Query + " ,F_RECV_SEQ = '" + SqlText(v_SEQ) + "'";
-            a_Query = a_Query + " where f_seq = '" + SqlText(T_SEQ.Text) + "'";
+            a_Query = a_Query + " ,F_RECV_SEQ = '" + QuoteSqlValue(v_SEQ) + "'";
+            a_Query = a_Query + " where f_seq = '" + QuoteSqlValue(T_SEQ.Text) + "'";
 
             //콜백횟수차감
             if (v_DELV_GBN == "2")
             {
                 a_Query += " UPDATE N_CUSTOMER set R_CONTRACT_USECNT = isnull(R_CONTRACT_USECNT,0) -1 ";
-                a_Query = a_Query + " where f_seq = '" + SqlText(v_SEQ) + "'";
+                a_Query = a_Query + " where f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
             }
 
             dbcon.ExecuteSQL(a_Query);

@@ -6,13 +6,6 @@ namespace CUSTPOS
 {
     public partial class FrmMain : Form
     {
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. O'Neil
-            // becomes O''Neil. Null becomes an empty string.
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void button6_Click(object sender, EventArgs e)
         {
             // The closing check runs before customersave, so nothing is written after closing.
@@ -35,7 +28,7 @@ namespace CUSTPOS
             // becomes 1405. todte uses style 112 (yyyymmdd), e.g. 20240131.
             string strSQL = " select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt ,substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime,R_CONTRACT_DTEE,convert(varchar,getdate(),112) as todte   ";
             strSQL += " from n_customer with(nolock)";
-            strSQL += " where f_seq = '" + SqlText(v_SEQ) + "'";
+            strSQL += " where f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
 
             DataSet ds_tmp11 = dc.GetDataSet(strSQL);
             // If there is no n_customer row for v_SEQ, the hours and contract checks are skipped
@@ -326,9 +319,9 @@ namespace CUSTPOS
 
                 // The phone number with dashes removed is also stored as the company name.
                 // INSERT…SELECT adds a row only when n_customer has a row for v_SEQ.
-                strSQL = strSQL + " select '" + SqlText(v_SEQ) + "','" + SqlText(t_hp) + "','','" + SqlText(t_hp) + "','" + SqlText(T_CUST_ADDRDONG.Text) + "','" + SqlText(T_CUST_ADDRDONGNM.Text) + "','" + SqlText(bigo) + "','',";
-                strSQL = strSQL + " '','','','' ,'" + SqlText(T_CUST_BLD.Text) + "','" + SqlText(T_BUNGI.Text) + "','" + SqlText(T_CUST_DONGHO.Text) + "','" + SqlText(T_ADDR.Text.Trim()) + "','" + SqlText(t_gbn) + "'";
-                strSQL = strSQL + " from n_customer with(nolock) where f_seq  = '" + SqlText(v_SEQ) + "' ";
+                strSQL = strSQL + " select '" + QuoteSqlValue(v_SEQ) + "','" + QuoteSqlValue(t_hp) + "','','" + QuoteSqlValue(t_hp) + "','" + QuoteSqlValue(T_CUST_ADDRDONG.Text) + "','" + QuoteSqlValue(T_CUST_ADDRDONGNM.Text) + "','" + QuoteSqlValue(bigo) + "','',";
+                strSQL = strSQL + " '','','','' ,'" + QuoteSqlValue(T_CUST_BLD.Text) + "','" + QuoteSqlValue(T_BUNGI.Text) + "','" + QuoteSqlValue(T_CUST_DONGHO.Text) + "','" + QuoteSqlValue(T_ADDR.Text.Trim()) + "','" + QuoteSqlValue(t_gbn) + "'";
+                strSQL = strSQL + " from n_customer with(nolock) where f_seq  = '" + QuoteSqlValue(v_SEQ) + "' ";
             }
             if (strSQL != "")
             {

@@ -245,7 +245,7 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.f_custseq = '",
-                FrmMain.EscapeSqlLiteral(v_SEQ),
+                QuoteSqlValue(v_SEQ),
                 "' "
             });
             text += " order by a.f_seq desc ";
@@ -349,9 +349,9 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.F_BRAN_CD = '",
-                FrmMain.EscapeSqlLiteral(v_BRAN_CD),
+                QuoteSqlValue(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(v_SEQ),
+                QuoteSqlValue(v_SEQ),
                 "' "
             });
             text2 = text;
@@ -392,11 +392,11 @@ namespace CUSTPOS
                 {
                     text2,
                     " and (a.F_CUST_HPNO2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_TELNO2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_COMPNM2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%') "
                 });
             }
@@ -407,9 +407,9 @@ namespace CUSTPOS
                 {
                     text2,
                     " and (b.F_KISA_NM like '%",
-                    FrmMain.EscapeSqlLiteral(this.textBox18.Text),
+                    QuoteSqlValue(this.textBox18.Text),
                     "%' or b.F_KISA_BUN like '%",
-                    FrmMain.EscapeSqlLiteral(this.textBox18.Text),
+                    QuoteSqlValue(this.textBox18.Text),
                     "%') "
                 });
             }
@@ -543,9 +543,9 @@ namespace CUSTPOS
             {
                 text2,
                 " where a.F_BRAN_CD = '",
-                FrmMain.EscapeSqlLiteral(v_BRAN_CD),
+                QuoteSqlValue(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(v_SEQ),
+                QuoteSqlValue(v_SEQ),
                 "' and a.f_status != '18'"
             });
             text2 = text;
@@ -634,7 +634,7 @@ namespace CUSTPOS
             {
                 text2,
                 " and a.F_CUSTOMER_SEQ = '",
-                FrmMain.EscapeSqlLiteral(v_SEQ),
+                QuoteSqlValue(v_SEQ),
                 "' "
             });
             if (this.s_text.Text != "")
@@ -644,11 +644,11 @@ namespace CUSTPOS
                 {
                     text2,
                     " and (a.F_CUST_HPNO2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_TELNO2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_COMPNM2 like '%",
-                    FrmMain.EscapeSqlLiteral(this.s_text.Text),
+                    QuoteSqlValue(this.s_text.Text),
                     "%') "
                 });
             }

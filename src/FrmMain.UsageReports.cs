@@ -15,20 +15,6 @@ namespace CUSTPOS
 {
     public partial class FrmMain : Form
     {
-        /// <summary>
-        /// Doubles every single quote so the value can sit inside a quoted T-SQL literal, e.g.
-        /// O'Neil becomes O''Neil. A null value gives an empty literal, so the query matches rows
-        /// whose key is empty instead of throwing.
-        /// </summary>
-        private static string SqlText(object value)
-        {
-            if (value == null)
-            {
-                return "";
-            }
-            return value.ToString().Replace("'", "''");
-        }
-
         private void amtinq2_exl()
         {
             DBCONN db = new DBCONN();
@@ -47,7 +33,7 @@ namespace CUSTPOS
             // fixed-width format sorts the same way as the dates do.
             sQry = sQry + " where  a.f_regdte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
             // Only rows for this customer with a positive amount and f_delvgbn 'Y' are exported.
-            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + SqlText(v_SEQ) + "' and a.f_amt > 0 and a.f_delvgbn='Y' ";
+            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + QuoteSqlValue(v_SEQ) + "' and a.f_amt > 0 and a.f_delvgbn='Y' ";
 
             DataSet ds = db.GetDataSet(sQry);
 
@@ -291,7 +277,7 @@ namespace CUSTPOS
             sQry = sQry + " ,d.f_kisa_nm+'-'+d.f_kisa_bun as f_kisanm    ,'배달대행비'+' ('+[dbo].[FN_CONDTE](c.f_order_dte)+')' as  bigo    ,[dbo].[FN_BRANNM](c.F_BRAN_CD) as  F_BRAN_CDNM     ";
             sQry = sQry + " ,[dbo].[FN_BRANNM](d.F_BRAN_CD) as  K_BRAN_CDNM    ,[dbo].[FN_CODENM]('009',c.F_ORDER_GBN)  as  F_ORDER_GBN    ,d.f_seq as  kisaseq     ";
             sQry = sQry + " from n_order c with(nolock)     ";
-            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + SqlText(v_SEQ) + "'   ";
+            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + QuoteSqlValue(v_SEQ) + "'   ";
             sQry = sQry + " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
             sQry = sQry + " where  c.f_order_dte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
             sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16'    ";
@@ -306,7 +292,7 @@ namespace CUSTPOS
             // Style 112 turns the datetime into yyyyMMdd text, so it can be compared against the
             // same string format used for the pickers.
             sQry = sQry + " where  convert(varchar,a.f_reg_dte,112)  between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
-            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + SqlText(v_SEQ) + "' ";
+            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + QuoteSqlValue(v_SEQ) + "' ";
             sQry = sQry + " union all    ";
             sQry = sQry + " select 1 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,''  as f_dte    ,'' as f_cust_compnm     ";
             sQry = sQry + " ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate  ";
@@ -316,7 +302,7 @@ namespace CUSTPOS
             sQry = sQry + " ,'0' as F_ORDER_TFEE    ,'' as   F_ETC4    ,'' as  F_ETC2    ,'' as  F_ETC1    ,'' as f_kisanm     ";
             sQry = sQry + " ,a.F_BIGO +' ('+[dbo].[FN_CONDTE](a.f_regdte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
             sQry = sQry + " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq    where  a.f_regdte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
-            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + SqlText(v_SEQ) + "'";
+            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
             sQry = sQry + " and a.f_amt < 0 and a.F_GBN='2') a ";
             DataSet ds = db.GetDataSet(sQry);
 
@@ -382,7 +368,7 @@ namespace CUSTPOS
             sQry = sQry + " from n_order c with(nolock)     ";
             // Filtering on the customer in the join condition has the same effect as filtering in
             // the where clause here, because this is an inner join.
-            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + SqlText(v_SEQ) + "'   ";
+            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + QuoteSqlValue(v_SEQ) + "'   ";
             sQry = sQry + " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
             sQry = sQry + " where  c.f_order_dte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
             // Only orders with status '16' are included.
@@ -398,7 +384,7 @@ namespace CUSTPOS
             sQry = sQry + " ,a.f_bigo+' ('+[dbo].[FN_CONDTE](a.f_order_dte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
             sQry = sQry + " from N_BRAN_AMTHIS a with(nolock)    join n_customer b with(nolock)  on a.o_seq = b.f_seq     ";
             sQry = sQry + " where  convert(varchar,a.f_reg_dte,112)  between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
-            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + SqlText(v_SEQ) + "' ";
+            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_etc4 = 'x' and b.f_seq = '" + QuoteSqlValue(v_SEQ) + "' ";
             sQry = sQry + " union all    ";
             sQry = sQry + " select 1 as gbn    ,b.f_seq as F_BRAN_CD   ,b.f_cust_compnm as F_BRAN_COMPNM   ,a.f_reg_dte  as f_order_dte    ,''  as f_dte    ,'' as f_cust_compnm     ";
             sQry = sQry + " ,'' as f_cust_prs    ,'' as f_cust_addr1    ,'' as f_cust_addr2    ,'0' as F_KISA_FEE    ,'0' as f_order_rate  ";
@@ -409,7 +395,7 @@ namespace CUSTPOS
             sQry = sQry + " ,a.F_BIGO + ' ('+[dbo].[FN_CONDTE](a.f_regdte)+')' as  bigo    ,'' as  F_BRAN_CDNM    ,'' as  K_BRAN_CDNM    ,'' as  F_ORDER_GBN    ,'' as  kisaseq     ";
             sQry = sQry + " from N_ALLOWANCE a with(nolock)    join n_customer b with(nolock)  on a.f_seq = b.f_seq  ";
             sQry = sQry + " where  a.f_regdte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
-            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + SqlText(v_SEQ) + "'";
+            sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "' and a.f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
             sQry = sQry + " and a.f_amt < 0 and a.F_GBN='2') a ";
             // Sorts by settlement date, then by gbn. Every branch sets gbn to 1, so rows with the
             // same date keep no defined order.
@@ -493,7 +479,7 @@ namespace CUSTPOS
             // number, the field is empty.
             sQry = sQry + "  ,case when isnull(c.ok_num,'') = '' then '' else isnull(replace(c.ok_num,' ',''),'')+'/'+isnull(c.card_num,'') end as F_ADDRNO ";
             sQry = sQry + " from n_order c with(nolock)     ";
-            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + SqlText(v_SEQ) + "'   ";
+            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + QuoteSqlValue(v_SEQ) + "'   ";
             sQry = sQry + " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
             sQry = sQry + " where  c.f_order_dte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
             sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16'    ";
@@ -562,7 +548,7 @@ namespace CUSTPOS
             sQry = sQry + "  ,isnull(c.pay8023,'0') as F_CARDAMT ";
             sQry = sQry + "  ,case when isnull(c.ok_num,'') = '' then '' else isnull(replace(c.ok_num,' ',''),'')+'/'+isnull(c.card_num,'') end as F_ADDRNO ";
             sQry = sQry + " from n_order c with(nolock)     ";
-            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + SqlText(v_SEQ) + "'   ";
+            sQry = sQry + " join n_customer b with(nolock)  on c.f_customer_seq = b.f_seq   and c.f_customer_seq = '" + QuoteSqlValue(v_SEQ) + "'   ";
             sQry = sQry + " join n_kisa d with(nolock) on c.f_kisa_seq = d.f_seq     ";
             sQry = sQry + " where  c.f_order_dte between  '" + this.T_REGDTEKB.Value.ToString("yyyyMMdd") + "'";
             sQry = sQry + " and  '" + this.T_REGDTEKB1.Value.ToString("yyyyMMdd") + "'  and c.f_status = '16'    ";

@@ -157,8 +157,8 @@ new MenuItem("지난달", new System.EventHandler(this.imgClickEventHandler)),
 
             // Both keys are escaped once here and reused in every query below; any new value
             // spliced into the SQL text needs the same treatment.
-            string strBranCd = EscapeSqlLiteral(v_BRAN_CD);
-            string strSeq = EscapeSqlLiteral(v_SEQ);
+            string strBranCd = QuoteSqlValue(v_BRAN_CD);
+            string strSeq = QuoteSqlValue(v_SEQ);
 
 
             string strSQL = " select a.f_buildingbun,replace(a.f_dong_name,' ','') as f_dong_name,a.f_lat as f_lat1,a.f_lng as f_lng1,b.f_addr_name ,isnull(a.f_addamt,0) as f_addamt  ";
@@ -236,13 +236,6 @@ new MenuItem("지난달", new System.EventHandler(this.imgClickEventHandler)),
 
 
 
-        }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            // Doubling each single quote keeps a value inside its SQL string literal; null becomes
-            // an empty literal, so the filters then match only rows whose key is the empty string.
-            return value == null ? "" : value.Replace("'", "''");
         }
 
         private void imgClickEventHandler(object sender, EventArgs e)
