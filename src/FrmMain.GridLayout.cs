@@ -515,16 +515,12 @@ namespace CUSTPOS
                 // If a slot is a null string, it adds nothing, leaving two separators side by
                 // side. This write happens before any width is read, so the order is already saved
                 // even if a later width lookup fails.
-                Key_msg.SetValue("strheader", (object)strheader.ToString());
+                Key_msg.SetValue("strheader", strheader);
 
                 //그리드 순서변경해서 닫았을때
                 int bunho_col = dataGridView1.Columns["bunho"].Width;
-                // The local names order_col and f_detail_col do not match their columns. order_col
-                // holds the width of F_STATUSNM, and the next line's variable holds the width of
-                // F_REQ_TIMENM. The registry value names below follow the column names, not these
-                // variables.
-                int order_col = dataGridView1.Columns["F_STATUSNM"].Width;
-                int f_detail_col = dataGridView1.Columns["F_REQ_TIMENM"].Width;
+                int F_STATUSNM_col = dataGridView1.Columns["F_STATUSNM"].Width;
+                int F_REQ_TIMENM_col = dataGridView1.Columns["F_REQ_TIMENM"].Width;
                 int f_durtime_col = dataGridView1.Columns["f_durtime"].Width;
                 int F_ETC4NM_col = dataGridView1.Columns["F_ETC4NM"].Width;
                 int F_CUST_ADDR2_col = dataGridView1.Columns["F_CUST_ADDR2"].Width;
@@ -679,163 +675,160 @@ namespace CUSTPOS
                 // Each width value is named after its column with "w" appended, so "bunho" becomes
                 // "bunhow". Passing a boxed int makes SetValue store a REG_DWORD. A reader that
                 // restores widths must look up these exact names and expect an integer.
-                Key_msg.SetValue("bunhow", (object)bunho_col);
+                Key_msg.SetValue("bunhow", bunho_col);
                 // Calling CreateSubKey again on the same path opens the same HKEY_CURRENT_USER\Pos
                 // key, so every width lands beside "strheader". The value names differ from one
                 // another, so none of these writes overwrites another value from this method.
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                // "F_STATUSNMw" receives order_col, which is the width of the F_STATUSNM column.
-                Key_msg.SetValue("F_STATUSNMw", (object)order_col);
+                Key_msg.SetValue("F_STATUSNMw", F_STATUSNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                // "F_REQ_TIMENMw" receives f_detail_col, which is the width of the F_REQ_TIMENM
-                // column.
-                Key_msg.SetValue("F_REQ_TIMENMw", (object)f_detail_col);
+                Key_msg.SetValue("F_REQ_TIMENMw", F_REQ_TIMENM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // The width is written exactly as read. A column the user has shrunk is stored at
                 // that small size, and nothing here applies a lower or upper bound.
-                Key_msg.SetValue("f_durtimew", (object)f_durtime_col);
+                Key_msg.SetValue("f_durtimew", f_durtime_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ETC4NMw", (object)F_ETC4NM_col);
+                Key_msg.SetValue("F_ETC4NMw", F_ETC4NM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_ADDR2w", (object)F_CUST_ADDR2_col);
+                Key_msg.SetValue("F_CUST_ADDR2w", F_CUST_ADDR2_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_TOTFEEw", (object)F_ORDER_TOTFEE_col);
+                Key_msg.SetValue("F_ORDER_TOTFEEw", F_ORDER_TOTFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_KISA_NMw", (object)F_KISA_NM_col);
+                Key_msg.SetValue("F_KISA_NMw", F_KISA_NM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("f_kisa_hpnow", (object)f_kisa_hpno_col);
+                Key_msg.SetValue("f_kisa_hpnow", f_kisa_hpno_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_FOOD_AMTw", (object)F_FOOD_AMT_col);
+                Key_msg.SetValue("F_FOOD_AMTw", F_FOOD_AMT_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_DELV_GBNNMw", (object)F_DELV_GBNNM_col);
+                Key_msg.SetValue("F_DELV_GBNNMw", F_DELV_GBNNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_APPR_NOw", (object)F_APPR_NO_col);
+                Key_msg.SetValue("F_APPR_NOw", F_APPR_NO_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CARD_AMTw", (object)F_CARD_AMT_col);
+                Key_msg.SetValue("F_CARD_AMTw", F_CARD_AMT_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_BIGOw", (object)F_ORDER_BIGO_col);
+                Key_msg.SetValue("F_ORDER_BIGOw", F_ORDER_BIGO_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_DTEw", (object)F_ORDER_DTE_col);
+                Key_msg.SetValue("F_ORDER_DTEw", F_ORDER_DTE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_TIMEw", (object)F_ORDER_TIME_col);
+                Key_msg.SetValue("F_ORDER_TIMEw", F_ORDER_TIME_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_SELECT_TIMEw", (object)F_SELECT_TIME_col);
+                Key_msg.SetValue("F_SELECT_TIMEw", F_SELECT_TIME_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_PICK_TIMEw", (object)F_PICK_TIME_col);
+                Key_msg.SetValue("F_PICK_TIMEw", F_PICK_TIME_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_END_TIMEw", (object)F_END_TIME_col);
+                Key_msg.SetValue("F_END_TIMEw", F_END_TIME_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_HPNO2w", (object)F_CUST_HPNO2_col);
+                Key_msg.SetValue("F_CUST_HPNO2w", F_CUST_HPNO2_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_DELV_GOODSw", (object)F_DELV_GOODS_col);
+                Key_msg.SetValue("F_DELV_GOODSw", F_DELV_GOODS_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_DELV_GBNw", (object)F_DELV_GBN_col);
+                Key_msg.SetValue("F_DELV_GBNw", F_DELV_GBN_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_DAY_SEQw", (object)F_DAY_SEQ_col);
+                Key_msg.SetValue("F_DAY_SEQw", F_DAY_SEQ_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // The ETC name columns are written in the order F_ETC2NM, F_ETC1NM, F_ETC3NM. This
                 // order does not matter, because each value is addressed by its name rather than
                 // its position.
-                Key_msg.SetValue("F_ETC2NMw", (object)F_ETC2NM_col);
+                Key_msg.SetValue("F_ETC2NMw", F_ETC2NM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ETC1NMw", (object)F_ETC1NM_col);
+                Key_msg.SetValue("F_ETC1NMw", F_ETC1NM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ETC3NMw", (object)F_ETC3NM_col);
+                Key_msg.SetValue("F_ETC3NMw", F_ETC3NM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_COMPNMw", (object)F_CUST_COMPNM_col);
+                Key_msg.SetValue("F_CUST_COMPNMw", F_CUST_COMPNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_DEPTw", (object)F_CUST_DEPT_col);
+                Key_msg.SetValue("F_CUST_DEPTw", F_CUST_DEPT_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_PRSw", (object)F_CUST_PRS_col);
+                Key_msg.SetValue("F_CUST_PRSw", F_CUST_PRS_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_HPNOw", (object)F_CUST_HPNO_col);
+                Key_msg.SetValue("F_CUST_HPNOw", F_CUST_HPNO_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // Names ending in 1 and 2 are separate columns from the unnumbered ones, such as
                 // F_CUST_ADDRDONGNM. Each gets its own "w" value.
-                Key_msg.SetValue("F_CUST_ADDRDONGNM1w", (object)F_CUST_ADDRDONGNM1_col);
+                Key_msg.SetValue("F_CUST_ADDRDONGNM1w", F_CUST_ADDRDONGNM1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_ADDRDONGNM2w", (object)F_CUST_ADDRDONGNM2_col);
+                Key_msg.SetValue("F_CUST_ADDRDONGNM2w", F_CUST_ADDRDONGNM2_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_KISA_FEEw", (object)F_KISA_FEE_col);
+                Key_msg.SetValue("F_KISA_FEEw", F_KISA_FEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_RATEw", (object)F_ORDER_RATE_col);
+                Key_msg.SetValue("F_ORDER_RATEw", F_ORDER_RATE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_RECV_SEQNMw", (object)F_RECV_SEQNM_col);
+                Key_msg.SetValue("F_RECV_SEQNMw", F_RECV_SEQNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_GBNw", (object)F_ORDER_GBN_col);
+                Key_msg.SetValue("F_ORDER_GBNw", F_ORDER_GBN_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_BRAN_CDNMw", (object)F_BRAN_CDNM_col);
+                Key_msg.SetValue("F_BRAN_CDNMw", F_BRAN_CDNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // K_BRAN_CDNM and F_BRAN_CDNM differ only in the first letter. Both must keep that
                 // exact spelling in the value name, since the reader matches on it.
-                Key_msg.SetValue("K_BRAN_CDNMw", (object)K_BRAN_CDNM_col);
+                Key_msg.SetValue("K_BRAN_CDNMw", K_BRAN_CDNM_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_TELNOw", (object)F_CUST_TELNO_col);
+                Key_msg.SetValue("F_CUST_TELNOw", F_CUST_TELNO_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_ADDRw", (object)F_CUST_ADDR_col);
+                Key_msg.SetValue("F_CUST_ADDRw", F_CUST_ADDR_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_YAKDOw", (object)F_CUST_YAKDO_col);
+                Key_msg.SetValue("F_CUST_YAKDOw", F_CUST_YAKDO_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_ADDFEEw", (object)F_ORDER_ADDFEE_col);
+                Key_msg.SetValue("F_ORDER_ADDFEEw", F_ORDER_ADDFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_TFEEw", (object)F_ORDER_TFEE_col);
+                Key_msg.SetValue("F_ORDER_TFEEw", F_ORDER_TFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_DISFEEw", (object)F_ORDER_DISFEE_col);
+                Key_msg.SetValue("F_ORDER_DISFEEw", F_ORDER_DISFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_CARDFEEw", (object)F_ORDER_CARDFEE_col);
+                Key_msg.SetValue("F_ORDER_CARDFEEw", F_ORDER_CARDFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_HALFEEw", (object)F_ORDER_HALFEE_col);
+                Key_msg.SetValue("F_ORDER_HALFEEw", F_ORDER_HALFEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_BARCODEw", (object)F_ORDER_BARCODE_col);
+                Key_msg.SetValue("F_ORDER_BARCODEw", F_ORDER_BARCODE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_REGDTEw", (object)F_REGDTE_col);
+                Key_msg.SetValue("F_REGDTEw", F_REGDTE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // "f_seqw" keeps the lower-case spelling of the column name. Registry value names
                 // are not case-sensitive, but keeping the same spelling as the grid avoids
                 // confusion with other columns that differ only in case.
-                Key_msg.SetValue("f_seqw", (object)f_seq_col);
+                Key_msg.SetValue("f_seqw", f_seq_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_COMPNM1w", (object)F_CUST_COMPNM1_col);
+                Key_msg.SetValue("F_CUST_COMPNM1w", F_CUST_COMPNM1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_PRS1w", (object)F_CUST_PRS1_col);
+                Key_msg.SetValue("F_CUST_PRS1w", F_CUST_PRS1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_HPNO1w", (object)F_CUST_HPNO1_col);
+                Key_msg.SetValue("F_CUST_HPNO1w", F_CUST_HPNO1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_ADDR1w", (object)F_CUST_ADDR1_col);
+                Key_msg.SetValue("F_CUST_ADDR1w", F_CUST_ADDR1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_DEPT1w", (object)F_CUST_DEPT1_col);
+                Key_msg.SetValue("F_CUST_DEPT1w", F_CUST_DEPT1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_TELNO1w", (object)F_CUST_TELNO1_col);
+                Key_msg.SetValue("F_CUST_TELNO1w", F_CUST_TELNO1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_ADDRDONG1w", (object)F_CUST_ADDRDONG1_col);
+                Key_msg.SetValue("F_CUST_ADDRDONG1w", F_CUST_ADDRDONG1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_POSTNO1w", (object)F_CUST_POSTNO1_col);
+                Key_msg.SetValue("F_CUST_POSTNO1w", F_CUST_POSTNO1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_CUST_YAKDO1w", (object)F_CUST_YAKDO1_col);
+                Key_msg.SetValue("F_CUST_YAKDO1w", F_CUST_YAKDO1_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // "F_ORDER_TONGBw" stores the width of the F_ORDER_TONGB column. F_ORDER_TONGBNM
                 // is a different column.
-                Key_msg.SetValue("F_ORDER_TONGBw", (object)F_ORDER_TONGB_col);
+                Key_msg.SetValue("F_ORDER_TONGBw", F_ORDER_TONGB_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_DELVw", (object)F_ORDER_DELV_col);
+                Key_msg.SetValue("F_ORDER_DELVw", F_ORDER_DELV_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_FEETYPEw", (object)F_ORDER_FEETYPE_col);
+                Key_msg.SetValue("F_ORDER_FEETYPEw", F_ORDER_FEETYPE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_ORDER_FEEw", (object)F_ORDER_FEE_col);
+                Key_msg.SetValue("F_ORDER_FEEw", F_ORDER_FEE_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // The F_KISA code columns each receive their own value, for example "F_KISA_SEQw"
                 // and "F_KISA_GROUPCDw", distinct from the name column F_KISA_NM written earlier
                 // as "F_KISA_NMw".
-                Key_msg.SetValue("F_KISA_SEQw", (object)F_KISA_SEQ_col);
+                Key_msg.SetValue("F_KISA_SEQw", F_KISA_SEQ_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_KISA_GROUPCDw", (object)F_KISA_GROUPCD_col);
+                Key_msg.SetValue("F_KISA_GROUPCDw", F_KISA_GROUPCD_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
-                Key_msg.SetValue("F_KISA_PSEQw", (object)F_KISA_PSEQ_col);
+                Key_msg.SetValue("F_KISA_PSEQw", F_KISA_PSEQ_col);
                 Key_msg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Pos");
                 // "F_KISA_CARGBw" is the last value this method writes. A failure at any earlier
                 // write leaves this value and the ones before it holding whatever the previous run
                 // stored.
-                Key_msg.SetValue("F_KISA_CARGBw", (object)F_KISA_CARGB_col);
+                Key_msg.SetValue("F_KISA_CARGBw", F_KISA_CARGB_col);
                 // 그리드 너비정보 레지스터 저장********end
             }
             catch (Exception ex)
