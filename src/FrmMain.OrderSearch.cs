@@ -52,21 +52,21 @@ namespace CUSTPOS
                 return;
             }
             this.button2_Click(null, null);
-            string text = this.dataGridView7.CurrentRow.Cells["subun"].Value.ToString();
-            string text2 = this.dataGridView7.CurrentRow.Cells["c_seq"].Value.ToString();
-            string text3 = this.dataGridView7.CurrentRow.Cells["F_gbn"].Value.ToString();
-            string text4 = this.dataGridView7.CurrentRow.Cells["f_dte"].Value.ToString();
-            string text5 = this.dataGridView7.CurrentRow.Cells["c_cust_addrdongnm"].Value.ToString();
-            string text6 = this.dataGridView7.CurrentRow.Cells["c_addr"].Value.ToString();
-            string text7 = this.dataGridView7.CurrentRow.Cells["C_HPNO"].Value.ToString();
-            string text8 = this.dataGridView7.CurrentRow.Cells["c_cust_compnm"].Value.ToString();
-            string text9 = this.dataGridView7.CurrentRow.Cells["c_cust_addrdong"].Value.ToString();
-            string text10 = this.dataGridView7.CurrentRow.Cells["C_CUST_BLD"].Value.ToString();
-            string text11 = this.dataGridView7.CurrentRow.Cells["C_BUNGI"].Value.ToString();
-            string text12 = this.dataGridView7.CurrentRow.Cells["C_CUST_DONGHO"].Value.ToString();
-            string text13 = this.dataGridView7.CurrentRow.Cells["F_SIGUN1"].Value.ToString();
-            string text14 = this.dataGridView7.CurrentRow.Cells["f_oldnewgbn"].Value.ToString();
-            if (text14 == "O")
+            string subun = this.dataGridView7.CurrentRow.Cells["subun"].Value.ToString();
+            string custSeq = this.dataGridView7.CurrentRow.Cells["c_seq"].Value.ToString();
+            string gbn = this.dataGridView7.CurrentRow.Cells["F_gbn"].Value.ToString();
+            string dte = this.dataGridView7.CurrentRow.Cells["f_dte"].Value.ToString();
+            string addrDongNm = this.dataGridView7.CurrentRow.Cells["c_cust_addrdongnm"].Value.ToString();
+            string addr = this.dataGridView7.CurrentRow.Cells["c_addr"].Value.ToString();
+            string hpno = this.dataGridView7.CurrentRow.Cells["C_HPNO"].Value.ToString();
+            string compNm = this.dataGridView7.CurrentRow.Cells["c_cust_compnm"].Value.ToString();
+            string addrDong = this.dataGridView7.CurrentRow.Cells["c_cust_addrdong"].Value.ToString();
+            string bld = this.dataGridView7.CurrentRow.Cells["C_CUST_BLD"].Value.ToString();
+            string bungi = this.dataGridView7.CurrentRow.Cells["C_BUNGI"].Value.ToString();
+            string dongho = this.dataGridView7.CurrentRow.Cells["C_CUST_DONGHO"].Value.ToString();
+            string sigun = this.dataGridView7.CurrentRow.Cells["F_SIGUN1"].Value.ToString();
+            string oldNewGbn = this.dataGridView7.CurrentRow.Cells["f_oldnewgbn"].Value.ToString();
+            if (oldNewGbn == "O")
             {
                 this.radioButton3.Checked = true;
                 this.radioButton2.Checked = false;
@@ -77,18 +77,18 @@ namespace CUSTPOS
                 this.radioButton2.Checked = true;
             }
             this.dataview1();
-            this.T_CUST_HPNO.Text = text7;
-            this.T_CUST_COMPNM.Text = text8;
-            this.T_CUST_ADDRDONG.Text = text9;
-            this.T_CUST_ADDRDONGNM.Text = text5;
-            this.T_ADDR.Text = text13;
-            this.T_CUST_BLD.Text = text10;
-            this.T_BUNGI.Text = text11;
-            this.T_CUST_DONGHO.Text = text12;
+            this.T_CUST_HPNO.Text = hpno;
+            this.T_CUST_COMPNM.Text = compNm;
+            this.T_CUST_ADDRDONG.Text = addrDong;
+            this.T_CUST_ADDRDONGNM.Text = addrDongNm;
+            this.T_ADDR.Text = sigun;
+            this.T_CUST_BLD.Text = bld;
+            this.T_BUNGI.Text = bungi;
+            this.T_CUST_DONGHO.Text = dongho;
             this.t_lat.Text = "";
             this.t_lng.Text = "";
-            this.T_CUSTOMER_SEQ.Text = text2;
-            if (text3 == "신규")
+            this.T_CUSTOMER_SEQ.Text = custSeq;
+            if (gbn == "신규")
             {
                 if (this.checkBox5.Checked)
                 {
@@ -121,8 +121,8 @@ namespace CUSTPOS
                 return;
             }
             this.button2_Click(null, null);
-            string text = this.dataGridView6.CurrentRow.Cells["F_GBN1"].Value.ToString();
-            if (text == "O")
+            string gbn = this.dataGridView6.CurrentRow.Cells["F_GBN1"].Value.ToString();
+            if (gbn == "O")
             {
                 this.radioButton3.Checked = true;
                 this.radioButton2.Checked = false;
@@ -135,40 +135,40 @@ namespace CUSTPOS
             this.dataview1();
             this.dataGridView2_CellClick(null, null);
             this.T_SEQ.Text = "";
-            string text2 = this.dataGridView6.CurrentRow.Cells["F_SEQ1"].Value.ToString();
-            string text3 = this.dataGridView6.CurrentRow.Cells["f_hpno"].Value.ToString();
-            string text4 = this.dataGridView6.CurrentRow.Cells["f_custnm"].Value.ToString();
-            string text5 = this.dataGridView6.CurrentRow.Cells["f_addr1"].Value.ToString();
-            string text6 = this.dataGridView6.CurrentRow.Cells["F_CUST_BLD2"].Value.ToString();
-            string text7 = this.dataGridView6.CurrentRow.Cells["F_BUNGI2"].Value.ToString();
-            string text8 = this.dataGridView6.CurrentRow.Cells["F_CUST_DONGHO2"].Value.ToString();
-            string text9 = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONG3"].Value.ToString();
-            string text10 = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONGNM3"].Value.ToString();
-            string text11 = this.dataGridView6.CurrentRow.Cells["F_SIGUN"].Value.ToString();
-            if (text11 == "")
+            string custSeq = this.dataGridView6.CurrentRow.Cells["F_SEQ1"].Value.ToString();
+            string hpno = this.dataGridView6.CurrentRow.Cells["f_hpno"].Value.ToString();
+            string custNm = this.dataGridView6.CurrentRow.Cells["f_custnm"].Value.ToString();
+            string addr1 = this.dataGridView6.CurrentRow.Cells["f_addr1"].Value.ToString();
+            string bld = this.dataGridView6.CurrentRow.Cells["F_CUST_BLD2"].Value.ToString();
+            string bungi = this.dataGridView6.CurrentRow.Cells["F_BUNGI2"].Value.ToString();
+            string dongho = this.dataGridView6.CurrentRow.Cells["F_CUST_DONGHO2"].Value.ToString();
+            string addrDong = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONG3"].Value.ToString();
+            string addrDongNm = this.dataGridView6.CurrentRow.Cells["F_CUST_ADDRDONGNM3"].Value.ToString();
+            string sigun = this.dataGridView6.CurrentRow.Cells["F_SIGUN"].Value.ToString();
+            if (sigun == "")
             {
-                text11 = this.v_areanm;
+                sigun = this.v_areanm;
             }
-            string text12 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC1"].Value.ToString();
-            string text13 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC2"].Value.ToString();
-            string text14 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC3"].Value.ToString();
-            string text15 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC4"].Value.ToString();
-            string text16 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC5"].Value.ToString();
-            string text17 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC6"].Value.ToString();
-            string text18 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC7"].Value.ToString();
-            string text19 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC8"].Value.ToString();
-            string text20 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC9"].Value.ToString();
-            this.T_CUST_HPNO.Text = text3;
-            this.T_CUST_BLD.Text = text6;
-            this.T_BUNGI.Text = text7;
-            this.T_CUST_ADDRDONGNM.Text = text10;
-            this.T_CUST_ADDRDONG.Text = text9;
-            this.T_ADDR.Text = text11;
-            this.T_CUSTOMER_SEQ.Text = text2;
-            this.textBox12.Text = text3;
-            this.textBox2.Text = text5;
-            this.T_CUST_DONGHO.Text = text8;
-            this.T_GBN.Text = text;
+            string hpno1 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC1"].Value.ToString();
+            string hpno2 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC2"].Value.ToString();
+            string hpno3 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC3"].Value.ToString();
+            string hpno4 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC4"].Value.ToString();
+            string hpno5 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC5"].Value.ToString();
+            string hpno6 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC6"].Value.ToString();
+            string hpno7 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC7"].Value.ToString();
+            string hpno8 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC8"].Value.ToString();
+            string hpno9 = this.dataGridView6.CurrentRow.Cells["F_CUST_HPNOC9"].Value.ToString();
+            this.T_CUST_HPNO.Text = hpno;
+            this.T_CUST_BLD.Text = bld;
+            this.T_BUNGI.Text = bungi;
+            this.T_CUST_ADDRDONGNM.Text = addrDongNm;
+            this.T_CUST_ADDRDONG.Text = addrDong;
+            this.T_ADDR.Text = sigun;
+            this.T_CUSTOMER_SEQ.Text = custSeq;
+            this.textBox12.Text = hpno;
+            this.textBox2.Text = addr1;
+            this.T_CUST_DONGHO.Text = dongho;
+            this.T_GBN.Text = gbn;
         }
 
         private void cmdSave_Click(object sender, EventArgs e)
@@ -206,10 +206,9 @@ namespace CUSTPOS
             }
             if (this.tabControl1.SelectedIndex.ToString() == "5")
             {
-                string text = "http://portal.example";
                 try
                 {
-                    Process.Start(text);
+                    Process.Start("http://portal.example");
                     return;
                 }
                 catch (Win32Exception ex)
@@ -220,9 +219,9 @@ namespace CUSTPOS
                         return;
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex2.Message);
+                    MessageBox.Show(ex.Message);
                     return;
                 }
             }
@@ -234,24 +233,23 @@ namespace CUSTPOS
 
         private void dataviewcust()
         {
-            DBCONN dBCONN = new DBCONN();
-            dBCONN.Open();
+            DBCONN db = new DBCONN();
+            db.Open();
             string text = "Select top 10 a.f_seq as bunho11";
             text += " ,a.f_regdte as a_DTE1";
             text += " ,a.f_bigo as F_BIGO11 ";
             text += " from dbo.N_CUSTKONGI a with(nolock) ";
-            string text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 " where a.f_custseq = '",
                 QuoteSqlValue(v_SEQ),
                 "' "
             });
             text += " order by a.f_seq desc ";
-            DataSet dataSet = dBCONN.GetDataSet(text);
+            DataSet dataSet = db.GetDataSet(text);
             this.dataGridView16.DataSource = dataSet.Tables[0];
-            dBCONN.Close();
+            db.Close();
             this.dataGridView16.Focus();
         }
 
@@ -259,10 +257,9 @@ namespace CUSTPOS
         {
             if (this.tabControl2.SelectedIndex.ToString() == "5")
             {
-                string text = "http://support.example/remote";
                 try
                 {
-                    Process.Start(text);
+                    Process.Start("http://support.example/remote");
                     return;
                 }
                 catch (Win32Exception ex)
@@ -273,9 +270,9 @@ namespace CUSTPOS
                         return;
                     }
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex2.Message);
+                    MessageBox.Show(ex.Message);
                     return;
                 }
             }
@@ -309,8 +306,8 @@ namespace CUSTPOS
         private void dataviewcmdInq()
         {
             this.dataGridView8.Rows.Clear();
-            DBCONN dBCONN = new DBCONN();
-            dBCONN.Open();
+            DBCONN db = new DBCONN();
+            db.Open();
             this.txtcnt.Text = "0";
             this.txttotamt.Text = "0";
             string text = " Select ROW_NUMBER() OVER( ORDER BY a.F_ORDER_DTE asc,a.F_STATUS desc, a.F_REGDTE asc) AS bunho1, ";
@@ -344,20 +341,18 @@ namespace CUSTPOS
             text += "    left join N_KISA b with(nolock) on a.F_KISA_SEQ = b.F_SEQ ";
             text += "    join n_company c with(nolock) on a.F_BRAN_CD = c.F_BRAN_CD ";
             text += "    left join n_company d with(nolock) on b.F_BRAN_CD = d.F_BRAN_CD ";
-            string text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 " where a.F_BRAN_CD = '",
                 QuoteSqlValue(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
                 QuoteSqlValue(v_SEQ),
                 "' "
             });
-            text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 "    and f_order_dte between '",
                 this.T_REGDTE.Value.ToString("yyyyMMdd"),
                 "' and '",
@@ -387,10 +382,9 @@ namespace CUSTPOS
             }
             if (this.s_text.Text != "")
             {
-                text2 = text;
                 text = string.Concat(new string[]
                 {
-                    text2,
+                    text,
                     " and (a.F_CUST_HPNO2 like '%",
                     QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_TELNO2 like '%",
@@ -402,10 +396,9 @@ namespace CUSTPOS
             }
             if (this.textBox18.Text != "")
             {
-                text2 = text;
                 text = string.Concat(new string[]
                 {
-                    text2,
+                    text,
                     " and (b.F_KISA_NM like '%",
                     QuoteSqlValue(this.textBox18.Text),
                     "%' or b.F_KISA_BUN like '%",
@@ -414,13 +407,13 @@ namespace CUSTPOS
                 });
             }
             text += " order by a.F_ORDER_DTE desc,a.F_STATUS asc, a.F_REGDTE desc";
-            DataSet dataSet = dBCONN.GetDataSet(text);
+            DataSet dataSet = db.GetDataSet(text);
             if (dataSet.Tables[0].Rows.Count > 0)
             {
-                int num = 0;
-                double num2 = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
+                int orderCount = 0;
+                double totalFee = 0.0;
+                double foodAmt = 0.0;
+                double cardAmt = 0.0;
                 for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                 {
                     int index = this.dataGridView8.Rows.Add();
@@ -459,24 +452,22 @@ namespace CUSTPOS
                     this.dataGridView8.Rows[index].Cells["F_REQ_TIMENM1"].Value = dataSet.Tables[0].Rows[i]["F_REQ_TIMENM1"].ToString();
                     if (dataSet.Tables[0].Rows[i]["F_STATUS"].ToString() != "18")
                     {
-                        num++;
-                        num2 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString().Replace(",", ""));
-                        num3 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_FOOD_AMT"].ToString().Replace(",", ""));
+                        orderCount++;
+                        totalFee += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_ORDER_TOTFEE"].ToString().Replace(",", ""));
+                        foodAmt += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_FOOD_AMT"].ToString().Replace(",", ""));
                         if (dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString() != "")
                         {
-                            num4 += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString().Replace(",", ""));
+                            cardAmt += Convert.ToDouble(dataSet.Tables[0].Rows[i]["a_CARD_AMT"].ToString().Replace(",", ""));
                         }
                     }
                 }
-                this.txtcnt.Text = num.ToString();
-                this.txttotamt.Text = string.Format("{0:#,###}", Convert.ToInt32(num2.ToString()));
-                this.textBox7.Text = string.Format("{0:#,###}", Convert.ToInt32(num3.ToString()));
-                this.textBox9.Text = string.Format("{0:#,###}", Convert.ToInt32(num4.ToString()));
-                string text3 = "";
+                this.txtcnt.Text = orderCount.ToString();
+                this.txttotamt.Text = string.Format("{0:#,###}", Convert.ToInt32(totalFee.ToString()));
+                this.textBox7.Text = string.Format("{0:#,###}", Convert.ToInt32(foodAmt.ToString()));
+                this.textBox9.Text = string.Format("{0:#,###}", Convert.ToInt32(cardAmt.ToString()));
                 for (int j = 0; j < this.dataGridView8.Rows.Count; j++)
                 {
-                    text3 = this.dataGridView8.Rows[j].Cells["a_STATUS"].Value.ToString();
-                    string a_STATUS = text3;
+                    string a_STATUS = this.dataGridView8.Rows[j].Cells["a_STATUS"].Value.ToString();
                     if (a_STATUS != null)
                     {
                         if (a_STATUS == "01")
@@ -486,17 +477,17 @@ namespace CUSTPOS
                         }
                         if (a_STATUS == "03")
                         {
-                            for (int l = 0; l < this.dataGridView8.ColumnCount; l++)
+                            for (int col = 0; col < this.dataGridView8.ColumnCount; col++)
                             {
-                                this.dataGridView8[l, j].Style.BackColor = Color.LightGreen;
+                                this.dataGridView8[col, j].Style.BackColor = Color.LightGreen;
                             }
                             continue;
                         }
                         if (a_STATUS == "04")
                         {
-                            for (int m = 0; m < this.dataGridView8.ColumnCount; m++)
+                            for (int col = 0; col < this.dataGridView8.ColumnCount; col++)
                             {
-                                this.dataGridView8[m, j].Style.BackColor = Color.Orange;
+                                this.dataGridView8[col, j].Style.BackColor = Color.Orange;
                             }
                             continue;
                         }
@@ -507,51 +498,49 @@ namespace CUSTPOS
                         }
                         if (a_STATUS == "18")
                         {
-                            for (int num5 = 0; num5 < this.dataGridView8.ColumnCount; num5++)
+                            for (int col = 0; col < this.dataGridView8.ColumnCount; col++)
                             {
-                                this.dataGridView8[num5, j].Style.BackColor = Color.LightGray;
+                                this.dataGridView8[col, j].Style.BackColor = Color.LightGray;
                             }
                             continue;
                         }
                         if (a_STATUS == "17")
                         {
-                            for (int num6 = 0; num6 < this.dataGridView8.ColumnCount; num6++)
+                            for (int col = 0; col < this.dataGridView8.ColumnCount; col++)
                             {
-                                this.dataGridView8[num6, j].Style.BackColor = Color.LightPink;
+                                this.dataGridView8[col, j].Style.BackColor = Color.LightPink;
                             }
                             continue;
                         }
                     }
                 }
             }
-            dBCONN.Close();
+            db.Close();
             this.Inq_total1();
         }
 
         private void Inq_total1()
         {
-            DBCONN dBCONN = new DBCONN();
-            dBCONN.Open();
+            DBCONN db = new DBCONN();
+            db.Open();
             string text = " Select  ";
             text += "  sum(1)  as cnt1    ";
             text += "  ,sum(case when a.F_ETC4 = '1' then 1 else 0 end) as cnt2    ";
             text += "  ,sum(case when a.F_ETC4 in ('3') then 1 else 0 end) as cnt3    ";
             text += "  ,sum(case when a.F_ETC4 in ('7') then 1 else 0 end) as cnt4    ";
             text += " from N_ORDER a with(nolock) ";
-            string text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 " where a.F_BRAN_CD = '",
                 QuoteSqlValue(v_BRAN_CD),
                 "' and a.F_CUSTOMER_SEQ = '",
                 QuoteSqlValue(v_SEQ),
                 "' and a.f_status != '18'"
             });
-            text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 "    and f_order_dte between '",
                 this.T_REGDTE.Value.ToString("yyyyMMdd"),
                 "' and '",
@@ -575,7 +564,7 @@ namespace CUSTPOS
                 }
                 text += "   'x' ) ";
             }
-            DataSet dataSet = dBCONN.GetDataSet(text);
+            DataSet dataSet = db.GetDataSet(text);
             if (dataSet.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
@@ -586,7 +575,7 @@ namespace CUSTPOS
                     this.checkBox6.Text = "선결제 " + dataSet.Tables[0].Rows[i]["cnt4"].ToString() + "건";
                 }
             }
-            dBCONN.Close();
+            db.Close();
         }
 
         private void cmdExl_Click(object sender, EventArgs e)
@@ -596,8 +585,8 @@ namespace CUSTPOS
 
         private void dataview1_exl()
         {
-            DBCONN dBCONN = new DBCONN();
-            dBCONN.Open();
+            DBCONN db = new DBCONN();
+            db.Open();
             string text = " select ";
             text += "  [dbo].[FN_CONDTE](a.F_ORDER_DTE) as 접수일자   ";
             text += "  ,case when a.f_status = '16' or a.f_status = '17' or a.f_status = '18' then '' else datediff(mi,a.f_inputdte,getdate()) end as 경과시\t";
@@ -619,30 +608,27 @@ namespace CUSTPOS
             text += "  ,case when isnull(a.ok_num,'') = '' then '' else isnull(replace(a.ok_num,' ',''),'')+'/'+isnull(a.card_num,'') end as 승인정보 ";
             text += " from N_ORDER a with(nolock) ";
             text += " left join N_KISA b with(nolock) on a.F_KISA_SEQ = b.F_SEQ ";
-            string text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 " where a.F_ORDER_DTE between '",
                 this.T_REGDTE.Value.ToString("yyyyMMdd"),
                 "' and '",
                 this.T_REGDTE1.Value.ToString("yyyyMMdd"),
                 "' "
             });
-            text2 = text;
             text = string.Concat(new string[]
             {
-                text2,
+                text,
                 " and a.F_CUSTOMER_SEQ = '",
                 QuoteSqlValue(v_SEQ),
                 "' "
             });
             if (this.s_text.Text != "")
             {
-                text2 = text;
                 text = string.Concat(new string[]
                 {
-                    text2,
+                    text,
                     " and (a.F_CUST_HPNO2 like '%",
                     QuoteSqlValue(this.s_text.Text),
                     "%' or a.F_CUST_TELNO2 like '%",
@@ -654,8 +640,8 @@ namespace CUSTPOS
             }
             text += " and a.F_STATUS <> '18' ";
             text += " order by a.f_seq desc ";
-            DataSet dataSet = dBCONN.GetDataSet(text);
-            string text3 = "";
+            DataSet dataSet = db.GetDataSet(text);
+            string fileName = "";
             this.saveFileDialog1.FileName = "TempName";
             this.saveFileDialog1.DefaultExt = "xls";
             this.saveFileDialog1.Filter = "Excel files (*.xls)|*.xls";
@@ -663,13 +649,13 @@ namespace CUSTPOS
             DialogResult dialogResult = this.saveFileDialog1.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
-                text3 = this.saveFileDialog1.FileName;
+                fileName = this.saveFileDialog1.FileName;
             }
             else
             {
                 return;
             }
-            FrmMain.ExcelExport(dataSet.Tables[0], text3, true);
+            FrmMain.ExcelExport(dataSet.Tables[0], fileName, true);
         }
 
         public static void ExcelExport(DataTable data, string fileName, bool openAfter)
@@ -695,8 +681,7 @@ namespace CUSTPOS
                             object[] itemArray = dataRow.ItemArray;
                             for (int i = 0; i < itemArray.Length; i++)
                             {
-                                object value = itemArray[i];
-                                excelWriter.WriteExcelAutoStyledCell(value);
+                                excelWriter.WriteExcelAutoStyledCell(itemArray[i]);
                             }
                             excelWriter.WriteEndRow();
                         }
@@ -731,9 +716,8 @@ namespace CUSTPOS
             {
                 return;
             }
-            char[] value = this.s_text.Text.ToCharArray();
-            string text = new string(value, 0, this.s_text.Text.Length - 1);
-            this.s_text.Text = text;
+            char[] chars = this.s_text.Text.ToCharArray();
+            this.s_text.Text = new string(chars, 0, this.s_text.Text.Length - 1);
         }
 
         private void button73_Click(object sender, EventArgs e)
