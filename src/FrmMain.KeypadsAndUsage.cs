@@ -120,16 +120,14 @@ namespace CUSTPOS
         {
             if (v_lastfocus1 == ss_CUST_HPNO && this.textBox12.Text.Length > 0)
             {
-                char[] array = this.textBox12.Text.ToCharArray();
-                string text = new string(array, 0, this.textBox12.Text.Length - 1);
-                this.textBox12.Text = text;
+                char[] chars = this.textBox12.Text.ToCharArray();
+                this.textBox12.Text = new string(chars, 0, this.textBox12.Text.Length - 1);
             }
 
             if (v_lastfocus1 == ss_CUST_TELNO && this.textBox11.Text.Length > 0)
             {
-                char[] array = this.textBox11.Text.ToCharArray();
-                string text = new string(array, 0, this.textBox11.Text.Length - 1);
-                this.textBox11.Text = text;
+                char[] chars = this.textBox11.Text.ToCharArray();
+                this.textBox11.Text = new string(chars, 0, this.textBox11.Text.Length - 1);
             }
 
         }
@@ -238,9 +236,8 @@ namespace CUSTPOS
         private void button78_Click(object sender, EventArgs e)
         {
             if (this.textBox8.Text.Length == 0) { return; }
-            char[] array = this.textBox8.Text.ToCharArray();
-            string text = new string(array, 0, this.textBox8.Text.Length - 1);
-            this.textBox8.Text = text;
+            char[] chars = this.textBox8.Text.ToCharArray();
+            this.textBox8.Text = new string(chars, 0, this.textBox8.Text.Length - 1);
         }
 
         private void button90_Click(object sender, EventArgs e)

@@ -43,8 +43,7 @@ namespace CUSTPOS
             string strRow = "";
             string strRow1 = "";
             string strRow2 = "";
-            string obj = s_month.Text;
-            switch (obj)
+            switch (s_month.Text)
             {
                 case "1월":
                     // Keeps the index matched to the text. This assumes the items run 1월 to 12월

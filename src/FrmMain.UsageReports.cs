@@ -139,10 +139,8 @@ namespace CUSTPOS
                 string dt = "";
                 string Lastdt = "";
                 string endt = "";
-                string sc = "";
-                sc = s_month1.Text;
 
-                switch (sc)
+                switch (s_month1.Text)
                 {
                     case "1월":
                         // Sets the index that is already selected, so the combo box does not raise
