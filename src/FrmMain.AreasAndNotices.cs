@@ -418,7 +418,7 @@ namespace CUSTPOS
             string sql = "";
             try
             {
-                string v_seq = "";
+                string v_kongi_seq = "";
                 string v_s_seq = "";
                 sql = " select a.f_seq,isnull(b.s_seq,'') as s_seq ,a.f_title,a.f_bigo, '1' as gbn";
                 //±âº»°øÁö»çÇ×
@@ -456,7 +456,7 @@ namespace CUSTPOS
                 {
                     for (int i = 0; i < dataset_kongi.Tables[0].Rows.Count; i++)
                     {
-                        v_seq = dataset_kongi.Tables[0].Rows[i]["f_seq"].ToString();
+                        v_kongi_seq = dataset_kongi.Tables[0].Rows[i]["f_seq"].ToString();
                         v_s_seq = dataset_kongi.Tables[0].Rows[i]["s_seq"].ToString();
                         //±âº»°øÁö»çÇ×
                         if (dataset_kongi.Tables[0].Rows[i]["gbn"].ToString() == "1")
@@ -474,7 +474,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " insert into n_kongi_confirm (f_seq,s_seq) values";
-                                sql = sql + " ('" + QuoteSqlValue(v_seq) + "','" + QuoteSqlValue(v_SEQ) + "') ";
+                                sql = sql + " ('" + QuoteSqlValue(v_kongi_seq) + "','" + QuoteSqlValue(v_SEQ) + "') ";
                                 // The confirm row is inserted on the same connection right after
                                 // the popup opens. This join then stops returning the notice as
                                 // unread for this customer.
@@ -493,7 +493,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " update n_custkongir set f_gbn = 'Y'";
-                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_seq) + "'";
+                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_kongi_seq) + "'";
                                 dbcon_kongi.ExecuteSQL(sql);
                             }
                         }
@@ -509,7 +509,7 @@ namespace CUSTPOS
 
                                 // ¾÷µ¥ÀÌÆ®(dbcon)
                                 sql = " update N_KISASTORE_KONGI set f_gbn = 'E'";
-                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_seq) + "'";
+                                sql = sql + " where f_seq = '" + QuoteSqlValue(v_kongi_seq) + "'";
                                 dbcon_kongi.ExecuteSQL(sql);
                             }
                         }

@@ -275,15 +275,16 @@ namespace CUSTPOS
 
         /// <summary>
         /// Loads the current grid row into the entry form. Every column named below must exist in
-        /// dataGridView1, or the indexer throws. The v_SEQ and v_BRAN_CD locals hold this order's
-        /// values and hide the fields of the same name that Inq_total and the cancel handler use.
+        /// dataGridView1, or the indexer throws. The v_F_SEQ and v_F_BRAN_CD locals hold this
+        /// order's values, not the shop's v_SEQ and v_BRAN_CD that Inq_total and the cancel
+        /// handler use.
         /// </summary>
         void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (dataGridView1.Rows.Count == 0)
             { return; }
 
-            string v_SEQ = dataGridView1.CurrentRow.Cells["F_SEQ"].Value.ToString();
+            string v_F_SEQ = dataGridView1.CurrentRow.Cells["F_SEQ"].Value.ToString();
             string v_STATUS = dataGridView1.CurrentRow.Cells["F_STATUS"].Value.ToString();
 
             // Cancelled orders are never loaded, so the form keeps whatever it showed before.
@@ -292,7 +293,7 @@ namespace CUSTPOS
                 return; 
             }
             string v_STATUSNM = dataGridView1.CurrentRow.Cells["F_STATUSNM"].Value.ToString();
-            string v_BRAN_CD = dataGridView1.CurrentRow.Cells["F_BRAN_CD"].Value.ToString();
+            string v_F_BRAN_CD = dataGridView1.CurrentRow.Cells["F_BRAN_CD"].Value.ToString();
             string v_F_ORDER_DTE = dataGridView1.CurrentRow.Cells["F_ORDER_DTE"].Value.ToString();
             string v_F_ORDER_TIME = dataGridView1.CurrentRow.Cells["F_ORDER_TIME"].Value.ToString();
             string v_F_DAY_SEQ = dataGridView1.CurrentRow.Cells["F_DAY_SEQ"].Value.ToString();
@@ -439,7 +440,7 @@ namespace CUSTPOS
             T_CUST_ADDRDONG.Text = v_F_CUST_ADDRDONG2;
             T_CUST_TELNO.Text = v_F_CUST_TELNO2;
             T_CUST_COMPNM.Text = v_F_CUST_COMPNM2;
-            T_SEQ.Text = v_SEQ;
+            T_SEQ.Text = v_F_SEQ;
             T_FOOD_AMT.Text = v_F_FOOD_AMT;
 
             T_ORDER_DISTANCE.Text = v_F_DISTANCE;

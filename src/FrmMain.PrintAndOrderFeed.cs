@@ -447,8 +447,8 @@ namespace CUSTPOS
             string v_beforestatus = "";
             int num = 0;
 
-            string[] array = msg.ToString().Split('|');
-            int reversNum = array.Length;
+            string[] records = msg.ToString().Split('|');
+            int reversNum = records.Length;
 
 
             if (reversNum > 0)
@@ -464,7 +464,7 @@ namespace CUSTPOS
                         v_seq = dataGridView1.Rows[i].Cells["F_SEQ"].Value.ToString();
                         v_beforestatus = dataGridView1.Rows[i].Cells["F_STATUS"].Value.ToString();
 
-                        foreach (string value in array)
+                        foreach (string value in records)
                         {
                             num = 0;
                             if (value != "")
@@ -520,7 +520,7 @@ namespace CUSTPOS
 
             try
             {
-                foreach (string value in array)
+                foreach (string value in records)
                 {
 
                     num = 0;
@@ -530,9 +530,9 @@ namespace CUSTPOS
                     {
                         string[] field = value.ToString().Split('^');
 
-                        // reversNum counts down from array.Length, and empty records are included
+                        // reversNum counts down from records.Length, and empty records are included
                         // in that length. For "a|b|c" the bunho values are 2, 1, 0. With a
-                        // trailing '|' the array has four entries, so they become 3, 2, 1.
+                        // trailing '|' there are four records, so they become 3, 2, 1.
                         rowindex = dataGridView1.Rows.Add();
                         reversNum--;
 
