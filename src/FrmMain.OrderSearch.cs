@@ -14,11 +14,11 @@ namespace CUSTPOS
         {
             FileStream fileStream = null;
             StreamWriter streamWriter = null;
-            string str = AppDomain.CurrentDomain.BaseDirectory + "printset.ini";
-            File.Delete(str);
+            string path = AppDomain.CurrentDomain.BaseDirectory + "printset.ini";
+            File.Delete(path);
             try
             {
-                fileStream = new FileStream(str, FileMode.OpenOrCreate, FileAccess.Write);
+                fileStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
                 streamWriter = new StreamWriter(fileStream, Encoding.Default);
                 streamWriter.WriteLine(this.p_port.Text);
                 streamWriter.WriteLine(this.p_rate.Text);
