@@ -618,7 +618,7 @@ namespace CUSTPOS
             if (v_DELV_GBN == "2")
             {
                 a_Query += " UPDATE N_CUSTOMER set R_CONTRACT_USECNT = isnull(R_CONTRACT_USECNT,0) -1 ";
-                a_Query = a_Query + " where f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
+                a_Query = a_Query + " where f_seq = '" + SqlText(v_SEQ) + "'";
             }
 
             dbcon.ExecuteSQL(a_Query);

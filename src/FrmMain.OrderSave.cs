@@ -6,6 +6,13 @@ namespace CUSTPOS
 {
     public partial class FrmMain : Form
     {
+        private static string SqlText(string value)
+        {
+            // Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. O'Neil
+            // becomes O''Neil. Null becomes an empty string.
+            return value == null ? "" : value.Replace("'", "''");
+        }
+
         private void button6_Click(object sender, EventArgs e)
         {
             // The closing check runs before customersave, so nothing is written after closing.
@@ -28,7 +35,7 @@ namespace CUSTPOS
             // becomes 1405. todte uses style 112 (yyyymmdd), e.g. 20240131.
             string strSQL = " select isnull(R_CONTRACT_CALLCNT,0)-isnull(R_CONTRACT_USECNT,0) as cnt ,substring(replace(convert(varchar,getdate(),114),':',''),0,5) as curtime,R_CONTRACT_DTEE,convert(varchar,getdate(),112) as todte   ";
             strSQL += " from n_customer with(nolock)";
-            strSQL += " where f_seq = '" + QuoteSqlValue(v_SEQ) + "'";
+            strSQL += " where f_seq = '" + SqlText(v_SEQ) + "'";
 
             DataSet ds_tmp11 = dc.GetDataSet(strSQL);
             // If there is no n_customer row for v_SEQ, the hours and contract checks are skipped
