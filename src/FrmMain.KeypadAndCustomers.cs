@@ -341,8 +341,6 @@ namespace CUSTPOS
                     return;
                 }
                 this.webBrowser1.BringToFront();
-                string lat = x_lat;
-                string lng = y_lng;
                 string n_gijonggbn = "";
                 string strperson = "";
                 string position = "3";
@@ -361,11 +359,11 @@ namespace CUSTPOS
                 // the map receives the address without the unit.
                 if (this.T_CUST_DONGHO.Text != "")
                 {
-                    this.webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", System.Text.Encoding.UTF8.GetBytes("address=" + v_addr.Replace(this.T_CUST_DONGHO.Text, "") + "&strperson=" + strperson + "&position=" + position + "&s_lat=" + lat + "&s_lng=" + lng + ""), "Content-Type: application/x-www-form-urlencoded");
+                    this.webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", System.Text.Encoding.UTF8.GetBytes("address=" + v_addr.Replace(this.T_CUST_DONGHO.Text, "") + "&strperson=" + strperson + "&position=" + position + "&s_lat=" + x_lat + "&s_lng=" + y_lng + ""), "Content-Type: application/x-www-form-urlencoded");
                 }
                 else
                 {
-                    this.webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", System.Text.Encoding.UTF8.GetBytes("address=" + v_addr + "&strperson=" + strperson + "&position=" + position + "&s_lat=" + lat + "&s_lng=" + lng + ""), "Content-Type: application/x-www-form-urlencoded");
+                    this.webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", System.Text.Encoding.UTF8.GetBytes("address=" + v_addr + "&strperson=" + strperson + "&position=" + position + "&s_lat=" + x_lat + "&s_lng=" + y_lng + ""), "Content-Type: application/x-www-form-urlencoded");
                 }
                 this.button24.Text = "관제닫기";
             }

@@ -391,16 +391,16 @@ namespace CUSTPOS
             if (button99.Text == "지도보기")
             {
                 webBrowser1.BringToFront();
-                string strAddr = "37.555244";
-                string strAddr1 = "126.970882";
-                string strPhone = "";
-                string memo = "3";
-                string img = "";
-                img = f_addr2.Text + " " + f_addr2_d.Text;
+                string s_lat = "37.555244";
+                string s_lng = "126.970882";
+                string strperson = "";
+                string position = "3";
+                string address = "";
+                address = f_addr2.Text + " " + f_addr2_d.Text;
 
                 // Posts the address from f_addr2 and f_addr2_d with fixed start coordinates as a
                 // form-encoded body.
-                webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes("address=" + img + "&strperson=" + strPhone + "&position=" + memo + "&s_lat=" + strAddr + "&s_lng=" + strAddr1), "Content-Type: application/x-www-form-urlencoded");
+                webBrowser1.Navigate("http://maps.example/gmap/gmapdelv.php", "", Encoding.UTF8.GetBytes("address=" + address + "&strperson=" + strperson + "&position=" + position + "&s_lat=" + s_lat + "&s_lng=" + s_lng), "Content-Type: application/x-www-form-urlencoded");
 
                 button99.Text = "지도닫기";
             }
