@@ -583,7 +583,7 @@ namespace CUSTPOS
             DBCONN dbcon = new DBCONN();
             dbcon.Open();
             string v_F_PROC = "";
-            string v_F_SEQ = "";
+            string v_F_STATUS = "";
             string v_GOODSAMT = "0";
             string v_DELV_GBN = "";
 
@@ -595,13 +595,13 @@ namespace CUSTPOS
 
             if (ds.Tables[0].Rows.Count > 0)
             {
-                v_F_SEQ = ds.Tables[0].Rows[0]["f_status"].ToString();
+                v_F_STATUS = ds.Tables[0].Rows[0]["f_status"].ToString();
                 v_DELV_GBN = ds.Tables[0].Rows[0]["F_DELV_GBN"].ToString();
             }
 
-            // Only status "04" blocks the cancel. An order id that is not found leaves v_F_SEQ ""
-            // and the update still runs.
-            if (v_F_SEQ == "04")
+            // Only status "04" blocks the cancel. An order id that is not found leaves
+            // v_F_STATUS "" and the update still runs.
+            if (v_F_STATUS == "04")
             {
                 MessageBox.Show("오더픽업되어서 취소할 수 없습니다");
                 dbcon.Close();
