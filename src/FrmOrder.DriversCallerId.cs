@@ -63,10 +63,6 @@ namespace CUSTPOS
             if (seq == 47) strheader47 = name;
             if (seq == 48) strheader48 = name;
         }
-        private static string quoteText(string s)
-        {
-            return (s ?? "").Replace("'", "''");
-        }
         private void button8_Click(object sender, EventArgs e)
         {
             if (dataGridView1.RowCount < 1) return;
@@ -151,10 +147,10 @@ namespace CUSTPOS
             }
 
             string sql1;
-            string vv_compnm = quoteText(FrmMain.v_CUST_COMPNM);
-            string vv_kisaseq = quoteText(vv_KISA_SEQ);
-            string vv_memo = quoteText(FrmMain.v_CUST_COMPNM + " 상점에서 기사송금");
-            string vv_memo1 = quoteText(label53.Text + " 기사송금");
+            string vv_compnm = EscapeSqlLiteral(FrmMain.v_CUST_COMPNM);
+            string vv_kisaseq = EscapeSqlLiteral(vv_KISA_SEQ);
+            string vv_memo = EscapeSqlLiteral(FrmMain.v_CUST_COMPNM + " 상점에서 기사송금");
+            string vv_memo1 = EscapeSqlLiteral(label53.Text + " 기사송금");
 
             sql1 = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
             sql1 = sql1 + " ('1','" + vv_kisaseq + "','" + v_amt + "','" + vv_memo + "',convert(varchar,getdate(),112),'','" + vv_compnm + "','','0','0','" + v_amt + "','0','0','" + v_amt + "')";
@@ -289,10 +285,10 @@ namespace CUSTPOS
                 return;
             }
             string sql1;
-            string vv_compnm = quoteText(FrmMain.v_CUST_COMPNM);
-            string vv_kisaseq = quoteText(vv_KISA_SEQ);
-            string vv_memo = quoteText(FrmMain.v_CUST_COMPNM + " 상점에서 기사송금");
-            string vv_memo1 = quoteText(label4.Text + " 기사송금");
+            string vv_compnm = EscapeSqlLiteral(FrmMain.v_CUST_COMPNM);
+            string vv_kisaseq = EscapeSqlLiteral(vv_KISA_SEQ);
+            string vv_memo = EscapeSqlLiteral(FrmMain.v_CUST_COMPNM + " 상점에서 기사송금");
+            string vv_memo1 = EscapeSqlLiteral(label4.Text + " 기사송금");
 
             sql1 = " insert into N_ALLOWANCE (F_GBN,F_SEQ,F_AMT,F_BIGO,F_REGDTE,F_RECVSEQ,F_RECVNM,f_delvgbn,F_VAT,F_FEE,F_SAMT,F_TAX,F_TAX1,F_CURAMT) values";
             sql1 = sql1 + " ('1','" + vv_kisaseq + "','" + v_amt + "','" + vv_memo + "',convert(varchar,getdate(),112),'','" + vv_compnm + "','','0','0','" + v_amt + "','0','0','" + v_amt + "')";
@@ -558,7 +554,7 @@ namespace CUSTPOS
                 {
                     DBCONN dbconn = new DBCONN();
                     dbconn.Open();
-                    string sql = "  exec [dbo].[pr_callcid_insert] '" + quoteText(tt.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                    string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(tt.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                     dbconn.ExecuteSQL(sql);
                     dbconn.Close();
                     Thread.Sleep(100);

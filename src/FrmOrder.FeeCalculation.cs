@@ -38,7 +38,7 @@ namespace CUSTPOS
 			string v_nhtyn = "N";
 			string v_addamt1 = "0";
 			string v_addfee1 = "0";
-			string v_basicamt = SqlText(sF_BUNGI);
+			string v_basicamt = EscapeSqlLiteral(sF_BUNGI);
 			if (FrmMain.v_amt11 == "")
 			{
 				FrmMain.v_amt11 = "0";
@@ -50,7 +50,7 @@ namespace CUSTPOS
 			string v_paymethod = sF_ETC4;
 			v_paymethod = s_PAY;
 			string db_name1 = "";
-			string v_curdongnm = SqlText(F_CUST_ADDRDONGNM2);
+			string v_curdongnm = EscapeSqlLiteral(F_CUST_ADDRDONGNM2);
 			string v_curaddr2 = sF_CUST_ADDR2;
 			//동상세일 때만 건물명을 넣고 나머지는 공백
 			if (FrmMain.v_R_FEE_YN == "4" || (FrmMain.v_R_FEE_YN == "7" && v_curaddr2 == ""))
@@ -59,7 +59,7 @@ namespace CUSTPOS
 			}
 			else
 			{
-				db_name1 = SqlText(F_BLD);
+				db_name1 = EscapeSqlLiteral(F_BLD);
 			}
 
 
@@ -242,7 +242,7 @@ namespace CUSTPOS
 					DBCONN19 DB19 = new DBCONN19();
 					DB19.Open();
 					string sSql19_2;
-					sSql19_2 = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + SqlText(s_lat) + "','" + SqlText(s_lng) + "'";
+					sSql19_2 = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + EscapeSqlLiteral(s_lat) + "','" + EscapeSqlLiteral(s_lng) + "'";
 					DataSet sDataSet19 = DB19.GetDataSet(sSql19_2);
 					if (sDataSet19.Tables[0].Rows.Count > 0)
 					{
@@ -319,7 +319,7 @@ namespace CUSTPOS
 						DB19_2.Open();
 						string sSql19_3;
 
-						sSql19_3 = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + SqlText(s_lat) + "','" + SqlText(s_lng) + "'";
+						sSql19_3 = "  exec [dbo].[pr_store_dongamt2_polygon] '" + FrmMain.v_SEQ + "','" + EscapeSqlLiteral(s_lat) + "','" + EscapeSqlLiteral(s_lng) + "'";
 
 						DataSet sDataSet19_2 = DB19_2.GetDataSet(sSql19_3);
 						if (sDataSet19_2.Tables[0].Rows.Count > 0)
@@ -973,8 +973,8 @@ namespace CUSTPOS
 			+ ", F_DISTANCE = '" + v_donggap + "' "
 			+ ", F_ORDER_DELVFEEH = '" + v_faddamt2 + "'"
 			+ ",f_inputdte = getdate(),F_REGDTE = GETDATE() "
-			+ ",F_ETC4 = '" + SqlText(v_paymethod) + "' ";
-		sTmp += " where F_SEQ = '" + SqlText(F_SEQ) + "'";
+			+ ",F_ETC4 = '" + EscapeSqlLiteral(v_paymethod) + "' ";
+		sTmp += " where F_SEQ = '" + EscapeSqlLiteral(F_SEQ) + "'";
 		DB.ExecuteSQL(sTmp);
 		DB.Close();
 
@@ -983,15 +983,5 @@ namespace CUSTPOS
 		panel19.Visible = false;
 		button4_Click(null, null);
 	}
-
-		// SQL 문자열 값의 작은따옴표 처리
-		private static string SqlText(string value)
-		{
-			if (value == null)
-			{
-				return null;
-			}
-			return value.Replace("'", "''");
-		}
 	}
 }

@@ -5,11 +5,6 @@ namespace CUSTPOS
 {
     partial class FrmOrder
     {
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void button4_Click(object sender, EventArgs e)
         {
             #region 주문조회
@@ -214,9 +209,9 @@ namespace CUSTPOS
                 sql += "    left join N_KISA b with(nolock) on a.F_KISA_SEQ = b.F_SEQ ";
                 sql += "    join n_company c with(nolock) on a.F_BRAN_CD = c.F_BRAN_CD ";
                 sql += "    left join n_company d with(nolock) on b.F_BRAN_CD = d.F_BRAN_CD ";
-                sql += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + EscapeSqlText(FrmMain.v_BRAN_CD) + "' ";
+                sql += "    join n_company dd with(nolock) on dd.F_BRAN_CD = '" + EscapeSqlLiteral(FrmMain.v_BRAN_CD) + "' ";
 
-                sql += " where a.F_CUSTOMER_SEQ = '" + EscapeSqlText(FrmMain.v_SEQ) + "' ";
+                sql += " where a.F_CUSTOMER_SEQ = '" + EscapeSqlLiteral(FrmMain.v_SEQ) + "' ";
 
                 if (FrmMain.v_R_OPEN_TIMEF == "") FrmMain.v_R_OPEN_TIMEF = "00";
                 if (FrmMain.v_R_OPEN_TIMEE == "") FrmMain.v_R_OPEN_TIMEE = "00";
@@ -313,14 +308,14 @@ namespace CUSTPOS
                 {
                     if (s_comp_nm.Text != "")
                     {
-                        sql += " and (b.f_kisa_nm like '%" + EscapeSqlText(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + EscapeSqlText(s_comp_nm.Text) + "%')";
+                        sql += " and (b.f_kisa_nm like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' or b.f_kisa_bun like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                     }
                 }
                 if (s_gbn.Text == "전달내용")
                 {
                     if (s_comp_nm.Text != "")
                     {
-                        sql += " and (a.F_ORDER_BIGO like '%" + EscapeSqlText(s_comp_nm.Text) + "%' )";
+                        sql += " and (a.F_ORDER_BIGO like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%' )";
                     }
                 }
 
@@ -328,12 +323,12 @@ namespace CUSTPOS
                 {
                     if (s_comp_nm.Text != "")
                     {
-                        sql += " and (a.F_CUST_ADDR2 like '%" + EscapeSqlText(s_comp_nm.Text) + "%')";
+                        sql += " and (a.F_CUST_ADDR2 like '%" + EscapeSqlLiteral(s_comp_nm.Text) + "%')";
                     }
                 }
                 if (textBox1.Text != "")
                 {
-                    sql += " and (a.F_CUST_TELNO2 like '%" + EscapeSqlText(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlText(textBox1.Text) + "%')";
+                    sql += " and (a.F_CUST_TELNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%' or a.F_CUST_HPNO2 like '%" + EscapeSqlLiteral(textBox1.Text) + "%')";
                 }
 
                 if (checkBox5.Checked == true)
