@@ -455,7 +455,6 @@ namespace CUSTPOS
                 fs = new FileStream(filepath, FileMode.OpenOrCreate, FileAccess.Write);
                 sw = new StreamWriter(fs, System.Text.Encoding.Default);
 
-                string text = string.Empty;
 
                 sw.WriteLine(p_port.Text);
                 sw.WriteLine(p_rate.Text);
@@ -710,7 +709,6 @@ namespace CUSTPOS
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (dataGridView1.RowCount < 1) return;
-            int col = dataGridView1.CurrentCell.ColumnIndex;
             current_row = dataGridView1.CurrentCell.RowIndex;
             current_col = dataGridView1.CurrentCell.ColumnIndex;
             vF_STATUSNM = dataGridView1.CurrentRow.Cells["F_STATUSNM"].Value.ToString();

@@ -506,7 +506,7 @@ namespace CUSTPOS
 
             try
             {
-                string strSql = " update N_LOGINS set F_OUTDTE = getdate(),  F_YN = 'N' where F_MAC = '" + GetMACAddress().ToString().Replace("'", "''") + "' and F_YN = 'Y' ";
+                string strSql = " update N_LOGINS set F_OUTDTE = getdate(),  F_YN = 'N' where F_MAC = '" + GetMACAddress().Replace("'", "''") + "' and F_YN = 'Y' ";
 
                 db.ExecuteSQL(strSql);
             }

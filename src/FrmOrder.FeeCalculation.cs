@@ -47,8 +47,7 @@ namespace CUSTPOS
 			string v_faddamt2 = "0";
 			string v_faddamt3 = "0";
 			string v_payment = "2"; //2:그외 1:무료
-			string v_paymethod = sF_ETC4;
-			v_paymethod = s_PAY;
+			string v_paymethod = s_PAY;
 			string db_name1 = "";
 			string v_curdongnm = EscapeSqlLiteral(F_CUST_ADDRDONGNM2);
 			string v_curaddr2 = sF_CUST_ADDR2;
@@ -110,8 +109,6 @@ namespace CUSTPOS
 			string v_yougum = "";
 			string v_totfee = "0";
 			string v_dongchk = "";
-			string s_start = s_lat;
-			string d_start = s_lng;
 
 			if (s_lat != "")
 			{

@@ -37,8 +37,6 @@ namespace CUSTPOS
             serverStream.Write(message, 0, message.Length);
             serverStream.Flush();
 
-           string yy = "";
-
            Task testTask = Task.Factory.StartNew(() =>
            {
                while (true)
@@ -71,7 +69,6 @@ namespace CUSTPOS
         /// </summary>
         private void AddMessage(string msg)
         {
-            string sVRET = "";
             MessageBox.Show(msg);
         }
 #endregion
@@ -170,7 +167,6 @@ namespace CUSTPOS
                 {            
                     fs = new FileStream(strPath, FileMode.OpenOrCreate, FileAccess.Read);
                     reader = new StreamReader(fs, System.Text.Encoding.Default);
-                    string CUSTPOS01 = string.Empty;
                     make_setupfile();
                 }
                 catch (IOException IOE)
@@ -199,7 +195,6 @@ namespace CUSTPOS
             {              
                 fs = new FileStream(aaa, FileMode.OpenOrCreate, FileAccess.Write);
                 writer = new StreamWriter(fs, System.Text.Encoding.Default);
-                string CUSTPOS01 = string.Empty;
                  
                 vF_FOOD_NM  =  dataGridView1.CurrentRow.Cells["F_DELV_GOODS"].Value.ToString();
                 vF_FOOD_PRICE  =  dataGridView1.CurrentRow.Cells["F_FOOD_PRICE"].Value.ToString();
@@ -292,10 +287,9 @@ namespace CUSTPOS
             {
                 // Blocks until regsvr32 exits. Any exception, including failure to start, is
                 // swallowed.
-                string agrs = "/s \"" + filePath + "\"";
                 Process p = new Process();
                 p.StartInfo.FileName = "regsvr32.exe";
-                p.StartInfo.Arguments = agrs;
+                p.StartInfo.Arguments = "/s \"" + filePath + "\"";
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardOutput = true;

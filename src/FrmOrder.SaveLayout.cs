@@ -500,7 +500,7 @@ namespace CUSTPOS
                 // The header text is written before any width is read. If a width lookup below
                 // fails, the registry ends up holding the new header next to the widths from an
                 // earlier save.
-                regkey.SetValue("strheader", strheader.ToString());
+                regkey.SetValue("strheader", strheader);
                 
                 // Width is in pixels and includes any resizing the user has done by dragging. All
                 // widths are read into locals first, and the registry writes come after.

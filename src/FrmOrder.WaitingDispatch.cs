@@ -120,8 +120,6 @@ namespace CUSTPOS
                     // none, means no order is sent automatically.
                     if (getReg("wtime") == "30초")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         // Both markers become AM and PM before parsing, which Convert.ToDateTime
                         // reads in any culture; it throws FormatException if the text is not a
                         // date.
@@ -132,8 +130,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         // These are the span's totals, so 1 h 2 min 10 s gives MINUTE 62 and SEC
                         // 3730.
@@ -151,8 +147,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "1분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -160,8 +154,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -174,8 +166,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "2분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -183,8 +173,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -198,8 +186,6 @@ namespace CUSTPOS
 
                     if (getReg("wtime") == "3분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -207,8 +193,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -221,8 +205,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "4분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -230,8 +212,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -244,8 +224,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "5분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -253,8 +231,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -268,8 +244,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "10분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -277,8 +251,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -292,8 +264,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "20분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -301,8 +271,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 
@@ -316,8 +284,6 @@ namespace CUSTPOS
                     }
                     if (getReg("wtime") == "30분")
                     {
-                        string TIMESTRING = DateTime.Now.ToString("yyyy");
-                        string NOW = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오후", "PM");
                         f_ORDER_DTE = f_ORDER_DTE.Replace("오전", "AM");
 
@@ -325,8 +291,6 @@ namespace CUSTPOS
 
                         DateTime nowtime = DateTime.Now;
                         TimeSpan ts = nowtime - time1;
-                        int DAY = ts.Days;
-                        int HOUR = ts.Hours;
                         int MINUTE = (int)ts.TotalMinutes;
                         int SEC = (int)ts.TotalSeconds;
 

@@ -136,7 +136,6 @@ namespace CUSTPOS
 
                 //  자동갱신 수정화면 열었을때 대기
 
-                bSkipSec = false;
                 // While a form of the same type as frmFrmOrderD is open, ticks are skipped so
                 // elapsed times don't change under the edit screen. frmFrmOrderD must be non-null
                 // for GetType to work.
