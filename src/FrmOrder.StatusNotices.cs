@@ -35,9 +35,9 @@ namespace CUSTPOS
                 button2.BackColor = Color.Red;
 
                 string val = "";
-                string val111 = "";
-                string val222 = "";
-                string val4 = "";
+                string receivedCount = "";
+                string inProgressCount = "";
+                string surcharges = "";
                 string v_f_nhtyn = "";
                 string v_f_hal_snow = "";
                 string v_f_hal_h = "";
@@ -116,8 +116,8 @@ namespace CUSTPOS
                         }
                     }
                     #endregion
-                    val111 = ds.Tables[0].Rows[0]["cnt1"].ToString();
-                    val222 = ds.Tables[0].Rows[0]["cnt2"].ToString();
+                    receivedCount = ds.Tables[0].Rows[0]["cnt1"].ToString();
+                    inProgressCount = ds.Tables[0].Rows[0]["cnt2"].ToString();
                     v_f_hal_snow = ds.Tables[1].Rows[0]["R_HAL_SNOW"].ToString();
                     v_f_hal_h = ds.Tables[1].Rows[0]["R_HAL_H"].ToString();
                     v_f_hal_nht = ds.Tables[1].Rows[0]["R_HAL_NHT"].ToString();
@@ -127,17 +127,17 @@ namespace CUSTPOS
 
                     // Each active surcharge adds its own label. The night surcharge also needs
                     // nhtyn to be "Y".
-                    if (v_f_hal_snow == "1") { val4 = val4 + " 비/눈할증"; }
-                    if (v_f_hal_h == "1") { val4 = val4 + " 휴일할증"; }
-                    if (v_f_hal_nht == "1" && v_f_nhtyn == "Y") { val4 = val4 + " 심야할증"; }
-                    if (v_F_HAL_ICE == "1") { val4 = val4 + " 결빙할증"; }
+                    if (v_f_hal_snow == "1") { surcharges = surcharges + " 비/눈할증"; }
+                    if (v_f_hal_h == "1") { surcharges = surcharges + " 휴일할증"; }
+                    if (v_f_hal_nht == "1" && v_f_nhtyn == "Y") { surcharges = surcharges + " 심야할증"; }
+                    if (v_F_HAL_ICE == "1") { surcharges = surcharges + " 결빙할증"; }
 
                     FrmMain.v_POS_INQGBN = Convert.ToString(ds.Tables[0].Rows[0]["F_POS_INQGBN"]);
 
-                    if (val4 != "")
+                    if (surcharges != "")
                     {
                         button1.BackColor = Color.Red;
-                        button1.Text = val4;
+                        button1.Text = surcharges;
                     }
                     else
                     {
@@ -149,11 +149,11 @@ namespace CUSTPOS
                     // in-progress count.
                     if (FrmMain.v_BRAN_CD == "64638")
                     {
-                        button109.Text = "접수:" + val111+"건";
+                        button109.Text = "접수:" + receivedCount+"건";
                     }
                     else
                     {
-                        button109.Text = "접수:" + val111 + "건" + " 진행:" + val222+"건";
+                        button109.Text = "접수:" + receivedCount + "건" + " 진행:" + inProgressCount+"건";
                     }
 
                     // This replaces the minutes set from the delay code above with F_ADD_DELAY, so
@@ -465,48 +465,48 @@ namespace CUSTPOS
                 case "최근3일":
                     // The range runs from four days ago to yesterday. On the 10th of a month, that
                     // is the 6th to the 9th.
-                    DateTime before2d = dtime.AddDays(-4);
-                    T_REGDTE.Text = before2d.ToShortDateString();
+                    DateTime fourDaysAgo = dtime.AddDays(-4);
+                    T_REGDTE.Text = fourDaysAgo.ToShortDateString();
                     T_REGDTE1.Text = befored.ToShortDateString();
                     break;
                 case "최근1주일":
-                    DateTime before5d = dtime.AddDays(-7);
-                    T_REGDTE.Text = before5d.ToShortDateString();
+                    DateTime weekAgo = dtime.AddDays(-7);
+                    T_REGDTE.Text = weekAgo.ToShortDateString();
                     T_REGDTE1.Text = befored.ToShortDateString();
                     break;
                 case "최근3개월":
-                    DateTime befor1m = dtime.AddMonths(-3);
-                    T_REGDTE.Text = befor1m.ToShortDateString();
+                    DateTime threeMonthsAgo = dtime.AddMonths(-3);
+                    T_REGDTE.Text = threeMonthsAgo.ToShortDateString();
                     T_REGDTE1.Text = befored.ToShortDateString();
 
                     break;
                 case "지난달":
                     //해당월 전 
-                    DateTime t1 = dtime.AddMonths(-1);
+                    DateTime lastMonth = dtime.AddMonths(-1);
                     // Steps back to day 1 of the month. Applying AddMonths first clamps the day,
                     // e.g. the 31st becomes the 30th, and the month is still right.
-                    DateTime fd1 = t1.AddDays(1 - (t1.Day));
+                    DateTime lastMonthFirst = lastMonth.AddDays(1 - (lastMonth.Day));
 
-                    T_REGDTE.Text = fd1.ToShortDateString();
+                    T_REGDTE.Text = lastMonthFirst.ToShortDateString();
 
                     //지난달 1일을 계속해서 넣어주다 해당 월의 +1을 해주어 다음달 1일을 구한다.
-                    DateTime ss2 = fd1.AddMonths(1);
+                    DateTime thisMonthFirst = lastMonthFirst.AddMonths(1);
                     // The day before the first of the next month is the last day of the target
                     // month, whatever its length.
-                    DateTime ss3 = ss2.AddDays(-1);
+                    DateTime lastMonthEnd = thisMonthFirst.AddDays(-1);
 
-                    T_REGDTE1.Text = ss3.ToShortDateString();
+                    T_REGDTE1.Text = lastMonthEnd.ToShortDateString();
                     break;
                 case "이번달":
                     //해당월의 1일
-                    DateTime s1 = dtime.AddDays(1 - (dtime.Day));
-                    T_REGDTE.Text = s1.ToShortDateString();
+                    DateTime monthFirst = dtime.AddDays(1 - (dtime.Day));
+                    T_REGDTE.Text = monthFirst.ToShortDateString();
 
-                    DateTime ss1 = s1.AddMonths(1);
+                    DateTime nextMonthFirst = monthFirst.AddMonths(1);
 
-                    DateTime ss = ss1.AddDays(-1);
+                    DateTime monthEnd = nextMonthFirst.AddDays(-1);
 
-                    T_REGDTE1.Text = ss.ToShortDateString();
+                    T_REGDTE1.Text = monthEnd.ToShortDateString();
 
                     break;
             }
