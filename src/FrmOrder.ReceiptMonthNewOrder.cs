@@ -187,13 +187,13 @@ namespace CUSTPOS
         {          
             FileStream fs = null;
             StreamWriter writer = null;
-            string aaa = AppDomain.CurrentDomain.BaseDirectory + "print.ini";        
+            string printIniPath = AppDomain.CurrentDomain.BaseDirectory + "print.ini";        
             // Removes the base-directory copy first, so that the write below starts an empty file.
-            System.IO.File.Delete(aaa);
+            System.IO.File.Delete(printIniPath);
 
             try
             {              
-                fs = new FileStream(aaa, FileMode.OpenOrCreate, FileAccess.Write);
+                fs = new FileStream(printIniPath, FileMode.OpenOrCreate, FileAccess.Write);
                 writer = new StreamWriter(fs, System.Text.Encoding.Default);
                  
                 vF_FOOD_NM  =  dataGridView1.CurrentRow.Cells["F_DELV_GOODS"].Value.ToString();
@@ -249,23 +249,23 @@ namespace CUSTPOS
         {
             // Opens HKCU\ResCust writable. If the key is missing this returns "", and a missing
             // value also gives "", because Convert.ToString(null) is empty.
-            RegistryKey HKLM = Registry.CurrentUser;
-            HKLM = HKLM.OpenSubKey("ResCust", true);
-            if (HKLM == null)
+            RegistryKey key = Registry.CurrentUser;
+            key = key.OpenSubKey("ResCust", true);
+            if (key == null)
                 return "";
             else
-                return Convert.ToString(HKLM.GetValue(regVal));
+                return Convert.ToString(key.GetValue(regVal));
         }
 
         private string getReg1(string regVal)
         {
             // Same as getReg but under HKCU\Pos.
-            RegistryKey HKLM = Registry.CurrentUser;
-            HKLM = HKLM.OpenSubKey("Pos", true);
-            if (HKLM == null)
+            RegistryKey key = Registry.CurrentUser;
+            key = key.OpenSubKey("Pos", true);
+            if (key == null)
                 return "";
             else
-                return Convert.ToString(HKLM.GetValue(regVal));
+                return Convert.ToString(key.GetValue(regVal));
         }
 
         #endregion
@@ -317,149 +317,149 @@ namespace CUSTPOS
             // follows that year, so 2024 gives 29, while the end date takes its year from
             // T_REGDTE1.
             int nyear = Convert.ToInt32(T_REGDTE.Text.Substring(0, 4));              
-            string syyyy = "";
-            string eyyyy = "";
-            string yyyy = "";
-            string yyyy1 = "";
+            string startDate = "";
+            string endDate = "";
+            string lastDay = "";
+            string monthText = "";
              
-            yyyy1 = s_month.Text;
-            switch (yyyy1)
+            monthText = s_month.Text;
+            switch (monthText)
             {
                 case "1월":
                     s_month.SelectedIndex = 0;
-                    yyyy = GetLastDayOfMonth(nyear, 1).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 1).ToString();
 
                     // This builds "yyyy-01-01" to "yyyy-01-31". Setting Text makes each picker
                     // reparse the string.
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-01-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-01-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-01-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-01-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "2월":
                     s_month.SelectedIndex = 1;
-                    yyyy = GetLastDayOfMonth(nyear, 2).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 2).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-02-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-02-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-02-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-02-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "3월":
                     s_month.SelectedIndex = 2;
-                    yyyy = GetLastDayOfMonth(nyear, 3).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 3).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-03-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-03-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-03-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-03-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
 
                 case "4월":
                     s_month.SelectedIndex = 3;
-                    yyyy = GetLastDayOfMonth(nyear, 4).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 4).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-04-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-04-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-04-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-04-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "5월":
                     s_month.SelectedIndex = 4;
-                    yyyy = GetLastDayOfMonth(nyear, 5).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 5).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-05-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-05-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-05-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-05-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "6월":
                     s_month.SelectedIndex = 5;
-                    yyyy = GetLastDayOfMonth(nyear, 6).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 6).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-06-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-06-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-06-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-06-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "7월":
                     s_month.SelectedIndex = 6;
-                    yyyy = GetLastDayOfMonth(nyear, 7).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 7).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-07-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-07-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-07-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-07-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "8월":
                     s_month.SelectedIndex = 7;
-                    yyyy = GetLastDayOfMonth(nyear, 8).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 8).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-08-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-08-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-08-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-08-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "9월":
                     s_month.SelectedIndex = 8;
-                    yyyy = GetLastDayOfMonth(nyear, 9).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 9).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-09-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-09-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-09-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-09-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "10월":
                     s_month.SelectedIndex = 9;
-                    yyyy = GetLastDayOfMonth(nyear, 10).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 10).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-10-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-10-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-10-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-10-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
                 case "11월":
                     s_month.SelectedIndex = 10;
-                    yyyy = GetLastDayOfMonth(nyear, 11).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 11).ToString();
 
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-11-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-11-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-11-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-11-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
 
                 case "12월":
                     s_month.SelectedIndex = 11;
-                    yyyy = GetLastDayOfMonth(nyear, 12).ToString();
+                    lastDay = GetLastDayOfMonth(nyear, 12).ToString();
 
-                    syyyy = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-12-" + "01";
-                    eyyyy = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-12-" + yyyy;
+                    startDate = T_REGDTE.Value.ToString("yyyyMMdd").Substring(0, 4) + "-12-" + "01";
+                    endDate = T_REGDTE1.Value.ToString("yyyyMMdd").Substring(0, 4) + "-12-" + lastDay;
 
-                    T_REGDTE.Text = syyyy;
-                    T_REGDTE1.Text = eyyyy;
+                    T_REGDTE.Text = startDate;
+                    T_REGDTE1.Text = endDate;
 
                     break;
             }
