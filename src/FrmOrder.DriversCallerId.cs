@@ -531,7 +531,7 @@ namespace CUSTPOS
 
         public void SetText(string value)
         {
-            string tt = "";
+            string callerNo = "";
             if (InvokeRequired)
             {
                 this.Invoke((MethodInvoker)delegate
@@ -547,17 +547,17 @@ namespace CUSTPOS
                     return;
                 }
 
-                tt = strldkpri.Substring(3, value.Length - 5).Trim();
-                if (tt.Length.ToString() == "0") { strldkpri = ""; return; }
-                if (tt != "")
+                callerNo = strldkpri.Substring(3, value.Length - 5).Trim();
+                if (callerNo.Length == 0) { strldkpri = ""; return; }
+                if (callerNo != "")
                 {
                     DBCONN dbconn = new DBCONN();
                     dbconn.Open();
-                    string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(tt.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                    string sql = "  exec [dbo].[pr_callcid_insert] '" + EscapeSqlLiteral(callerNo.Trim()) + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                     dbconn.ExecuteSQL(sql);
                     dbconn.Close();
                     Thread.Sleep(100);
-                    txtUse1.AppendText(tt.Trim() + "\n");
+                    txtUse1.AppendText(callerNo.Trim() + "\n");
                     cid_select();
                 }
                 strldkpri = "";
@@ -565,7 +565,7 @@ namespace CUSTPOS
         }
         public void SetText1(string value)
         {
-            string tt = "";
+            string callerNo = "";
             if (InvokeRequired)
             {
                 this.Invoke((MethodInvoker)delegate
@@ -575,9 +575,9 @@ namespace CUSTPOS
             }
             else
             {
-                tt = value.Trim().Substring(1, value.Trim().Length - 1);
-                if (tt.Length.ToString() == "0") { return; }
-                if (tt != "")
+                callerNo = value.Trim().Substring(1, value.Trim().Length - 1);
+                if (callerNo.Length == 0) { return; }
+                if (callerNo != "")
                 {
                     DBCONN dbconn = new DBCONN();
                     dbconn.Open();
@@ -585,19 +585,19 @@ namespace CUSTPOS
                     {
                         string sql;
                         int v;
-                        bool isNum = Int32.TryParse(tt.Trim(), out v);
+                        bool isNum = Int32.TryParse(callerNo.Trim(), out v);
                         if (isNum)
                         {
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + tt.Trim() + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + callerNo.Trim() + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             dbconn.ExecuteSQL(sql);
                             dbconn.Close();
                             Thread.Sleep(100);
-                            txtUse1.AppendText(tt.Trim() + "\n");
+                            txtUse1.AppendText(callerNo.Trim() + "\n");
                             cid_select();
                         }
                         else
                         {
-                            string hex = tt.Trim().Replace("F", "");
+                            string hex = callerNo.Trim().Replace("F", "");
                             string nm = "";
                             char[] chars = hex.ToCharArray();
                             foreach (char a in chars)
@@ -605,12 +605,12 @@ namespace CUSTPOS
                                 int b = Convert.ToInt32(a);
                                 nm += String.Format("{0:X}", b).Substring(1, 1);
                             }
-                            tt = nm.Replace("F", "");
-                            sql = "  exec [dbo].[pr_callcid_insert] '" + tt.Trim() + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
+                            callerNo = nm.Replace("F", "");
+                            sql = "  exec [dbo].[pr_callcid_insert] '" + callerNo.Trim() + "', '" + FrmMain.v_BRAN_CD + "', '" + FrmMain.v_SEQ + "'";
                             dbconn.ExecuteSQL(sql);
                             dbconn.Close();
                             Thread.Sleep(100);
-                            txtUse1.AppendText(tt.Trim() + "\n");
+                            txtUse1.AppendText(callerNo.Trim() + "\n");
                             cid_select();
                         }
 

@@ -17,12 +17,12 @@ namespace CUSTPOS
                 conn.Open();
 
                 v_curhh = "0";
-                string sql1x = " select  substring(Replace(Convert(varchar(8),Getdate(),108),':',''),1,2) as curhh";
+                string hourSql = " select  substring(Replace(Convert(varchar(8),Getdate(),108),':',''),1,2) as curhh";
 
-                DataSet dsx = conn.GetDataSet(sql1x);
-                if (dsx.Tables[0].Rows.Count > 0)
+                DataSet hourDs = conn.GetDataSet(hourSql);
+                if (hourDs.Tables[0].Rows.Count > 0)
                 {
-                    v_curhh = dsx.Tables[0].Rows[0]["curhh"].ToString();
+                    v_curhh = hourDs.Tables[0].Rows[0]["curhh"].ToString();
                 }
 
                 string sql = "";

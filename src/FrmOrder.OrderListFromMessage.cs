@@ -702,15 +702,15 @@ namespace CUSTPOS
             a7 = ColorTranslator.FromHtml(getReg2("bt7"));
             a8 = ColorTranslator.FromHtml(getReg2("bt8"));
 
-            string tt = "";
-            string tt1 = "";
+            string rowStatus = "";
+            string delvGbnNm = "";
             for (int i1 = 0; i1 < dataGridView1.Rows.Count; i1++)
             {
                 // Colouring uses F_STATUS after all writes, including field 67. A record with
                 // fewer than 11 fields leaves F_DELV_GBNNM null, and ToString() then throws.
-                tt = dataGridView1.Rows[i1].Cells["F_STATUS"].Value.ToString();
-                tt1 = dataGridView1.Rows[i1].Cells["F_DELV_GBNNM"].Value.ToString();
-                if (tt1 == "자체배달")
+                rowStatus = dataGridView1.Rows[i1].Cells["F_STATUS"].Value.ToString();
+                delvGbnNm = dataGridView1.Rows[i1].Cells["F_DELV_GBNNM"].Value.ToString();
+                if (delvGbnNm == "자체배달")
                 {
                     // The indexer is [column, row], so only column 5 turns Aqua. Every status that
                     // paints the whole row overwrites it. It stays only for 04 without bt5, 14, 16
@@ -718,7 +718,7 @@ namespace CUSTPOS
                     dataGridView1[5, i1].Style.BackColor = System.Drawing.Color.Aqua;
                 }
 
-                switch (tt)
+                switch (rowStatus)
                 {
                     case "00":
                         if (getReg2("bt1") != "")
