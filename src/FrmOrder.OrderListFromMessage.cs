@@ -29,8 +29,8 @@ namespace CUSTPOS
 
             // Split keeps empty pieces, so a trailing '|' yields one empty element. The empty
             // check at the row loop skips it, but it is still counted in cnt.
-            string[] msg2 = msg.ToString().Split('|');
-            int cnt = msg2.Length;
+            string[] records = msg.ToString().Split('|');
+            int cnt = records.Length;
             if (cnt > 0)
             {
                 if (checkBox5.Checked)
@@ -44,17 +44,17 @@ namespace CUSTPOS
                         // catches it. The rebuild below keeps the sequence in ff_seq.
                         seq = dataGridView1.Rows[j].Cells["ff_seq"].Value.ToString();
                         status = dataGridView1.Rows[j].Cells["F_STATUS"].Value.ToString();
-                        foreach (string buf in msg2)
+                        foreach (string record in records)
                         {
                             l = 0;
-                            if (buf != "")
+                            if (record != "")
                             {
-                                string[] msg3 = buf.ToString().Split('^');
-                                foreach (string buf1 in msg3)
+                                string[] fields = record.Split('^');
+                                foreach (string field in fields)
                                 {
                                     if (l == 1)
                                     {
-                                        sst = buf1.ToString();
+                                        sst = field;
                                     }
 
                                     // Field 1 comes before field 48 in every record, so sst
@@ -63,7 +63,7 @@ namespace CUSTPOS
                                     // one shown; an unchanged status, or a sequence not present in
                                     // the grid, stays silent. Every changed row rings, so one call
                                     // can ring several times.
-                                    if (l == 48 && seq == buf1.ToString())
+                                    if (l == 48 && seq == field)
                                     {
                                         if (status != sst)
                                         {
@@ -122,21 +122,21 @@ namespace CUSTPOS
                     cnt1 = 300;
                 if (S_ORDER_CNT.Text == "500")
                     cnt1 = 500;
-                foreach (string buf in msg2)
+                foreach (string record in records)
                 {
                     l = 0;
                     // Empty pieces add no row and do not count toward the row limit.
-                    if (buf != "" && cnt2 < cnt1)
+                    if (record != "" && cnt2 < cnt1)
                     {
                         cnt2++;
-                        string[] msg1 = buf.ToString().Split('^');
+                        string[] fields = record.Split('^');
                         cn = dataGridView1.Rows.Add();
                         // cnt starts at the number of '|' pieces and drops by one per added row,
                         // so "bunho" counts down. For example, "A|B|C|" splits into 4 pieces: rows
                         // A, B and C get 3, 2 and 1. Without the trailing '|' they get 2, 1 and 0.
                         cnt--;
 
-                        foreach (string buf1 in msg1)
+                        foreach (string field in fields)
                         {
                             if (getReg2("fontsize") != "")
                             {
@@ -159,26 +159,26 @@ namespace CUSTPOS
                             }
                             if (l == 1)
                             {
-                                dataGridView1.Rows[cn].Cells["F_STATUS"].Value = buf1.ToString();
-                                dataGridView1.Rows[cn].Cells["F_STATUSNM"].Value = Fn_condenm("022", buf1.ToString());
+                                dataGridView1.Rows[cn].Cells["F_STATUS"].Value = field;
+                                dataGridView1.Rows[cn].Cells["F_STATUSNM"].Value = Fn_condenm("022", field);
                             }
                             if (l == 2)
                             {
-                                dataGridView1.Rows[cn].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req", buf1.ToString());
-                                dataGridView1.Rows[cn].Cells["F_REQ_TIME"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req", field);
+                                dataGridView1.Rows[cn].Cells["F_REQ_TIME"].Value = field;
                             }
                             if (l == 3)
                             {
-                                dataGridView1.Rows[cn].Cells["f_durtime"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["f_durtime"].Value = field;
                             }
                             if (l == 4)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC4NM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC4NM"].Value = field;
                             }
 
                             if (l == 5)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR2"].Value = field;
                             }
                             if (l == 6)
                             {
@@ -186,268 +186,268 @@ namespace CUSTPOS
                                 // shows "15,000" and 0 shows an empty cell. A non-numeric value
                                 // throws FormatException, which the IOException handler below does
                                 // not catch.
-                                if (buf1.ToString().Trim() != "")
-                                    dataGridView1.Rows[cn].Cells["F_ORDER_TOTFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(buf1.ToString()));
+                                if (field.Trim() != "")
+                                    dataGridView1.Rows[cn].Cells["F_ORDER_TOTFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(field));
                             }
                             if (l == 7)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_NM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_NM"].Value = field;
                             }
                             if (l == 8)
                             {
-                                dataGridView1.Rows[cn].Cells["f_kisa_hpno"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["f_kisa_hpno"].Value = field;
                             }
                             if (l == 9)
                             {
                                 // Parsed as double and shown the same way: 12500 gives "12,500".
                                 // Non-numeric text throws FormatException, which is not caught
                                 // here.
-                                if (buf1.ToString().Trim() != "")
-                                    dataGridView1.Rows[cn].Cells["F_FOOD_AMT"].Value = String.Format("{0:#,###}", Convert.ToDouble(buf1.ToString()));
+                                if (field.Trim() != "")
+                                    dataGridView1.Rows[cn].Cells["F_FOOD_AMT"].Value = String.Format("{0:#,###}", Convert.ToDouble(field));
                             }
                             if (l == 10)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DELV_GBNNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DELV_GBNNM"].Value = field;
                             }
                             if (l == 11)
                             {
-                                dataGridView1.Rows[cn].Cells["F_APPR_NO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_APPR_NO"].Value = field;
                             }
                             if (l == 12)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CARD_AMT"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CARD_AMT"].Value = field;
                             }
                             if (l == 13)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_BIGO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_BIGO"].Value = field;
                             }
                             if (l == 14)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DTE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DTE"].Value = field;
                             }
                             if (l == 15)
                             {
                                 // Times arrive as HHMM: "0930" is shown as "09:30". Empty and "0"
                                 // leave the cell blank. A non-empty value shorter than four
                                 // characters makes Substring throw, which is not caught.
-                                if (buf1.ToString() != "" && buf1.ToString() != "0")
-                                    dataGridView1.Rows[cn].Cells["F_ORDER_TIME"].Value = buf1.ToString().Substring(0, 2) + ":" + buf1.ToString().Substring(2, 2);
+                                if (field != "" && field != "0")
+                                    dataGridView1.Rows[cn].Cells["F_ORDER_TIME"].Value = field.Substring(0, 2) + ":" + field.Substring(2, 2);
                             }
                             if (l == 16)
                             {
-                                if (buf1.ToString() != "" && buf1.ToString() != "0")
-                                    dataGridView1.Rows[cn].Cells["F_SELECT_TIME"].Value = buf1.ToString().Substring(0, 2) + ":" + buf1.ToString().Substring(2, 2);
+                                if (field != "" && field != "0")
+                                    dataGridView1.Rows[cn].Cells["F_SELECT_TIME"].Value = field.Substring(0, 2) + ":" + field.Substring(2, 2);
                             }
                             if (l == 17)
                             {
-                                if (buf1.ToString() != "" && buf1.ToString() != "0")
-                                    dataGridView1.Rows[cn].Cells["F_PICK_TIME"].Value = buf1.ToString().Substring(0, 2) + ":" + buf1.ToString().Substring(2, 2);
+                                if (field != "" && field != "0")
+                                    dataGridView1.Rows[cn].Cells["F_PICK_TIME"].Value = field.Substring(0, 2) + ":" + field.Substring(2, 2);
                             }
                             if (l == 18)
                             {
-                                if (buf1.ToString() != "" && buf1.ToString() != "0")
-                                    dataGridView1.Rows[cn].Cells["F_END_TIME"].Value = buf1.ToString().Substring(0, 2) + ":" + buf1.ToString().Substring(2, 2);
+                                if (field != "" && field != "0")
+                                    dataGridView1.Rows[cn].Cells["F_END_TIME"].Value = field.Substring(0, 2) + ":" + field.Substring(2, 2);
                             }
 
                             if (l == 19)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO2"].Value = field;
                             }
                             if (l == 20)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DELV_GOODS"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DELV_GOODS"].Value = field;
                             }
                             if (l == 21)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DELV_GBN"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DELV_GBN"].Value = field;
                             }
                             if (l == 22)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DAY_SEQ"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DAY_SEQ"].Value = field;
                             }
                             if (l == 23)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC2NM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC2NM"].Value = field;
                             }
                             if (l == 24)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC1NM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC1NM"].Value = field;
                             }
                             if (l == 25)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC3NM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC3NM"].Value = field;
                             }
 
                             if (l == 26)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM"].Value = field;
                             }
                             if (l == 27)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT"].Value = field;
                             }
                             if (l == 28)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_PRS"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_PRS"].Value = field;
                             }
                             if (l == 29)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO"].Value = field;
                             }
                             if (l == 30)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM1"].Value = field;
                             }
                             if (l == 31)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM2"].Value = field;
                             }
                             if (l == 32)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_FEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_FEE"].Value = field;
                             }
 
                             if (l == 33)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_RATE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_RATE"].Value = field;
                             }
                             if (l == 34)
                             {
-                                dataGridView1.Rows[cn].Cells["F_RECV_SEQNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_RECV_SEQNM"].Value = field;
                             }
                             if (l == 35)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_GBN"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_GBN"].Value = field;
                             }
                             if (l == 36)
                             {
-                                dataGridView1.Rows[cn].Cells["F_BRAN_CDNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_BRAN_CDNM"].Value = field;
                             }
                             if (l == 37)
                             {
-                                dataGridView1.Rows[cn].Cells["K_BRAN_CDNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["K_BRAN_CDNM"].Value = field;
                             }
                             if (l == 38)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO"].Value = field;
                             }
 
                             if (l == 39)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR"].Value = field;
                             }
                             if (l == 40)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO"].Value = field;
                             }
 
                             if (l == 41)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_ADDFEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_ADDFEE"].Value = field;
                             }
                             if (l == 42)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_TFEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_TFEE"].Value = field;
                             }
                             if (l == 43)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DISFEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DISFEE"].Value = field;
                             }
                             if (l == 44)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_CARDFEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_CARDFEE"].Value = field;
                             }
                             if (l == 45)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_HALFEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_HALFEE"].Value = field;
                             }
 
                             if (l == 46)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_BARCODE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_BARCODE"].Value = field;
                             }
                             if (l == 47)
                             {
-                                dataGridView1.Rows[cn].Cells["F_REGDTE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_REGDTE"].Value = field;
                             }
                             if (l == 48)
                             {
-                                dataGridView1.Rows[cn].Cells["ff_seq"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["ff_seq"].Value = field;
                             }
                             if (l == 49)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM1"].Value = field;
                             }
                             if (l == 50)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_PRS1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_PRS1"].Value = field;
                             }
                             if (l == 51)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_HPNO1"].Value = field;
                             }
                             if (l == 52)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR1"].Value = field;
                             }
                             if (l == 53)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT1"].Value = field;
                             }
 
                             if (l == 54)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO1"].Value = field;
                             }
                             if (l == 55)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG1"].Value = field;
                             }
                             if (l == 56)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO1"].Value = field;
                             }
                             if (l == 57)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO1"].Value = field;
                             }
 
                             if (l == 58)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_TONGB"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_TONGB"].Value = field;
                             }
                             if (l == 59)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DELV"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DELV"].Value = field;
                             }
                             if (l == 60)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_FEETYPE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_FEETYPE"].Value = field;
                             }
                             if (l == 61)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_FEE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_FEE"].Value = field;
                             }
 
                             if (l == 62)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_SEQ"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_SEQ"].Value = field;
                             }
                             if (l == 63)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_GROUPCD"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_GROUPCD"].Value = field;
                             }
                             if (l == 64)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_PSEQ"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_PSEQ"].Value = field;
                             }
                             if (l == 65)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_CARGB"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_CARGB"].Value = field;
                             }
                             if (l == 66)
                             {
-                                dataGridView1.Rows[cn].Cells["F_PAY_GBN"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_PAY_GBN"].Value = field;
                             }
 
                             // Field 67 writes F_STATUS again over the value from field 1. For a
@@ -455,202 +455,202 @@ namespace CUSTPOS
                             // call's alert check see field 67.
                             if (l == 67)
                             {
-                                dataGridView1.Rows[cn].Cells["F_STATUS"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_STATUS"].Value = field;
                             }
                             if (l == 68)
                             {
-                                dataGridView1.Rows[cn].Cells["F_BRAN_CD"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_BRAN_CD"].Value = field;
                             }
                             if (l == 69)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ"].Value = field;
                             }
                             if (l == 70)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_PNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_PNM"].Value = field;
                             }
                             if (l == 71)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG"].Value = field;
                             }
                             if (l == 72)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO"].Value = field;
                             }
                             if (l == 73)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM"].Value = field;
                             }
                             if (l == 74)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ1"].Value = field;
                             }
                             if (l == 75)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUSTOMER_SEQ2"].Value = field;
                             }
 
                             if (l == 76)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_COMPNM2"].Value = field;
                             }
                             if (l == 77)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_PRS2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_PRS2"].Value = field;
                             }
                             if (l == 78)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_DEPT2"].Value = field;
                             }
                             if (l == 79)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_TELNO2"].Value = field;
                             }
                             if (l == 80)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONG2"].Value = field;
                             }
                             if (l == 81)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_POSTNO2"].Value = field;
                             }
                             if (l == 82)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_YAKDO2"].Value = field;
                             }
 
                             if (l == 83)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVCHK"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVCHK"].Value = field;
                             }
                             if (l == 84)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVDTE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVDTE"].Value = field;
                             }
                             if (l == 85)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVTIME"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVTIME"].Value = field;
                             }
                             if (l == 86)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVMINUTE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_RSVMINUTE"].Value = field;
                             }
                             if (l == 87)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVNM"].Value = field;
                             }
 
                             if (l == 88)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_TONGBNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_TONGBNM"].Value = field;
                             }
                             if (l == 89)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_FEETYPENM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_FEETYPENM"].Value = field;
                             }
                             if (l == 90)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC1"].Value = field;
                             }
                             if (l == 91)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC2"].Value = field;
                             }
                             if (l == 92)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC3"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC3"].Value = field;
                             }
 
                             if (l == 93)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ETC4"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ETC4"].Value = field;
                             }
                             if (l == 94)
                             {
-                                dataGridView1.Rows[cn].Cells["F_RECV_SEQ"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_RECV_SEQ"].Value = field;
                             }
                             if (l == 95)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_GROUPCDNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_GROUPCDNM"].Value = field;
                             }
                             if (l == 96)
                             {
-                                dataGridView1.Rows[cn].Cells["F_KISA_JOBGBNM"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_KISA_JOBGBNM"].Value = field;
                             }
 
                             if (l == 97)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI"].Value = field;
                             }
                             if (l == 98)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI1"].Value = field;
                             }
                             if (l == 99)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_BUNGI2"].Value = field;
                             }
                             if (l == 100)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR_DETAIL"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR_DETAIL"].Value = field;
                             }
 
                             if (l == 101)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR1_DETAIL"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR1_DETAIL"].Value = field;
                             }
                             if (l == 102)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR2_DETAIL"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_ADDR2_DETAIL"].Value = field;
                             }
                             if (l == 103)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_MILEAGE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_MILEAGE"].Value = field;
                             }
                             if (l == 104)
                             {
-                                dataGridView1.Rows[cn].Cells["f_bran_telno"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["f_bran_telno"].Value = field;
                             }
 
                             if (l == 105)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_B_GBN"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_B_GBN"].Value = field;
                             }
                             if (l == 106)
                             {
-                                dataGridView1.Rows[cn].Cells["F_CUST_E_GBN"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_CUST_E_GBN"].Value = field;
                             }
                             if (l == 107)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DISTANCE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DISTANCE"].Value = field;
                             }
                             if (l == 108)
                             {
-                                dataGridView1.Rows[cn].Cells["F_LAT2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_LAT2"].Value = field;
                             }
                             if (l == 109)
                             {
-                                dataGridView1.Rows[cn].Cells["F_LNG2"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_LNG2"].Value = field;
                             }
                             if (l == 110)
                             {
-                                dataGridView1.Rows[cn].Cells["F_BLD1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_BLD1"].Value = field;
                             }
                             if (l == 111)
                             {
-                                dataGridView1.Rows[cn].Cells["F_BUNGI1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_BUNGI1"].Value = field;
                             }
                             if (l == 112)
                             {
-                                dataGridView1.Rows[cn].Cells["F_DONGHO1"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_DONGHO1"].Value = field;
                             }
                             if (l == 113)
                             {
-                                dataGridView1.Rows[cn].Cells["F_FOOD_PRICE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_FOOD_PRICE"].Value = field;
                             }
                             if (l == 114)
                             {
-                                dataGridView1.Rows[cn].Cells["p1_ADDR"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["p1_ADDR"].Value = field;
                                 // These three cells are blanked only when a record reaches field
                                 // 114. Shorter records leave them at their column default.
                                 dataGridView1.Rows[cn].Cells["F_CUST_ADDRDONGNM_O"].Value = "";
@@ -661,19 +661,19 @@ namespace CUSTPOS
                             // whenever the record is that long.
                             if (l == 115)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DTE"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DTE"].Value = field;
                             }
                             if (l == 116)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVFEES"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVFEES"].Value = field;
                             }
                             if (l == 117)
                             {
-                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVFEEH"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["F_ORDER_DELVFEEH"].Value = field;
                             }
                             if (l == 118)
                             {
-                                dataGridView1.Rows[cn].Cells["f_baecha"].Value = buf1.ToString();
+                                dataGridView1.Rows[cn].Cells["f_baecha"].Value = field;
                                 // Reset only when the record reaches field 118.
                                 dataGridView1.Rows[cn].Cells["f_ongbn"].Value = "";
                             }
