@@ -26,27 +26,27 @@ namespace CUSTPOS
             this.dataGridView4.Rows.Clear();
             // This building number is the key every fee-table row is matched against, in
             // f_buildingbun1 or f_addr_code_1.
-            string text = this.dataGridView2.CurrentRow.Cells["f_buildingbun"].Value.ToString();
-            string text2 = this.dataGridView2.CurrentRow.Cells["f_dong_name"].Value.ToString();
+            string v_CUST_ADDRDONG = this.dataGridView2.CurrentRow.Cells["f_buildingbun"].Value.ToString();
+            string v_CUST_ADDRDONGNM = this.dataGridView2.CurrentRow.Cells["f_dong_name"].Value.ToString();
             // These three stay empty, so picking a building always blanks the building, lot and
             // unit fields from any earlier choice.
-            string text3 = "";
-            string text4 = "";
-            string text5 = "";
-            string text6 = this.dataGridView2.CurrentRow.Cells["f_lat1"].Value.ToString();
-            string text7 = this.dataGridView2.CurrentRow.Cells["f_lng1"].Value.ToString();
-            string text8 = this.dataGridView2.CurrentRow.Cells["f_addr_name"].Value.ToString();
-            this.T_ADDR.Text = text8;
-            this.T_CUST_ADDRDONGNM.Text = text2;
-            this.T_CUST_BLD.Text = text3;
-            this.T_BUNGI.Text = text4;
-            this.T_CUST_DONGHO.Text = text5;
-            this.t_lat.Text = text6;
-            this.t_lng.Text = text7;
-            this.T_CUST_ADDRDONG.Text = text;
-            if (text6 != "" && text6 != "0" && text7 != "" && text7 != "0" && FrmMain.v_lat != "" && FrmMain.v_lat != "0" && FrmMain.v_lng != "" && FrmMain.v_lng != "0")
+            string v_CUST_BLD = "";
+            string v_BUNGI = "";
+            string v_CUST_DONGHO = "";
+            string v_lat = this.dataGridView2.CurrentRow.Cells["f_lat1"].Value.ToString();
+            string v_lng = this.dataGridView2.CurrentRow.Cells["f_lng1"].Value.ToString();
+            string v_ADDR = this.dataGridView2.CurrentRow.Cells["f_addr_name"].Value.ToString();
+            this.T_ADDR.Text = v_ADDR;
+            this.T_CUST_ADDRDONGNM.Text = v_CUST_ADDRDONGNM;
+            this.T_CUST_BLD.Text = v_CUST_BLD;
+            this.T_BUNGI.Text = v_BUNGI;
+            this.T_CUST_DONGHO.Text = v_CUST_DONGHO;
+            this.t_lat.Text = v_lat;
+            this.t_lng.Text = v_lng;
+            this.T_CUST_ADDRDONG.Text = v_CUST_ADDRDONG;
+            if (v_lat != "" && v_lat != "0" && v_lng != "" && v_lng != "0" && FrmMain.v_lat != "" && FrmMain.v_lat != "0" && FrmMain.v_lng != "" && FrmMain.v_lng != "0")
             {
-                this.T_ORDER_DISTANCE.Text = Convert.ToString(this.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(text6), Convert.ToDouble(text7)));
+                this.T_ORDER_DISTANCE.Text = Convert.ToString(this.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(v_lat), Convert.ToDouble(v_lng)));
             }
             int num = 0;
             int num2 = 0;
@@ -109,7 +109,7 @@ namespace CUSTPOS
                             }
                             // All three conditions must hold: the row type, the same building, and
                             // a first letter equal to the chosen initial or its paired form.
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == text && (text10 == this.v_search || text10 == text9))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text10 == this.v_search || text10 == text9))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
@@ -147,7 +147,7 @@ namespace CUSTPOS
                             {
                                 text11 = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == text && (text11 == this.v_search || text11 == text9))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text11 == this.v_search || text11 == text9))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
@@ -180,7 +180,7 @@ namespace CUSTPOS
                         {
                             text12 = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == text && (text12 == this.v_search || text12 == text9))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text12 == this.v_search || text12 == text9))
                         {
                             num = this.dataGridView4.Rows.Add();
                             this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
@@ -217,7 +217,7 @@ namespace CUSTPOS
                             {
                                 text13 = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == text && (text13 == this.v_search || text13 == text9))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text13 == this.v_search || text13 == text9))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
@@ -250,7 +250,7 @@ namespace CUSTPOS
                             {
                                 text14 = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == text && (text14 == this.v_search || text14 == text9))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text14 == this.v_search || text14 == text9))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
@@ -281,7 +281,7 @@ namespace CUSTPOS
                         {
                             text15 = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == text && (text15 == this.v_search || text15 == text9))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text15 == this.v_search || text15 == text9))
                         {
                             num = this.dataGridView4.Rows.Add();
                             this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
@@ -318,7 +318,7 @@ namespace CUSTPOS
                     {
                         text16 = "";
                     }
-                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == text && text16 == this.v_search)
+                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && text16 == this.v_search)
                     {
                         num = this.dataGridView4.Rows.Add();
                         this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bunho"].ToString();
