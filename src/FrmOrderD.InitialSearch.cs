@@ -54,30 +54,30 @@ namespace CUSTPOS
             // brings in rows starting with its doubled form, e.g. "ㄱ" also matches "ㄲ". "A" also
             // matches lowercase "a". For other initials it is the initial itself, so a row whose
             // address yields no first letter matches no button.
-            string text9 = this.v_search;
+            string pairedInitial = this.v_search;
             if (this.v_search == "ㄱ")
             {
-                text9 = "ㄲ";
+                pairedInitial = "ㄲ";
             }
             if (this.v_search == "ㅈ")
             {
-                text9 = "ㅉ";
+                pairedInitial = "ㅉ";
             }
             if (this.v_search == "ㅅ")
             {
-                text9 = "ㅆ";
+                pairedInitial = "ㅆ";
             }
             if (this.v_search == "ㄷ")
             {
-                text9 = "ㄸ";
+                pairedInitial = "ㄸ";
             }
             if (this.v_search == "ㅂ")
             {
-                text9 = "ㅃ";
+                pairedInitial = "ㅃ";
             }
             if (this.v_search == "A")
             {
-                text9 = "a";
+                pairedInitial = "a";
             }
             // The checked radio buttons and the store's fee mode pick the source table. With
             // radioButton3, data_dong1 is read and f_gbn must be "1" under radioButton10,
@@ -97,19 +97,19 @@ namespace CUSTPOS
                             // The first letter is taken after Seperate, with spaces removed. An
                             // address that leaves nothing, which makes Substring throw, gets an
                             // empty first letter instead of ending the loop.
-                            string text10 = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
                             try
                             {
-                                text10 = text10.Replace(" ", "");
-                                text10 = text10.Substring(0, 1);
+                                initial = initial.Replace(" ", "");
+                                initial = initial.Substring(0, 1);
                             }
                             catch
                             {
-                                text10 = "";
+                                initial = "";
                             }
                             // All three conditions must hold: the row type, the same building, and
                             // a first letter equal to the chosen initial or its paired form.
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text10 == this.v_search || text10 == text9))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
@@ -137,17 +137,17 @@ namespace CUSTPOS
                         num = 0;
                         for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
                         {
-                            string text11 = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
                             try
                             {
-                                text11 = text11.Replace(" ", "");
-                                text11 = text11.Substring(0, 1);
+                                initial = initial.Replace(" ", "");
+                                initial = initial.Substring(0, 1);
                             }
                             catch
                             {
-                                text11 = "";
+                                initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text11 == this.v_search || text11 == text9))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
@@ -170,17 +170,17 @@ namespace CUSTPOS
                     num = 0;
                     for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
                     {
-                        string text12 = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
                         try
                         {
-                            text12 = text12.Replace(" ", "");
-                            text12 = text12.Substring(0, 1);
+                            initial = initial.Replace(" ", "");
+                            initial = initial.Substring(0, 1);
                         }
                         catch
                         {
-                            text12 = "";
+                            initial = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text12 == this.v_search || text12 == text9))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                         {
                             num = this.dataGridView4.Rows.Add();
                             this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
@@ -207,17 +207,17 @@ namespace CUSTPOS
                         num = 0;
                         for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[0].Rows.Count; num2++)
                         {
-                            string text13 = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
                             try
                             {
-                                text13 = text13.Replace(" ", "");
-                                text13 = text13.Substring(0, 1);
+                                initial = initial.Replace(" ", "");
+                                initial = initial.Substring(0, 1);
                             }
                             catch
                             {
-                                text13 = "";
+                                initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text13 == this.v_search || text13 == text9))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
@@ -240,17 +240,17 @@ namespace CUSTPOS
                         num = 0;
                         for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
                         {
-                            string text14 = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
                             try
                             {
-                                text14 = text14.Replace(" ", "");
-                                text14 = text14.Substring(0, 1);
+                                initial = initial.Replace(" ", "");
+                                initial = initial.Substring(0, 1);
                             }
                             catch
                             {
-                                text14 = "";
+                                initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text14 == this.v_search || text14 == text9))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
                                 num = this.dataGridView4.Rows.Add();
                                 this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
@@ -271,17 +271,17 @@ namespace CUSTPOS
                     num = 0;
                     for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
                     {
-                        string text15 = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
                         try
                         {
-                            text15 = text15.Replace(" ", "");
-                            text15 = text15.Substring(0, 1);
+                            initial = initial.Replace(" ", "");
+                            initial = initial.Substring(0, 1);
                         }
                         catch
                         {
-                            text15 = "";
+                            initial = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (text15 == this.v_search || text15 == text9))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                         {
                             num = this.dataGridView4.Rows.Add();
                             this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
@@ -304,21 +304,21 @@ namespace CUSTPOS
             {
                 // This table has no f_gbn filter. The building is matched on f_addr_code_1 instead
                 // of f_buildingbun1. Only the exact initial is compared, so the paired form in
-                // text9 is never used here.
+                // pairedInitial is never used here.
                 num = 0;
                 for (num2 = 0; num2 < FrmOrder.data_dong2.Tables[0].Rows.Count; num2++)
                 {
-                    string text16 = this.Seperate(FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                    string initial = this.Seperate(FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
                     try
                     {
-                        text16 = text16.Replace(" ", "");
-                        text16 = text16.Substring(0, 1);
+                        initial = initial.Replace(" ", "");
+                        initial = initial.Substring(0, 1);
                     }
                     catch
                     {
-                        text16 = "";
+                        initial = "";
                     }
-                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && text16 == this.v_search)
+                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && initial == this.v_search)
                     {
                         num = this.dataGridView4.Rows.Add();
                         this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bunho"].ToString();
