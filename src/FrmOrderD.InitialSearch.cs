@@ -48,8 +48,8 @@ namespace CUSTPOS
             {
                 this.T_ORDER_DISTANCE.Text = Convert.ToString(this.Distance(Convert.ToDouble(FrmMain.v_lat), Convert.ToDouble(FrmMain.v_lng), Convert.ToDouble(v_lat), Convert.ToDouble(v_lng)));
             }
-            int num = 0;
-            int num2 = 0;
+            int row = 0;
+            int i = 0;
             // Second initial that also counts as a match. A button for a plain consonant also
             // brings in rows starting with its doubled form, e.g. "ㄱ" also matches "ㄲ". "A" also
             // matches lowercase "a". For other initials it is the initial itself, so a row whose
@@ -89,15 +89,15 @@ namespace CUSTPOS
                 {
                     if (FrmMain.v_R_FEE_YN == "4")
                     {
-                        num = 0;
+                        row = 0;
                         // Each matching source row adds one grid row, so the grid keeps the
                         // table's row order. Duplicate source rows are listed twice.
-                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[0].Rows.Count; num2++)
+                        for (i = 0; i < FrmOrder.data_dong1.Tables[0].Rows.Count; i++)
                         {
                             // The first letter is taken after Seperate, with spaces removed. An
                             // address that leaves nothing, which makes Substring throw, gets an
                             // empty first letter instead of ending the loop.
-                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
                             try
                             {
                                 initial = initial.Replace(" ", "");
@@ -109,23 +109,23 @@ namespace CUSTPOS
                             }
                             // All three conditions must hold: the row type, the same building, and
                             // a first letter equal to the chosen initial or its paired form.
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
-                                num = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_extra"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lat"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lng"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_amt1"].ToString();
+                                row = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
                                 // The grid column is named vfa_addamt but is filled from the
                                 // source column vf_addamt. Renaming either one means changing
                                 // every copy in this method.
-                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                                this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["vf_addamt"].ToString();
                             }
                         }
                         // Each branch returns once its table is done, so only one table is ever
@@ -134,10 +134,10 @@ namespace CUSTPOS
                     }
                     if (FrmMain.v_R_FEE_YN == "3")
                     {
-                        num = 0;
-                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
+                        row = 0;
+                        for (i = 0; i < FrmOrder.data_dong1.Tables[1].Rows.Count; i++)
                         {
-                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
                             try
                             {
                                 initial = initial.Replace(" ", "");
@@ -147,30 +147,30 @@ namespace CUSTPOS
                             {
                                 initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
-                                num = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_extra"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lat"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lng"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_amt1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["vf_addamt"].ToString();
+                                row = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["vf_addamt"].ToString();
                             }
                         }
                         return;
                     }
                     // Any fee mode other than "4" or "3", including empty, falls through to
                     // Tables[2].
-                    num = 0;
-                    for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
+                    row = 0;
+                    for (i = 0; i < FrmOrder.data_dong1.Tables[2].Rows.Count; i++)
                     {
-                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
                         try
                         {
                             initial = initial.Replace(" ", "");
@@ -180,20 +180,20 @@ namespace CUSTPOS
                         {
                             initial = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "1" && FrmOrder.data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                         {
-                            num = this.dataGridView4.Rows.Add();
-                            this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_dong_name1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bungi"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_extra"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lat"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lng"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["c_addr_name"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_amt1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["vf_addamt"].ToString();
+                            row = this.dataGridView4.Rows.Add();
+                            this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["vf_addamt"].ToString();
                         }
                     }
                     return;
@@ -204,10 +204,10 @@ namespace CUSTPOS
                     // listed.
                     if (FrmMain.v_R_FEE_YN == "4")
                     {
-                        num = 0;
-                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[0].Rows.Count; num2++)
+                        row = 0;
+                        for (i = 0; i < FrmOrder.data_dong1.Tables[0].Rows.Count; i++)
                         {
-                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().Trim());
                             try
                             {
                                 initial = initial.Replace(" ", "");
@@ -217,30 +217,30 @@ namespace CUSTPOS
                             {
                                 initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[0].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
-                                num = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_addr"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_extra"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lat"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_lng"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["f_amt1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                                row = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_extra"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_lat"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_lng"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[0].Rows[i]["vf_addamt"].ToString();
                             }
                         }
                         return;
                     }
                     if (FrmMain.v_R_FEE_YN == "3")
                     {
-                        num = 0;
-                        for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[1].Rows.Count; num2++)
+                        row = 0;
+                        for (i = 0; i < FrmOrder.data_dong1.Tables[1].Rows.Count; i++)
                         {
-                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString().Trim());
+                            string initial = this.Seperate(FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().Trim());
                             try
                             {
                                 initial = initial.Replace(" ", "");
@@ -250,28 +250,28 @@ namespace CUSTPOS
                             {
                                 initial = "";
                             }
-                            if (FrmOrder.data_dong1.Tables[1].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                             {
-                                num = this.dataGridView4.Rows.Add();
-                                this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bunho"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_dong_name1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_addr"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_bungi"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_extra"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lat"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_lng"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_buildingbun1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["c_addr_name"].ToString();
-                                this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["f_amt1"].ToString();
-                                this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[num2]["vf_addamt"].ToString();
+                                row = this.dataGridView4.Rows.Add();
+                                this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_bunho"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_extra"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_lat"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_lng"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_buildingbun1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["c_addr_name"].ToString();
+                                this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["f_amt1"].ToString();
+                                this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[1].Rows[i]["vf_addamt"].ToString();
                             }
                         }
                         return;
                     }
-                    num = 0;
-                    for (num2 = 0; num2 < FrmOrder.data_dong1.Tables[2].Rows.Count; num2++)
+                    row = 0;
+                    for (i = 0; i < FrmOrder.data_dong1.Tables[2].Rows.Count; i++)
                     {
-                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString().Trim());
+                        string initial = this.Seperate(FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().Trim());
                         try
                         {
                             initial = initial.Replace(" ", "");
@@ -281,20 +281,20 @@ namespace CUSTPOS
                         {
                             initial = "";
                         }
-                        if (FrmOrder.data_dong1.Tables[2].Rows[num2]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
+                        if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "2" && FrmOrder.data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString() == v_CUST_ADDRDONG && (initial == this.v_search || initial == pairedInitial))
                         {
-                            num = this.dataGridView4.Rows.Add();
-                            this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bunho"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_dong_name1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_addr"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_bungi"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_extra"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lat"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_lng"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_buildingbun1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["c_addr_name"].ToString();
-                            this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["f_amt1"].ToString();
-                            this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[num2]["vf_addamt"].ToString();
+                            row = this.dataGridView4.Rows.Add();
+                            this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_bunho"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_extra"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_lat"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_lng"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_buildingbun1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["c_addr_name"].ToString();
+                            this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["f_amt1"].ToString();
+                            this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong1.Tables[2].Rows[i]["vf_addamt"].ToString();
                         }
                     }
                     return;
@@ -305,10 +305,10 @@ namespace CUSTPOS
                 // This table has no f_gbn filter. The building is matched on f_addr_code_1 instead
                 // of f_buildingbun1. Only the exact initial is compared, so the paired form in
                 // pairedInitial is never used here.
-                num = 0;
-                for (num2 = 0; num2 < FrmOrder.data_dong2.Tables[0].Rows.Count; num2++)
+                row = 0;
+                for (i = 0; i < FrmOrder.data_dong2.Tables[0].Rows.Count; i++)
                 {
-                    string initial = this.Seperate(FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString().Trim());
+                    string initial = this.Seperate(FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().Trim());
                     try
                     {
                         initial = initial.Replace(" ", "");
@@ -318,20 +318,20 @@ namespace CUSTPOS
                     {
                         initial = "";
                     }
-                    if (FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && initial == this.v_search)
+                    if (FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && initial == this.v_search)
                     {
-                        num = this.dataGridView4.Rows.Add();
-                        this.dataGridView4.Rows[num].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bunho"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_dong_name1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_dong_name1"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_addr"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_addr"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_bungi"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_bungi"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_extra"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_extra"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_lat"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_lat"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_lng"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_lng"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_buildingbun1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_buildingbun1"].ToString();
-                        this.dataGridView4.Rows[num].Cells["c_addr_name"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["c_addr_name"].ToString();
-                        this.dataGridView4.Rows[num].Cells["f_amt1"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["f_amt1"].ToString();
-                        this.dataGridView4.Rows[num].Cells["vfa_addamt"].Value = FrmOrder.data_dong2.Tables[0].Rows[num2]["vf_addamt"].ToString();
+                        row = this.dataGridView4.Rows.Add();
+                        this.dataGridView4.Rows[row].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_bunho"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_dong_name1"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_addr"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_bungi"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_bungi"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_extra"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_extra"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_lat"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_lat"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_lng"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_lng"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_buildingbun1"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_buildingbun1"].ToString();
+                        this.dataGridView4.Rows[row].Cells["c_addr_name"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["c_addr_name"].ToString();
+                        this.dataGridView4.Rows[row].Cells["f_amt1"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["f_amt1"].ToString();
+                        this.dataGridView4.Rows[row].Cells["vfa_addamt"].Value = FrmOrder.data_dong2.Tables[0].Rows[i]["vf_addamt"].ToString();
                     }
                 }
             }
