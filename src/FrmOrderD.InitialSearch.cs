@@ -339,80 +339,80 @@ namespace CUSTPOS
 
         /// <summary>
         /// Each initial button stores its letter in v_search and then refreshes through
-        /// dataview1_clk. dataview2_clk reads v_search on its next run, so the letter must be set
+        /// dataview2_clk, which reads v_search on that run, so the letter must be set
         /// before that refresh. None of the handlers shown here uses "ㄱ", "ㅅ" or "ㅊ".
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             this.v_search = "ㄴ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             this.v_search = "ㄷ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
             this.v_search = "ㄹ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅁ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button5_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅂ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button7_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅇ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button9_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅈ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button11_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅋ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button12_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅌ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button13_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅍ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button14_Click(object sender, EventArgs e)
         {
             this.v_search = "ㅎ";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button15_Click(object sender, EventArgs e)
         {
             // "1" has no paired form, so only addresses whose first character is "1" match.
             this.v_search = "1";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         private void button16_Click(object sender, EventArgs e)
@@ -420,7 +420,7 @@ namespace CUSTPOS
             // Under radioButton3 this also matches lowercase "a" through the paired form. In the
             // data_dong2 table only uppercase "A" matches.
             this.v_search = "A";
-            this.dataview1_clk();
+            this.dataview2_clk();
         }
 
         /// <summary>
@@ -429,13 +429,6 @@ namespace CUSTPOS
         private void cmdSave_Click(object sender, EventArgs e)
         {
             this.CUST_donginq();
-        }
-
-        // The initial buttons refill the building list of the chosen district through
-        // dataview2_clk.
-        private void dataview1_clk()
-        {
-            this.dataview2_clk();
         }
     }
 }

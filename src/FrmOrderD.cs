@@ -889,7 +889,7 @@ namespace CUSTPOS
         private void button8_Click(object sender, EventArgs e)
         {
             v_search = "ㄱ";
-            dataview1_clk();
+            dataview2_clk();
         }
 
         //배달 동/구 목록: FrmOrder holds the lists it loaded for the shop
