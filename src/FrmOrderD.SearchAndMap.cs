@@ -19,8 +19,8 @@ namespace CUSTPOS
             dataGridView4.Rows.Clear();
 
 
-            string okdong2 = T_CUST_HPNO1.Text;
-            string okdong3 = textBox3.Text;
+            string searchText = T_CUST_HPNO1.Text;
+            string addrFilter = textBox3.Text;
             int k = 0;
             if (radioButton3.Checked)
             {
@@ -34,8 +34,8 @@ namespace CUSTPOS
                         // reads Tables[1], and any other value reads Tables[2]. In this radio mode
                         // only rows with f_gbn "1" are listed.
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[0].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -61,8 +61,8 @@ namespace CUSTPOS
                         // Tables[1] backs fee plan "3". The filter is the same as in the other
                         // plans.
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[1].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -85,8 +85,8 @@ namespace CUSTPOS
                         // Every fee-plan value other than "4" and "3" falls through to Tables[2],
                         // including an empty setting.
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[2].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "1" && (FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -113,8 +113,8 @@ namespace CUSTPOS
                         // This is the same plan-to-table mapping as the lot-number branch, but it
                         // keeps only rows with f_gbn "2".
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[0].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[0].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -136,8 +136,8 @@ namespace CUSTPOS
                     {
                         k = 0;
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[1].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[1].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[1].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[1].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[1].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -158,8 +158,8 @@ namespace CUSTPOS
                     {
                         k = 0;
                         for (int i = 0; i < FrmOrder.data_dong1.Tables[2].Rows.Count; i++)
-                            if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1
-                                || FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                            if (FrmOrder.data_dong1.Tables[2].Rows[i]["f_gbn"].ToString() == "2" && (FrmOrder.data_dong1.Tables[2].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong1.Tables[2].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1
+                                || FrmOrder.data_dong1.Tables[2].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                             {
 
                                 k = dataGridView4.Rows.Add();
@@ -185,14 +185,14 @@ namespace CUSTPOS
                 // Here data_dong2 is searched whatever the fee plan is, and f_gbn is not checked.
                 for (int i = 0; i < FrmOrder.data_dong2.Tables[0].Rows.Count; i++)
                 {
-                    // When textBox3 is empty, only the single-field OR match on okdong2 applies.
-                    if (okdong3 != "")
+                    // When textBox3 is empty, only the single-field OR match on searchText applies.
+                    if (addrFilter != "")
                     {
-                        // Operator precedence makes a lot-number match on okdong2 enough by
-                        // itself. The okdong3 filter on f_addr narrows only the district and
+                        // Operator precedence makes a lot-number match on searchText enough by
+                        // itself. The addrFilter test on f_addr narrows only the district and
                         // address matches.
-                        if (((FrmOrder.data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1)
-                            && FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(okdong3) != -1) || FrmOrder.data_dong2.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 )
+                        if (((FrmOrder.data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1)
+                            && FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(addrFilter) != -1) || FrmOrder.data_dong2.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 )
                         {
 
                             k = dataGridView4.Rows.Add();
@@ -211,7 +211,7 @@ namespace CUSTPOS
                     }
                     else
                     {
-                        if ((FrmOrder.data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(okdong2) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(okdong2) != -1 ))
+                        if ((FrmOrder.data_dong2.Tables[0].Rows[i]["f_dong_name1"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_addr"].ToString().IndexOf(searchText) != -1 || FrmOrder.data_dong2.Tables[0].Rows[i]["f_bungi"].ToString().IndexOf(searchText) != -1 ))
                         {
 
                             k = dataGridView4.Rows.Add();
