@@ -312,7 +312,7 @@ namespace CUSTPOS
             }
             // This needs a current grid row. CurrentRow is null when the grid has no rows, so the
             // map may be shown only after a search that found something.
-            string yy2 = dataGridView4.CurrentRow.Cells["f_addr"].Value.ToString();
+            string buildingAddr = dataGridView4.CurrentRow.Cells["f_addr"].Value.ToString();
                 if (s_f_gbn == "1")
                 {
                     // Stored coordinates are sent only when the coordinate option is "Y", both
@@ -324,7 +324,7 @@ namespace CUSTPOS
                         string param = "address=" + customer_address + "&F_CUST_ADDR2NM=" + f_cust_addr2nm + "&position=" + position + "&s_lat=" + vv_lat1 + "&s_lng=" + vv_lng1;
                         webBrowser1.Navigate("http://maps.example/gmap/gmapdelv_lat.php", "", System.Text.Encoding.UTF8.GetBytes(param), "Content-Type: application/x-www-form-urlencoded");
                     }
-                    else if (FrmMain.v_F_LATYN == "Y" && yy2 == "" && g_bungi == "1") //지번에서 나타나지 않을때 
+                    else if (FrmMain.v_F_LATYN == "Y" && buildingAddr == "" && g_bungi == "1") //지번에서 나타나지 않을때 
                     {
                         // The map-provider setting chooses the page. The first value sends the
                         // default centre, and any other value sends the stored coordinates plus
@@ -366,7 +366,7 @@ namespace CUSTPOS
                     string param = "address=" + customer_address + "&F_CUST_ADDR2NM=" + f_cust_addr2nm + "&position=" + position + "&s_lat=" + vv_lat1 + "&s_lng=" + vv_lng1;
                     webBrowser1.Navigate("http://agency.example/admin/mobile/gmapdelv_lat.asp", "", System.Text.Encoding.UTF8.GetBytes(param), "Content-Type: application/x-www-form-urlencoded");
                 }
-                else if (FrmMain.v_F_LATYN == "Y" && yy2 == "" && g_bungi == "1") //지번에서 나타나지 않을때 
+                else if (FrmMain.v_F_LATYN == "Y" && buildingAddr == "" && g_bungi == "1") //지번에서 나타나지 않을때 
                 {
                     string param = "address=" + customer_address + "&F_CUST_ADDR2NM=" + f_cust_addr2nm + "&position=" + position + "&s_lat=" + v_lat + "&s_lng=" + v_lng;
                     webBrowser1.Navigate("http://agency.example/admin/mobile/gmapdelv.asp", "", System.Text.Encoding.UTF8.GetBytes(param), "Content-Type: application/x-www-form-urlencoded");
