@@ -591,19 +591,19 @@ namespace CUSTPOS
                         // Reduces the building address to its initial consonant so it can be
                         // compared with the consonant button the staff pressed. An empty address
                         // ends as "", which never matches.
-                        string x = Seperate(FrmOrder.data_dong2.Tables[0].Rows[a]["f_addr"].ToString().Trim());
+                        string initial = Seperate(FrmOrder.data_dong2.Tables[0].Rows[a]["f_addr"].ToString().Trim());
                         try
                         {
-                            x = x.Replace(" ", "");
-                            x = x.Substring(0, 1);
+                            initial = initial.Replace(" ", "");
+                            initial = initial.Substring(0, 1);
                         }
                         catch
                         {
-                            x = "";
+                            initial = "";
                         }
                         // In this mode, buildings come from data_dong2 and must match both the
                         // district code and the initial consonant in v_search.
-                        if (FrmOrder.data_dong2.Tables[0].Rows[a]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && x == v_search)
+                        if (FrmOrder.data_dong2.Tables[0].Rows[a]["f_addr_code_1"].ToString() == v_CUST_ADDRDONG && initial == v_search)
                         {
                             j = dataGridView4.Rows.Add();
                             dataGridView4.Rows[j].Cells["f_bunho"].Value = FrmOrder.data_dong2.Tables[0].Rows[a]["f_bunho"].ToString();
