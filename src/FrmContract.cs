@@ -5,7 +5,7 @@ namespace CUSTPOS
 {
     public partial class FrmContract : Form
     {
-        // "Y" only when the user agrees to renew; FrmMain then charges the monthly fee.
+        // "Y" only when the user agrees to renew; the caller (FrmMain or FrmOrder) then charges the monthly fee.
         public string p_End = "";
 
         public FrmContract()
@@ -15,7 +15,7 @@ namespace CUSTPOS
 
         private void FrmContract_Load(object sender, EventArgs e)
         {
-            // FrmMain has just read the monthly fee into v_R_MON_FEE.
+            // The caller has just read the monthly fee into FrmMain.v_R_MON_FEE.
             label2.Text = "월회비 : " + FrmMain.v_R_MON_FEE + "원";
         }
 
