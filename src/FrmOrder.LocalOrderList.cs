@@ -465,10 +465,10 @@ namespace CUSTPOS
 
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        int tempVar2 = dataGridView1.Rows.Add();
+                        int iRow = dataGridView1.Rows.Add();
                         if (getReg2("fontsize") != "")
                         {
-                            dataGridView1.Rows[tempVar2].Height = Convert.ToInt16(getReg2("fontsize")) + 10;
+                            dataGridView1.Rows[iRow].Height = Convert.ToInt16(getReg2("fontsize")) + 10;
                         }
 
                         // Updates the shared flag on every row, so the last row's value remains in
@@ -480,199 +480,199 @@ namespace CUSTPOS
                             button109.Text  = "금일 영업을 종료합니다";
                         }
                         
-                        dataGridView1.Rows[tempVar2].Cells["f_ongbn"].Value = ds.Tables[0].Rows[i]["f_ongbn"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["bunho"].Value = ds.Tables[0].Rows[i]["bunho"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_BLD1"].Value = ds.Tables[0].Rows[i]["F_BLD1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_BUNGI1"].Value = ds.Tables[0].Rows[i]["F_BUNGI1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DONGHO1"].Value = ds.Tables[0].Rows[i]["F_DONGHO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_ongbn"].Value = ds.Tables[0].Rows[i]["f_ongbn"].ToString();
+                        dataGridView1.Rows[iRow].Cells["bunho"].Value = ds.Tables[0].Rows[i]["bunho"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_BLD1"].Value = ds.Tables[0].Rows[i]["F_BLD1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_BUNGI1"].Value = ds.Tables[0].Rows[i]["F_BUNGI1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DONGHO1"].Value = ds.Tables[0].Rows[i]["F_DONGHO1"].ToString();
 
 
-                        dataGridView1.Rows[tempVar2].Cells["ff_seq"].Value = ds.Tables[0].Rows[i]["F_SEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["gbn"].Value = ds.Tables[0].Rows[i]["gbn"].ToString();
+                        dataGridView1.Rows[iRow].Cells["ff_seq"].Value = ds.Tables[0].Rows[i]["F_SEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["gbn"].Value = ds.Tables[0].Rows[i]["gbn"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_SIGN"].Value = ds.Tables[0].Rows[i]["F_SIGN"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_SIGN"].Value = ds.Tables[0].Rows[i]["F_SIGN"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_STATUS"].Value = ds.Tables[0].Rows[i]["F_STATUS"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_BRAN_CD"].Value = ds.Tables[0].Rows[i]["F_BRAN_CD"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_STATUS"].Value = ds.Tables[0].Rows[i]["F_STATUS"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_BRAN_CD"].Value = ds.Tables[0].Rows[i]["F_BRAN_CD"].ToString();
                         // This column is labelled as the order date but shows F_INPUTDTE.
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_DTE"].Value = ds.Tables[0].Rows[i]["F_INPUTDTE"].ToString();
-                       dataGridView1.Rows[tempVar2].Cells["F_ORDER_TIME"].Value = ds.Tables[0].Rows[i]["F_ORDER_TIME"].ToString();
-                       dataGridView1.Rows[tempVar2].Cells["F_PICK_TIME"].Value = ds.Tables[0].Rows[i]["F_PICK_TIME"].ToString();
-                       dataGridView1.Rows[tempVar2].Cells["F_END_TIME"].Value = ds.Tables[0].Rows[i]["F_END_TIME"].ToString();
-                       dataGridView1.Rows[tempVar2].Cells["F_SELECT_TIME"].Value = ds.Tables[0].Rows[i]["F_SELECT_TIME"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_DTE"].Value = ds.Tables[0].Rows[i]["F_INPUTDTE"].ToString();
+                       dataGridView1.Rows[iRow].Cells["F_ORDER_TIME"].Value = ds.Tables[0].Rows[i]["F_ORDER_TIME"].ToString();
+                       dataGridView1.Rows[iRow].Cells["F_PICK_TIME"].Value = ds.Tables[0].Rows[i]["F_PICK_TIME"].ToString();
+                       dataGridView1.Rows[iRow].Cells["F_END_TIME"].Value = ds.Tables[0].Rows[i]["F_END_TIME"].ToString();
+                       dataGridView1.Rows[iRow].Cells["F_SELECT_TIME"].Value = ds.Tables[0].Rows[i]["F_SELECT_TIME"].ToString();
                         // When code group 022 names the status "자사" and a driver name is present,
                         // the status is shown as "직권" instead.
                         if (Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString()) == "자사" && ds.Tables[0].Rows[i]["F_KISA_NM"].ToString() != "")
                         {
-                            dataGridView1.Rows[tempVar2].Cells["F_STATUSNM"].Value = "직권";
+                            dataGridView1.Rows[iRow].Cells["F_STATUSNM"].Value = "직권";
 
                         }
                         else
                         {
-                            dataGridView1.Rows[tempVar2].Cells["F_STATUSNM"].Value = Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString());
+                            dataGridView1.Rows[iRow].Cells["F_STATUSNM"].Value = Fn_condenm("022", ds.Tables[0].Rows[i]["F_STATUS"].ToString());
                         }
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC2NM"].Value = Fn_condenm("024", ds.Tables[0].Rows[i]["F_ETC2"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC4NM"].Value = Fn_condenm("008", ds.Tables[0].Rows[i]["F_ETC4"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_DAY_SEQ"].Value = ds.Tables[0].Rows[i]["F_DAY_SEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUSTOMER_SEQ"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_COMPNM"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_DEPT"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_PRS"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_HPNO"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ETC2NM"].Value = Fn_condenm("024", ds.Tables[0].Rows[i]["F_ETC2"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ETC4NM"].Value = Fn_condenm("008", ds.Tables[0].Rows[i]["F_ETC4"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_DAY_SEQ"].Value = ds.Tables[0].Rows[i]["F_DAY_SEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUSTOMER_SEQ"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_COMPNM"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_DEPT"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_PRS"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_HPNO"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM2"].ToString();
                         // Amount cells use Convert.ToInt32, which throws on empty or non-numeric
                         // text, and that exception ends the whole refresh in the outer catch. The
                         // "#,###" format shows 12500 as "12,500" and shows 0 as an empty cell.
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_TOTFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TOTFEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_PNM"].Value = ds.Tables[0].Rows[i]["F_KISA_PNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_NM"].Value = ds.Tables[0].Rows[i]["F_KISA_NM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_BIGO"].Value = ds.Tables[0].Rows[i]["F_ORDER_BIGO"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_RECV_SEQNM"].Value = ds.Tables[0].Rows[i]["F_RECV_SEQNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_DELVFEES"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DELVFEES"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_DELVFEEH"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DELVFEEH"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_TELNO"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONG"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_POSTNO"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_YAKDO"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_COMPNM1"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_PRS1"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_HPNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_DEPT1"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_TELNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONG1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_POSTNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_YAKDO1"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_TONGB"].Value = ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_DELV"].Value = ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_FEETYPE"].Value = ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_FEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_FEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_ADDFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_ADDFEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_TFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TFEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_RATE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_RATE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_DISFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DISFEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_CARDFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_CARDFEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_HALFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_HALFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_TOTFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TOTFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_KISA_PNM"].Value = ds.Tables[0].Rows[i]["F_KISA_PNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_NM"].Value = ds.Tables[0].Rows[i]["F_KISA_NM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_BIGO"].Value = ds.Tables[0].Rows[i]["F_ORDER_BIGO"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_RECV_SEQNM"].Value = ds.Tables[0].Rows[i]["F_RECV_SEQNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_DELVFEES"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DELVFEES"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_DELVFEEH"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DELVFEEH"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_CUST_TELNO"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONG"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_POSTNO"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_YAKDO"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_COMPNM1"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_PRS1"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_HPNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_DEPT1"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_TELNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONG1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_POSTNO1"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_YAKDO1"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_TONGB"].Value = ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_DELV"].Value = ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_FEETYPE"].Value = ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_FEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_FEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_ADDFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_ADDFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_TFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_TFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_RATE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_RATE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_DISFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_DISFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_CARDFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_CARDFEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_HALFEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_ORDER_HALFEE"].ToString()));
                         // The card amount is special-cased so that blank or zero shows "0" rather
                         // than an empty cell, and so that blank text never reaches ToInt32.
                         if (ds.Tables[0].Rows[i]["F_CARD_AMT"].ToString().Trim() == "" || ds.Tables[0].Rows[i]["F_CARD_AMT"].ToString().Trim() == "0")
                         {
-                            dataGridView1.Rows[tempVar2].Cells["F_CARD_AMT"].Value = "0";
+                            dataGridView1.Rows[iRow].Cells["F_CARD_AMT"].Value = "0";
                         }
                         else
                         {
-                            dataGridView1.Rows[tempVar2].Cells["F_CARD_AMT"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CARD_AMT"].ToString()));
+                            dataGridView1.Rows[iRow].Cells["F_CARD_AMT"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CARD_AMT"].ToString()));
                         }
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_SEQ"].Value = ds.Tables[0].Rows[i]["F_KISA_SEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_GROUPCD"].Value = ds.Tables[0].Rows[i]["F_KISA_GROUPCD"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_PSEQ"].Value = ds.Tables[0].Rows[i]["F_KISA_PSEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_BARCODE"].Value = ds.Tables[0].Rows[i]["F_ORDER_BARCODE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_REGDTE"].Value = ds.Tables[0].Rows[i]["F_REGDTE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_CARGB"].Value = ds.Tables[0].Rows[i]["F_KISA_CARGB"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_PAY_GBN"].Value = ds.Tables[0].Rows[i]["F_PAY_GBN"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_SEQ"].Value = ds.Tables[0].Rows[i]["F_KISA_SEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_GROUPCD"].Value = ds.Tables[0].Rows[i]["F_KISA_GROUPCD"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_PSEQ"].Value = ds.Tables[0].Rows[i]["F_KISA_PSEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_BARCODE"].Value = ds.Tables[0].Rows[i]["F_ORDER_BARCODE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_REGDTE"].Value = ds.Tables[0].Rows[i]["F_REGDTE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_CARGB"].Value = ds.Tables[0].Rows[i]["F_KISA_CARGB"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_PAY_GBN"].Value = ds.Tables[0].Rows[i]["F_PAY_GBN"].ToString();
                         // The branch name comes from the session, not from the row, so every row
                         // shows the same value.
-                        dataGridView1.Rows[tempVar2].Cells["F_BRAN_CDNM"].Value = FrmMain.v_BRAN_CDNM;
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUSTOMER_SEQ1"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUSTOMER_SEQ2"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_COMPNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_PRS2"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_HPNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_DEPT2"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_TELNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONG2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_POSTNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_YAKDO2"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_FEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_KISA_FEE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_RSVCHK"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVCHK"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_RSVDTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVDTE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_RSVTIME"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVTIME"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_RSVMINUTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVMINUTE"].ToString();
-                       dataGridView1.Rows[tempVar2].Cells["F_ORDER_DELVNM"].Value = Fn_condenm("020", ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_DELV_GOODS"].Value = ds.Tables[0].Rows[i]["F_DELV_GOODS"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_TONGBNM"].Value = Fn_condenm("019", ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_FEETYPENM"].Value = Fn_condenm("018", ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC1"].Value = ds.Tables[0].Rows[i]["F_ETC1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC2"].Value = ds.Tables[0].Rows[i]["F_ETC2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC3"].Value = ds.Tables[0].Rows[i]["F_ETC3"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC4"].Value = ds.Tables[0].Rows[i]["F_ETC4"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_RECV_SEQ"].Value = ds.Tables[0].Rows[i]["F_RECV_SEQ"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_GROUPCDNM"].Value = ds.Tables[0].Rows[i]["F_KISA_GROUPCDNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_BRAN_CDNM"].Value = FrmMain.v_BRAN_CDNM;
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUSTOMER_SEQ1"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUSTOMER_SEQ2"].Value = ds.Tables[0].Rows[i]["F_CUSTOMER_SEQ2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_COMPNM2"].Value = ds.Tables[0].Rows[i]["F_CUST_COMPNM2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_PRS2"].Value = ds.Tables[0].Rows[i]["F_CUST_PRS2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_HPNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_HPNO2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_DEPT2"].Value = ds.Tables[0].Rows[i]["F_CUST_DEPT2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_TELNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_TELNO2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONG2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONG2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_POSTNO2"].Value = ds.Tables[0].Rows[i]["F_CUST_POSTNO2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_YAKDO2"].Value = ds.Tables[0].Rows[i]["F_CUST_YAKDO2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_FEE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_KISA_FEE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_RSVCHK"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVCHK"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_RSVDTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVDTE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_RSVTIME"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVTIME"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_RSVMINUTE"].Value = ds.Tables[0].Rows[i]["F_ORDER_RSVMINUTE"].ToString();
+                       dataGridView1.Rows[iRow].Cells["F_ORDER_DELVNM"].Value = Fn_condenm("020", ds.Tables[0].Rows[i]["F_ORDER_DELV"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_DELV_GOODS"].Value = ds.Tables[0].Rows[i]["F_DELV_GOODS"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_TONGBNM"].Value = Fn_condenm("019", ds.Tables[0].Rows[i]["F_ORDER_TONGB"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_FEETYPENM"].Value = Fn_condenm("018", ds.Tables[0].Rows[i]["F_ORDER_FEETYPE"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ETC1"].Value = ds.Tables[0].Rows[i]["F_ETC1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ETC2"].Value = ds.Tables[0].Rows[i]["F_ETC2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ETC3"].Value = ds.Tables[0].Rows[i]["F_ETC3"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ETC4"].Value = ds.Tables[0].Rows[i]["F_ETC4"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_RECV_SEQ"].Value = ds.Tables[0].Rows[i]["F_RECV_SEQ"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_GROUPCDNM"].Value = ds.Tables[0].Rows[i]["F_KISA_GROUPCDNM"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_JOBGBNM"].Value = ds.Tables[0].Rows[i]["F_KISA_JOBGBNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_JOBGBNM"].Value = ds.Tables[0].Rows[i]["F_KISA_JOBGBNM"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC1NM"].Value = Fn_condenm("023", ds.Tables[0].Rows[i]["F_ETC1"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_ETC3NM"].Value = Fn_condenm("025", ds.Tables[0].Rows[i]["F_ETC3"].ToString());
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_BUNGI"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_BUNGI1"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_BUNGI2"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM_O"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM_O1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDRDONGNM_O2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_ORDER_GBN"].Value = Fn_condenm("009", ds.Tables[0].Rows[i]["F_ORDER_GBN"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ETC1NM"].Value = Fn_condenm("023", ds.Tables[0].Rows[i]["F_ETC1"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ETC3NM"].Value = Fn_condenm("025", ds.Tables[0].Rows[i]["F_ETC3"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_BUNGI"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_BUNGI1"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_BUNGI2"].Value = ds.Tables[0].Rows[i]["F_ORDER_BUNGI2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM_O"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM_O1"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDRDONGNM_O2"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDRDONGNM_O2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_ORDER_GBN"].Value = Fn_condenm("009", ds.Tables[0].Rows[i]["F_ORDER_GBN"].ToString());
 
-                        dataGridView1.Rows[tempVar2].Cells["CUSTOMER_AMT"].Value = ds.Tables[0].Rows[i]["CUSTOMER_AMT"].ToString();
+                        dataGridView1.Rows[iRow].Cells["CUSTOMER_AMT"].Value = ds.Tables[0].Rows[i]["CUSTOMER_AMT"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR_DETAIL"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR1_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR1_DETAIL"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_ADDR2_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR2_DETAIL"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_MILEAGE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CUST_MILEAGE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["O_BRAN_CD"].Value = ds.Tables[0].Rows[i]["O_BRAN_CD"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_FARE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CUST_FARE"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_BRAN_KNM"].Value = ds.Tables[0].Rows[i]["F_BRAN_KNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_KISA_CARGBNM"].Value = ds.Tables[0].Rows[i]["F_KISA_CARGBNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR_DETAIL"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR1_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR1_DETAIL"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_ADDR2_DETAIL"].Value = ds.Tables[0].Rows[i]["F_CUST_ADDR2_DETAIL"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_MILEAGE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CUST_MILEAGE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["O_BRAN_CD"].Value = ds.Tables[0].Rows[i]["O_BRAN_CD"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_FARE"].Value = String.Format("{0:#,###}", Convert.ToInt32(ds.Tables[0].Rows[i]["F_CUST_FARE"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_BRAN_KNM"].Value = ds.Tables[0].Rows[i]["F_BRAN_KNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_KISA_CARGBNM"].Value = ds.Tables[0].Rows[i]["F_KISA_CARGBNM"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["f_bran_telno"].Value = ds.Tables[0].Rows[i]["f_bran_telno"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_bran_ktelno"].Value = ds.Tables[0].Rows[i]["f_bran_ktelno"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_kisa_hpno"].Value = ds.Tables[0].Rows[i]["f_kisa_hpno"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_SUBWAY_FEE"].Value = ds.Tables[0].Rows[i]["f_SUBWAY_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_bran_telno"].Value = ds.Tables[0].Rows[i]["f_bran_telno"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_bran_ktelno"].Value = ds.Tables[0].Rows[i]["f_bran_ktelno"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_kisa_hpno"].Value = ds.Tables[0].Rows[i]["f_kisa_hpno"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_SUBWAY_FEE"].Value = ds.Tables[0].Rows[i]["f_SUBWAY_FEE"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["f_AUTO_FEE"].Value = ds.Tables[0].Rows[i]["f_AUTO_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_DAMAS_FEE"].Value = ds.Tables[0].Rows[i]["f_DAMAS_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_VAN_FEE"].Value = ds.Tables[0].Rows[i]["f_VAN_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_STON_FEE"].Value = ds.Tables[0].Rows[i]["f_STON_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_LTON_FEE"].Value = ds.Tables[0].Rows[i]["f_LTON_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_QUICK_FEE"].Value = ds.Tables[0].Rows[i]["f_QUICK_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_FOOD_FEE"].Value = ds.Tables[0].Rows[i]["F_FOOD_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DEPART_FEE"].Value = ds.Tables[0].Rows[i]["F_DEPART_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_AUTO_FEE"].Value = ds.Tables[0].Rows[i]["f_AUTO_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_DAMAS_FEE"].Value = ds.Tables[0].Rows[i]["f_DAMAS_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_VAN_FEE"].Value = ds.Tables[0].Rows[i]["f_VAN_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_STON_FEE"].Value = ds.Tables[0].Rows[i]["f_STON_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_LTON_FEE"].Value = ds.Tables[0].Rows[i]["f_LTON_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_QUICK_FEE"].Value = ds.Tables[0].Rows[i]["f_QUICK_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_FOOD_FEE"].Value = ds.Tables[0].Rows[i]["F_FOOD_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DEPART_FEE"].Value = ds.Tables[0].Rows[i]["F_DEPART_FEE"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_DAERI_FEE"].Value = ds.Tables[0].Rows[i]["F_DAERI_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CYCLE_FEE"].Value = ds.Tables[0].Rows[i]["F_CYCLE_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_PROV_FEE"].Value = ds.Tables[0].Rows[i]["F_PROV_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DOCU_FEE"].Value = ds.Tables[0].Rows[i]["F_DOCU_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DAYDELV_FEE"].Value = ds.Tables[0].Rows[i]["F_DAYDELV_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_HANG_FEE"].Value = ds.Tables[0].Rows[i]["F_HANG_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_FOREGIN_FEE"].Value = ds.Tables[0].Rows[i]["F_FOREGIN_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_MOVE_FEE"].Value = ds.Tables[0].Rows[i]["F_MOVE_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_FLOWER_FEE"].Value = ds.Tables[0].Rows[i]["F_FLOWER_FEE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CREDIT"].Value = ds.Tables[0].Rows[i]["F_CREDIT"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_B_GBN"].Value = ds.Tables[0].Rows[i]["F_CUST_B_GBN"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_CUST_E_GBN"].Value = ds.Tables[0].Rows[i]["F_CUST_E_GBN"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_durtime"].Value = ds.Tables[0].Rows[i]["f_durtime"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DAERI_FEE"].Value = ds.Tables[0].Rows[i]["F_DAERI_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CYCLE_FEE"].Value = ds.Tables[0].Rows[i]["F_CYCLE_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_PROV_FEE"].Value = ds.Tables[0].Rows[i]["F_PROV_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DOCU_FEE"].Value = ds.Tables[0].Rows[i]["F_DOCU_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DAYDELV_FEE"].Value = ds.Tables[0].Rows[i]["F_DAYDELV_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_HANG_FEE"].Value = ds.Tables[0].Rows[i]["F_HANG_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_FOREGIN_FEE"].Value = ds.Tables[0].Rows[i]["F_FOREGIN_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_MOVE_FEE"].Value = ds.Tables[0].Rows[i]["F_MOVE_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_FLOWER_FEE"].Value = ds.Tables[0].Rows[i]["F_FLOWER_FEE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CREDIT"].Value = ds.Tables[0].Rows[i]["F_CREDIT"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_B_GBN"].Value = ds.Tables[0].Rows[i]["F_CUST_B_GBN"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_CUST_E_GBN"].Value = ds.Tables[0].Rows[i]["F_CUST_E_GBN"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_durtime"].Value = ds.Tables[0].Rows[i]["f_durtime"].ToString();
                         // Food amount is parsed as a double, so decimals are accepted. "#,###"
                         // rounds to a whole number, and zero displays empty.
-                        dataGridView1.Rows[tempVar2].Cells["F_FOOD_AMT"].Value = String.Format("{0:#,###}", Convert.ToDouble(ds.Tables[0].Rows[i]["F_FOOD_AMT"].ToString()));
-                        dataGridView1.Rows[tempVar2].Cells["F_REQ_TIME"].Value = ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_FOOD_AMT"].Value = String.Format("{0:#,###}", Convert.ToDouble(ds.Tables[0].Rows[i]["F_FOOD_AMT"].ToString()));
+                        dataGridView1.Rows[iRow].Cells["F_REQ_TIME"].Value = ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString();
 
-                        dataGridView1.Rows[tempVar2].Cells["F_DELV_GBN"].Value = ds.Tables[0].Rows[i]["F_DELV_GBN"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DISTANCE"].Value = ds.Tables[0].Rows[i]["F_DISTANCE"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_LAT2"].Value = ds.Tables[0].Rows[i]["F_LAT2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_LNG2"].Value = ds.Tables[0].Rows[i]["F_LNG2"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["g_LAT"].Value = ds.Tables[0].Rows[i]["g_LAT"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["g_LNG"].Value = ds.Tables[0].Rows[i]["g_LNG"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_DELV_GBNNM"].Value = ds.Tables[0].Rows[i]["F_DELV_GBNNM"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["F_FOOD_PRICE"].Value = ds.Tables[0].Rows[i]["F_FOOD_PRICE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DELV_GBN"].Value = ds.Tables[0].Rows[i]["F_DELV_GBN"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DISTANCE"].Value = ds.Tables[0].Rows[i]["F_DISTANCE"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_LAT2"].Value = ds.Tables[0].Rows[i]["F_LAT2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_LNG2"].Value = ds.Tables[0].Rows[i]["F_LNG2"].ToString();
+                        dataGridView1.Rows[iRow].Cells["g_LAT"].Value = ds.Tables[0].Rows[i]["g_LAT"].ToString();
+                        dataGridView1.Rows[iRow].Cells["g_LNG"].Value = ds.Tables[0].Rows[i]["g_LNG"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_DELV_GBNNM"].Value = ds.Tables[0].Rows[i]["F_DELV_GBNNM"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_FOOD_PRICE"].Value = ds.Tables[0].Rows[i]["F_FOOD_PRICE"].ToString();
                         // Looks up the request-time label through the "req" code group, unlike the
                         // numbered groups used elsewhere.
-                        dataGridView1.Rows[tempVar2].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req", ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString());
+                        dataGridView1.Rows[iRow].Cells["F_REQ_TIMENM"].Value = Fn_condenm("req", ds.Tables[0].Rows[i]["F_REQ_TIME"].ToString());
                         // The two approval-number parts are joined with no separator.
-                        dataGridView1.Rows[tempVar2].Cells["F_APPR_NO"].Value = ds.Tables[0].Rows[i]["F_APPR_NO"].ToString() + ds.Tables[0].Rows[i]["F_APPR_NO1"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["p1_ADDR"].Value = ds.Tables[0].Rows[i]["p1_ADDR"].ToString();
-                        dataGridView1.Rows[tempVar2].Cells["f_baecha"].Value = ds.Tables[0].Rows[i]["f_baecha"].ToString();
+                        dataGridView1.Rows[iRow].Cells["F_APPR_NO"].Value = ds.Tables[0].Rows[i]["F_APPR_NO"].ToString() + ds.Tables[0].Rows[i]["F_APPR_NO1"].ToString();
+                        dataGridView1.Rows[iRow].Cells["p1_ADDR"].Value = ds.Tables[0].Rows[i]["p1_ADDR"].ToString();
+                        dataGridView1.Rows[iRow].Cells["f_baecha"].Value = ds.Tables[0].Rows[i]["f_baecha"].ToString();
                     }
 				}
 				else
